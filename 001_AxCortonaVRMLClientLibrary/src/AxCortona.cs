@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing.Design;
 using System.Drawing;
+using VelriRen.AxCortonaVRMLClientLibrary;
 
 
         /// <summary>
@@ -1274,7 +1275,7 @@ using System.Drawing;
             
             public event System.EventHandler DblClick;
             
-            public event AxCortonaVRMLClientLibrary._CortonaEvents_MouseMoveEventHandler MouseMoveEvent;
+            public event _CortonaEvents_MouseMoveEventHandler MouseMoveEvent;
             
             public event _CortonaEvents_MouseDownEventHandler MouseDownEvent;
             

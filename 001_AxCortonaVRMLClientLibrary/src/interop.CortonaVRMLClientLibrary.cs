@@ -1,6 +1,7 @@
 namespace AxCortonaVRMLClientLibrary
 {
     using CortonaVRMLClientLibrary;
+    using VelriRen.AxCortonaVRMLClientLibrary;
 
     /// <summary>
     /// Receives the viewer's COM events through _CortonaEvents and forwards each one to the hosting

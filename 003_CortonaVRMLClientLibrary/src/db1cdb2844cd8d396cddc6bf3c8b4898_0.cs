@@ -12,6 +12,112 @@ namespace CortonaVRMLClientLibrary {
 [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
 [System.Runtime.InteropServices.Guid("86A88967-7A20-11D2-8EDA-00600818EDB1")]
 public class CortonaClass : ICortona, Cortona, _CortonaEvents_Event {
+    [System.Runtime.InteropServices.DispId(-501)]
+    [System.Runtime.InteropServices.ComAliasName("stdole.OLE_COLOR")]
+    public virtual extern uint BackColor { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(-520)]
+    public virtual extern int Appearance { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(-525)]
+    public virtual extern int ReadyState { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(-514)]
+    public virtual extern bool Enabled { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+    [System.Runtime.InteropServices.DispId(0)]
+    public virtual extern string Scene { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(1)]
+    public virtual extern string SRC { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(2)]
+    public virtual extern object Engine { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(3)]
+    public virtual extern int SlowMode { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(4)]
+    public virtual extern bool Freeze { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(5)]
+    public virtual extern bool EventProcessed { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(6)]
+    public virtual extern bool Collider { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(7)]
+    public virtual extern bool HeadLight { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(8)]
+    public virtual extern short NavigationMode { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(9)]
+    public virtual extern short NavigationBar { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(10)]
+    public virtual extern bool AnimateViewpoints { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(11)]
+    public virtual extern int viewpoint_transition_mode { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(12)]
+    public virtual extern bool show_hidden_viewpoints { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(13)]
+    public virtual extern short ConsoleMode { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(14)]
+    public virtual extern int TravelSpeed { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(15)]
+    public virtual extern object browser { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(16)]
+    public virtual extern bool ShowFps { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(17)]
+    public virtual extern bool showRenderingTime { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(18)]
+    public virtual extern bool ShowProgress { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(19)]
+    public virtual extern bool WaitForAllResources { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(20)]
+    public virtual extern string RendererName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(21)]
+    public virtual extern int RendererHints { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(22)]
+    public virtual extern int SupportedRendererHints { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(23)]
+    public virtual extern bool ShowLogo { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(24)]
+    public virtual extern bool ContextMenu { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(25)]
+    public virtual extern int address { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+    [System.Runtime.InteropServices.DispId(26)]
+    public virtual extern string baseURL { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(27)]
+    public virtual extern string VRML_BACKGROUND_COLOR { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(28)]
+    public virtual extern string VRML_DASHBOARD { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(29)]
+    public virtual extern short ColliderMode { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(30)]
+    public virtual extern object Mask { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(31)]
+    public virtual extern bool LoadDroppedScene { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(32)]
+    public virtual extern short MuteSound { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(33)]
+    public virtual extern short CpuLoading { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(34)]
+    public virtual extern int SupportedRendererOptimization { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+    [System.Runtime.InteropServices.DispId(35)]
+    public virtual extern int RendererOptimization { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(36)]
+    public virtual extern Renderers Renderers { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+    [System.Runtime.InteropServices.DispId(37)]
+    public virtual extern Renderer Renderer { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(38)]
+    public virtual extern DisplayModes DisplayModes { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+    [System.Runtime.InteropServices.DispId(39)]
+    public virtual extern DisplayMode DisplayMode { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(40)]
+    public virtual extern float FrameRate { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+    [System.Runtime.InteropServices.DispId(41)]
+    public virtual extern string Skin { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(-523)]
+    [System.Runtime.InteropServices.ComAliasName("stdole.IPictureDisp")]
+    public virtual extern object Picture { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] get; }
+    [System.Runtime.InteropServices.DispId(42)]
+    public virtual extern string SupportedNavigationStyles { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+    [System.Runtime.InteropServices.DispId(43)]
+    public virtual extern string NavigationStyle { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(44)]
+    public virtual extern string SupportedNavigationTypes { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+    [System.Runtime.InteropServices.DispId(45)]
+    public virtual extern string NavigationType { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+    [System.Runtime.InteropServices.DispId(46)]
+    public virtual extern int InputDevices { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
     /// <summary>
     /// DispId -550 is the standard OLE Refresh dispatch id. Containers and late-bound callers find
     /// the method by this number, so it must not change.
@@ -32,6 +138,40 @@ public class CortonaClass : ICortona, Cortona, _CortonaEvents_Event {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [System.Runtime.InteropServices.DispId(52)]
     public virtual extern void uiAction([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string command);
+    [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event _CortonaEvents_ClickEventHandler Click;
+    [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event _CortonaEvents_DblClickEventHandler DblClick;
+    [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event _CortonaEvents_MouseMoveEventHandler MouseMove;
+    [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event _CortonaEvents_MouseDownEventHandler MouseDown;
+    [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event _CortonaEvents_MouseUpEventHandler MouseUp;
+    [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event _CortonaEvents_OnMouseEnterEventHandler OnMouseEnter;
+    [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event _CortonaEvents_OnMouseOutEventHandler OnMouseOut;
+    [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event _CortonaEvents_OnEventOutEventHandler OnEventOut;
+    [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event _CortonaEvents_OnSceneLoadedEventHandler OnSceneLoaded;
+    [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event _CortonaEvents_OnAnchorEventHandler OnAnchor;
+    [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event _CortonaEvents_OnSceneUnloadedEventHandler OnSceneUnloaded;
+    [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event _CortonaEvents_OnDragEventHandler OnDrag;
+    [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event _CortonaEvents_OnDropEventHandler OnDrop;
+    [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event _CortonaEvents_OnFrameRateMeasuredEventHandler OnFrameRateMeasured;
+    [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event _CortonaEvents_OnKeyDownEventHandler OnKeyDown;
+    [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event _CortonaEvents_OnKeyUpEventHandler OnKeyUp;
+    [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event _CortonaEvents_OnCameraMoveEventHandler OnCameraMove;
 }
 
 /// <summary>
@@ -64,6 +204,112 @@ public class DisplayModesClass : IDisplayModes, DisplayModes, System.Collections
 [System.Runtime.InteropServices.Guid("86A88965-7A20-11D2-8EDA-00600818EDB1")]
 [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
 public interface ICortona {
+    [System.Runtime.InteropServices.DispId(-501)]
+    [System.Runtime.InteropServices.ComAliasName("stdole.OLE_COLOR")]
+    uint BackColor { get; set; }
+    [System.Runtime.InteropServices.DispId(-520)]
+    int Appearance { get; set; }
+    [System.Runtime.InteropServices.DispId(-525)]
+    int ReadyState { get; set; }
+    [System.Runtime.InteropServices.DispId(-514)]
+    bool Enabled { get; }
+    [System.Runtime.InteropServices.DispId(0)]
+    string Scene { get; set; }
+    [System.Runtime.InteropServices.DispId(1)]
+    string SRC { get; set; }
+    [System.Runtime.InteropServices.DispId(2)]
+    object Engine { get; set; }
+    [System.Runtime.InteropServices.DispId(3)]
+    int SlowMode { get; set; }
+    [System.Runtime.InteropServices.DispId(4)]
+    bool Freeze { get; set; }
+    [System.Runtime.InteropServices.DispId(5)]
+    bool EventProcessed { get; set; }
+    [System.Runtime.InteropServices.DispId(6)]
+    bool Collider { get; set; }
+    [System.Runtime.InteropServices.DispId(7)]
+    bool HeadLight { get; set; }
+    [System.Runtime.InteropServices.DispId(8)]
+    short NavigationMode { get; set; }
+    [System.Runtime.InteropServices.DispId(9)]
+    short NavigationBar { get; set; }
+    [System.Runtime.InteropServices.DispId(10)]
+    bool AnimateViewpoints { get; set; }
+    [System.Runtime.InteropServices.DispId(11)]
+    int viewpoint_transition_mode { get; set; }
+    [System.Runtime.InteropServices.DispId(12)]
+    bool show_hidden_viewpoints { get; set; }
+    [System.Runtime.InteropServices.DispId(13)]
+    short ConsoleMode { get; set; }
+    [System.Runtime.InteropServices.DispId(14)]
+    int TravelSpeed { get; set; }
+    [System.Runtime.InteropServices.DispId(15)]
+    object browser { get; set; }
+    [System.Runtime.InteropServices.DispId(16)]
+    bool ShowFps { get; set; }
+    [System.Runtime.InteropServices.DispId(17)]
+    bool showRenderingTime { get; set; }
+    [System.Runtime.InteropServices.DispId(18)]
+    bool ShowProgress { get; set; }
+    [System.Runtime.InteropServices.DispId(19)]
+    bool WaitForAllResources { get; set; }
+    [System.Runtime.InteropServices.DispId(20)]
+    string RendererName { get; set; }
+    [System.Runtime.InteropServices.DispId(21)]
+    int RendererHints { get; set; }
+    [System.Runtime.InteropServices.DispId(22)]
+    int SupportedRendererHints { get; set; }
+    [System.Runtime.InteropServices.DispId(23)]
+    bool ShowLogo { get; set; }
+    [System.Runtime.InteropServices.DispId(24)]
+    bool ContextMenu { get; set; }
+    [System.Runtime.InteropServices.DispId(25)]
+    int address { get; }
+    [System.Runtime.InteropServices.DispId(26)]
+    string baseURL { get; set; }
+    [System.Runtime.InteropServices.DispId(27)]
+    string VRML_BACKGROUND_COLOR { get; set; }
+    [System.Runtime.InteropServices.DispId(28)]
+    string VRML_DASHBOARD { get; set; }
+    [System.Runtime.InteropServices.DispId(29)]
+    short ColliderMode { get; set; }
+    [System.Runtime.InteropServices.DispId(30)]
+    object Mask { get; set; }
+    [System.Runtime.InteropServices.DispId(31)]
+    bool LoadDroppedScene { get; set; }
+    [System.Runtime.InteropServices.DispId(32)]
+    short MuteSound { get; set; }
+    [System.Runtime.InteropServices.DispId(33)]
+    short CpuLoading { get; set; }
+    [System.Runtime.InteropServices.DispId(34)]
+    int SupportedRendererOptimization { get; }
+    [System.Runtime.InteropServices.DispId(35)]
+    int RendererOptimization { get; set; }
+    [System.Runtime.InteropServices.DispId(36)]
+    Renderers Renderers { get; }
+    [System.Runtime.InteropServices.DispId(37)]
+    Renderer Renderer { get; set; }
+    [System.Runtime.InteropServices.DispId(38)]
+    DisplayModes DisplayModes { get; }
+    [System.Runtime.InteropServices.DispId(39)]
+    DisplayMode DisplayMode { get; set; }
+    [System.Runtime.InteropServices.DispId(40)]
+    float FrameRate { get; }
+    [System.Runtime.InteropServices.DispId(41)]
+    string Skin { get; set; }
+    [System.Runtime.InteropServices.DispId(-523)]
+    [System.Runtime.InteropServices.ComAliasName("stdole.IPictureDisp")]
+    object Picture { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] get; }
+    [System.Runtime.InteropServices.DispId(42)]
+    string SupportedNavigationStyles { get; }
+    [System.Runtime.InteropServices.DispId(43)]
+    string NavigationStyle { get; set; }
+    [System.Runtime.InteropServices.DispId(44)]
+    string SupportedNavigationTypes { get; }
+    [System.Runtime.InteropServices.DispId(45)]
+    string NavigationType { get; set; }
+    [System.Runtime.InteropServices.DispId(46)]
+    int InputDevices { get; set; }
     /// <summary>
     /// The members and their order here must match CortonaClass and the native type library one for
     /// one.
@@ -83,6 +329,15 @@ public interface ICortona {
 }
 
 /// <summary>
+/// Coclass interface: "new Cortona()" stands for "new CortonaClass()".
+/// </summary>
+[System.Runtime.InteropServices.ComImport]
+[System.Runtime.InteropServices.Guid("86A88965-7A20-11D2-8EDA-00600818EDB1")]
+[System.Runtime.InteropServices.CoClass(typeof(CortonaClass))]
+public interface Cortona : ICortona, _CortonaEvents_Event {
+}
+
+/// <summary>
 /// This dual interface has a single member, the enumerator. Adding a member before it would change
 /// its vtable slot.
 /// </summary>
@@ -95,6 +350,18 @@ public interface IDisplayModes : System.Collections.IEnumerable {
     [System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted)]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
     System.Collections.IEnumerator GetEnumerator();
+}
+
+[System.Runtime.InteropServices.ComImport]
+[System.Runtime.InteropServices.Guid("DEE129E6-B0A1-4A06-B6D9-7B9DB6E3A8FB")]
+[System.Runtime.InteropServices.CoClass(typeof(DisplayModesClass))]
+public interface DisplayModes : IDisplayModes {
+}
+
+/// <summary>
+/// One display mode of the viewer. The library gives it no members that this code calls.
+/// </summary>
+public interface DisplayMode {
 }
 
 /// <summary>
@@ -124,6 +391,20 @@ public interface IRenderers : System.Collections.IEnumerable {
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
     [System.Runtime.CompilerServices.SpecialName]
     Renderers get_Versions([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Name);
+}
+
+[System.Runtime.InteropServices.ComImport]
+[System.Runtime.InteropServices.Guid("C5A575C1-16B7-49FE-B9C1-C29F27A7F41E")]
+[System.Runtime.InteropServices.CoClass(typeof(RenderersClass))]
+public interface Renderers : IRenderers {
+}
+
+/// <summary>
+/// One renderer of the viewer. This code only passes it through.
+/// </summary>
+[System.Runtime.InteropServices.ComImport]
+[System.Runtime.InteropServices.Guid("ED0141D6-15CA-4B79-976C-B806DC1FFF66")]
+public interface Renderer {
 }
 
 /// <summary>
@@ -288,6 +569,31 @@ public delegate void _CortonaEvents_OnSceneLoadedEventHandler([System.Runtime.In
 
 [System.Runtime.InteropServices.ComVisible(false)]
 public delegate void _CortonaEvents_OnSceneUnloadedEventHandler();
+
+/// <summary>
+/// Managed event view of _CortonaEvents; each event uses the delegate above of the same name.
+/// </summary>
+[System.Runtime.InteropServices.ComVisible(false)]
+[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+public interface _CortonaEvents_Event {
+    event _CortonaEvents_ClickEventHandler Click;
+    event _CortonaEvents_DblClickEventHandler DblClick;
+    event _CortonaEvents_MouseMoveEventHandler MouseMove;
+    event _CortonaEvents_MouseDownEventHandler MouseDown;
+    event _CortonaEvents_MouseUpEventHandler MouseUp;
+    event _CortonaEvents_OnMouseEnterEventHandler OnMouseEnter;
+    event _CortonaEvents_OnMouseOutEventHandler OnMouseOut;
+    event _CortonaEvents_OnEventOutEventHandler OnEventOut;
+    event _CortonaEvents_OnSceneLoadedEventHandler OnSceneLoaded;
+    event _CortonaEvents_OnAnchorEventHandler OnAnchor;
+    event _CortonaEvents_OnSceneUnloadedEventHandler OnSceneUnloaded;
+    event _CortonaEvents_OnDragEventHandler OnDrag;
+    event _CortonaEvents_OnDropEventHandler OnDrop;
+    event _CortonaEvents_OnFrameRateMeasuredEventHandler OnFrameRateMeasured;
+    event _CortonaEvents_OnKeyDownEventHandler OnKeyDown;
+    event _CortonaEvents_OnKeyUpEventHandler OnKeyUp;
+    event _CortonaEvents_OnCameraMoveEventHandler OnCameraMove;
+}
 
 /// <summary>
 /// The numeric values must match the native type library, because they cross the COM boundary as

@@ -15,6 +15,76 @@ namespace CortonaVRMLClientLibrary6
 	[DefaultMember("Scene")]
 	public interface ICortona
 	{
+		[DispId(-501)]
+		[ComAliasName("stdole.OLE_COLOR")]
+		uint BackColor { get; set; }
+		[DispId(-520)]
+		int Appearance { get; set; }
+		[DispId(-525)]
+		int ReadyState { get; set; }
+		[DispId(-514)]
+		bool Enabled { get; }
+		[DispId(0)]
+		string Scene { get; set; }
+		[DispId(1)]
+		string SRC { get; set; }
+		[DispId(2)]
+		object Engine { get; set; }
+		[DispId(3)]
+		int SlowMode { get; set; }
+		[DispId(4)]
+		bool Freeze { get; set; }
+		[DispId(5)]
+		bool EventProcessed { get; set; }
+		[DispId(6)]
+		bool Collider { get; set; }
+		[DispId(7)]
+		bool HeadLight { get; set; }
+		[DispId(8)]
+		short NavigationMode { get; set; }
+		[DispId(9)]
+		short NavigationBar { get; set; }
+		[DispId(10)]
+		bool AnimateViewpoints { get; set; }
+		[DispId(11)]
+		int viewpoint_transition_mode { get; set; }
+		[DispId(12)]
+		bool show_hidden_viewpoints { get; set; }
+		[DispId(13)]
+		short ConsoleMode { get; set; }
+		[DispId(14)]
+		int TravelSpeed { get; set; }
+		[DispId(15)]
+		object browser { get; set; }
+		[DispId(16)]
+		bool ShowFps { get; set; }
+		[DispId(17)]
+		bool showRenderingTime { get; set; }
+		[DispId(18)]
+		bool ShowProgress { get; set; }
+		[DispId(19)]
+		bool WaitForAllResources { get; set; }
+		[DispId(20)]
+		string RendererName { get; set; }
+		[DispId(21)]
+		int RendererHints { get; set; }
+		[DispId(22)]
+		int SupportedRendererHints { get; set; }
+		[DispId(23)]
+		bool ShowLogo { get; set; }
+		[DispId(24)]
+		bool ContextMenu { get; set; }
+		[DispId(25)]
+		int address { get; }
+		[DispId(26)]
+		string baseURL { get; set; }
+		[DispId(27)]
+		string VRML_BACKGROUND_COLOR { get; set; }
+		[DispId(28)]
+		string VRML_DASHBOARD { get; set; }
+		[DispId(29)]
+		short ColliderMode { get; set; }
+
 		/// <summary>
 		/// let_Mask is the by-value put accessor of the Mask property (DispId 30). SpecialName
 		/// keeps it as an accessor name rather than an ordinary method.
@@ -29,6 +99,45 @@ namespace CortonaVRMLClientLibrary6
 		[DispId(30), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
 		[return: MarshalAs(UnmanagedType.Struct)]
 		object get_Mask();
+
+		[DispId(31)]
+		bool LoadDroppedScene { get; set; }
+		[DispId(32)]
+		short MuteSound { get; set; }
+		[DispId(33)]
+		short CpuLoading { get; set; }
+		[DispId(34)]
+		int SupportedRendererOptimization { get; }
+		[DispId(35)]
+		int RendererOptimization { get; set; }
+		[DispId(36)]
+		Renderers Renderers { get; }
+		[DispId(37)]
+		Renderer Renderer { get; set; }
+		[DispId(38)]
+		DisplayModes DisplayModes { get; }
+		[DispId(39)]
+		DisplayMode DisplayMode { get; set; }
+		[DispId(40)]
+		float FrameRate { get; }
+		[DispId(41)]
+		string Skin { get; set; }
+		[DispId(-523)]
+		[ComAliasName("stdole.IPictureDisp")]
+		object Picture { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+		[DispId(42)]
+		string SupportedNavigationStyles { get; }
+		[DispId(43)]
+		string NavigationStyle { get; set; }
+		[DispId(44)]
+		string SupportedNavigationTypes { get; }
+		[DispId(45)]
+		string NavigationType { get; set; }
+		[DispId(46)]
+		int InputDevices { get; set; }
+		[DispId(47)]
+		[ComAliasName("stdole.OLE_COLOR")]
+		uint GradientBackColor { get; set; }
 
 		/// <summary>
 		/// DispId -550 is the standard OLE DISPID_REFRESH, so containers that call Refresh by its
@@ -53,6 +162,16 @@ namespace CortonaVRMLClientLibrary6
 		/// </summary>
 		[DispId(30), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
 		void set_Mask([In(), MarshalAs(UnmanagedType.Struct)] ref object value);
+	}
+
+	/// <summary>
+	/// Coclass interface: "new Cortona()" stands for "new CortonaClass()".
+	/// </summary>
+	[ComImport]
+	[Guid("86A88965-7A20-11D2-8EDA-00600818EDB1")]
+	[CoClass(typeof(CortonaClass))]
+	public interface Cortona : ICortona, _CortonaEvents_Event
+	{
 	}
 
 	[ComImport]
@@ -99,6 +218,20 @@ namespace CortonaVRMLClientLibrary6
 	}
 
 	[ComImport]
+	[Guid("DEE129E6-B0A1-4A06-B6D9-7B9DB6E3A8FB")]
+	[CoClass(typeof(DisplayModesClass))]
+	public interface DisplayModes : IDisplayModes
+	{
+	}
+
+	/// <summary>
+	/// One display mode of the viewer. The library gives it no members that this code calls.
+	/// </summary>
+	public interface DisplayMode
+	{
+	}
+
+	[ComImport]
 	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[Guid("008F46A9-77D9-4C68-9390-D68E5A682CDE")]
 	[DefaultMember("Item")]
@@ -140,6 +273,13 @@ namespace CortonaVRMLClientLibrary6
 	}
 
 	[ComImport]
+	[Guid("ED0141D6-15CA-4B79-976C-B806DC1FFF66")]
+	[CoClass(typeof(RendererClass))]
+	public interface Renderer : IRenderer
+	{
+	}
+
+	[ComImport]
 	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[Guid("C5A575C1-16B7-49FE-B9C1-C29F27A7F41E")]
 	public interface IRenderers : System.Collections.IEnumerable
@@ -160,6 +300,13 @@ namespace CortonaVRMLClientLibrary6
 		[DispId(2), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		Renderers get_Versions([In(), MarshalAs(UnmanagedType.BStr)] string Name);
+	}
+
+	[ComImport]
+	[Guid("C5A575C1-16B7-49FE-B9C1-C29F27A7F41E")]
+	[CoClass(typeof(RenderersClass))]
+	public interface Renderers : IRenderers
+	{
 	}
 
 
@@ -312,6 +459,37 @@ namespace CortonaVRMLClientLibrary6
 	public delegate void _CortonaEvents_OnMouseOutEventHandler();
 	#endregion
 
+	#region _CortonaEvents_Event
+	/// <summary>
+	/// Managed event view of _CortonaEvents; each event uses the _CortonaEvents_ delegate of the
+	/// same name.
+	/// </summary>
+	[ComVisible(false)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface _CortonaEvents_Event
+	{
+		event _CortonaEvents_ClickEventHandler Click;
+		event _CortonaEvents_DblClickEventHandler DblClick;
+		event _CortonaEvents_MouseMoveEventHandler MouseMove;
+		event _CortonaEvents_MouseDownEventHandler MouseDown;
+		event _CortonaEvents_MouseUpEventHandler MouseUp;
+		event _CortonaEvents_OnMouseEnterEventHandler OnMouseEnter;
+		event _CortonaEvents_OnMouseOutEventHandler OnMouseOut;
+		event _CortonaEvents_OnEventOutEventHandler OnEventOut;
+		event _CortonaEvents_OnSceneLoadedEventHandler OnSceneLoaded;
+		event _CortonaEvents_OnAnchorEventHandler OnAnchor;
+		event _CortonaEvents_OnSceneUnloadedEventHandler OnSceneUnloaded;
+		event _CortonaEvents_OnDragEventHandler OnDrag;
+		event _CortonaEvents_OnDropEventHandler OnDrop;
+		event _CortonaEvents_OnFrameRateMeasuredEventHandler OnFrameRateMeasured;
+		event _CortonaEvents_OnKeyDownEventHandler OnKeyDown;
+		event _CortonaEvents_OnKeyUpEventHandler OnKeyUp;
+		event _CortonaEvents_OnCameraMoveEventHandler OnCameraMove;
+		event _CortonaEvents_OnMouseWheelEventHandler OnMouseWheel;
+		event _CortonaEvents_OnDragLeaveEventHandler OnDragLeave;
+	}
+	#endregion
+
 	#region CortonaClass
 	/// <summary>
 	/// ComImport class: "new CortonaClass()" creates the COM object by this CLSID (FCanCreate), and
@@ -325,12 +503,121 @@ namespace CortonaVRMLClientLibrary6
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class CortonaClass : ICortona, Cortona, _CortonaEvents_Event
 	{
+		[DispId(-501)]
+		[ComAliasName("stdole.OLE_COLOR")]
+		public virtual extern uint BackColor { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(-520)]
+		public virtual extern int Appearance { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(-525)]
+		public virtual extern int ReadyState { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(-514)]
+		public virtual extern bool Enabled { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+		[DispId(0)]
+		public virtual extern string Scene { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(1)]
+		public virtual extern string SRC { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(2)]
+		public virtual extern object Engine { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(3)]
+		public virtual extern int SlowMode { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(4)]
+		public virtual extern bool Freeze { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(5)]
+		public virtual extern bool EventProcessed { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(6)]
+		public virtual extern bool Collider { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(7)]
+		public virtual extern bool HeadLight { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(8)]
+		public virtual extern short NavigationMode { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(9)]
+		public virtual extern short NavigationBar { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(10)]
+		public virtual extern bool AnimateViewpoints { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(11)]
+		public virtual extern int viewpoint_transition_mode { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(12)]
+		public virtual extern bool show_hidden_viewpoints { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(13)]
+		public virtual extern short ConsoleMode { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(14)]
+		public virtual extern int TravelSpeed { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(15)]
+		public virtual extern object browser { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(16)]
+		public virtual extern bool ShowFps { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(17)]
+		public virtual extern bool showRenderingTime { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(18)]
+		public virtual extern bool ShowProgress { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(19)]
+		public virtual extern bool WaitForAllResources { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(20)]
+		public virtual extern string RendererName { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(21)]
+		public virtual extern int RendererHints { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(22)]
+		public virtual extern int SupportedRendererHints { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(23)]
+		public virtual extern bool ShowLogo { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(24)]
+		public virtual extern bool ContextMenu { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(25)]
+		public virtual extern int address { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+		[DispId(26)]
+		public virtual extern string baseURL { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(27)]
+		public virtual extern string VRML_BACKGROUND_COLOR { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(28)]
+		public virtual extern string VRML_DASHBOARD { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(29)]
+		public virtual extern short ColliderMode { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+
 		[DispId(30), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
 		public virtual extern void let_Mask([In(), MarshalAs(UnmanagedType.Struct)] object value);
 
 		[DispId(30), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
 		[return: MarshalAs(UnmanagedType.Struct)]
 		public virtual extern object get_Mask();
+
+		[DispId(31)]
+		public virtual extern bool LoadDroppedScene { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(32)]
+		public virtual extern short MuteSound { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(33)]
+		public virtual extern short CpuLoading { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(34)]
+		public virtual extern int SupportedRendererOptimization { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+		[DispId(35)]
+		public virtual extern int RendererOptimization { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(36)]
+		public virtual extern Renderers Renderers { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+		[DispId(37)]
+		public virtual extern Renderer Renderer { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(38)]
+		public virtual extern DisplayModes DisplayModes { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+		[DispId(39)]
+		public virtual extern DisplayMode DisplayMode { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(40)]
+		public virtual extern float FrameRate { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+		[DispId(41)]
+		public virtual extern string Skin { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(-523)]
+		[ComAliasName("stdole.IPictureDisp")]
+		public virtual extern object Picture { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+		[DispId(42)]
+		public virtual extern string SupportedNavigationStyles { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+		[DispId(43)]
+		public virtual extern string NavigationStyle { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(44)]
+		public virtual extern string SupportedNavigationTypes { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+		[DispId(45)]
+		public virtual extern string NavigationType { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(46)]
+		public virtual extern int InputDevices { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+		[DispId(47)]
+		[ComAliasName("stdole.OLE_COLOR")]
+		public virtual extern uint GradientBackColor { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
 		
 		[DispId(-550), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern void Refresh();
@@ -350,6 +637,45 @@ namespace CortonaVRMLClientLibrary6
 		/// </summary>
 		[DispId(30), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
 		public virtual extern void set_Mask([In(), MarshalAs(UnmanagedType.Struct)] ref object value);
+
+		[method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern event _CortonaEvents_ClickEventHandler Click;
+		[method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern event _CortonaEvents_DblClickEventHandler DblClick;
+		[method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern event _CortonaEvents_MouseMoveEventHandler MouseMove;
+		[method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern event _CortonaEvents_MouseDownEventHandler MouseDown;
+		[method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern event _CortonaEvents_MouseUpEventHandler MouseUp;
+		[method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern event _CortonaEvents_OnMouseEnterEventHandler OnMouseEnter;
+		[method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern event _CortonaEvents_OnMouseOutEventHandler OnMouseOut;
+		[method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern event _CortonaEvents_OnEventOutEventHandler OnEventOut;
+		[method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern event _CortonaEvents_OnSceneLoadedEventHandler OnSceneLoaded;
+		[method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern event _CortonaEvents_OnAnchorEventHandler OnAnchor;
+		[method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern event _CortonaEvents_OnSceneUnloadedEventHandler OnSceneUnloaded;
+		[method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern event _CortonaEvents_OnDragEventHandler OnDrag;
+		[method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern event _CortonaEvents_OnDropEventHandler OnDrop;
+		[method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern event _CortonaEvents_OnFrameRateMeasuredEventHandler OnFrameRateMeasured;
+		[method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern event _CortonaEvents_OnKeyDownEventHandler OnKeyDown;
+		[method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern event _CortonaEvents_OnKeyUpEventHandler OnKeyUp;
+		[method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern event _CortonaEvents_OnCameraMoveEventHandler OnCameraMove;
+		[method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern event _CortonaEvents_OnMouseWheelEventHandler OnMouseWheel;
+		[method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern event _CortonaEvents_OnDragLeaveEventHandler OnDragLeave;
 	}
 	#endregion
 
