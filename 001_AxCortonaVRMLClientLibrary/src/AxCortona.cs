@@ -1,4 +1,4 @@
-namespace AxCortonaVRMLClientLibrary
+namespace VelriRen.AxCortonaVRMLClientLibrary
 {
 
 using System.Runtime.InteropServices;
@@ -26,7 +26,7 @@ using VelriRen.AxCortonaVRMLClientLibrary;
             /// Typed interface of the hosted control. It is null until AttachInterfaces succeeds,
             /// and it stays null if that cast fails. Every forwarding member checks it before use.
             /// </summary>
-            private CortonaVRMLClientLibrary.ICortona ocx;
+            private CortonaVRMLClientLibrary6.ICortona ocx;
 
             /// <summary>
             /// Receives the control's COM events and passes each one to the matching internal Raise
@@ -888,7 +888,7 @@ using VelriRen.AxCortonaVRMLClientLibrary;
                     {
                         throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Mask", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                     }
-                    return ocx.Mask;
+                    return ocx.get_Mask();
                 }
                 set
                 {
@@ -896,10 +896,32 @@ using VelriRen.AxCortonaVRMLClientLibrary;
                     {
                         throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Mask", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                     }
-                    ocx.Mask = value;
+                    ocx.let_Mask(value);
                 }
             }
             
+            [DispIdAttribute(47)]
+            [DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)]
+            public virtual System.Drawing.Color GradientBackColor
+            {
+                get
+                {
+                    if ((ocx == null))
+                    {
+                        throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GradientBackColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
+                    }
+                    return GetColorFromOleColor(ocx.GradientBackColor);
+                }
+                set
+                {
+                    if ((ocx == null))
+                    {
+                        throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GradientBackColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
+                    }
+                    ocx.GradientBackColor = GetOleColorFromColor(value);
+                }
+            }
+
             [DispIdAttribute(31)]
             [DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)]
             public virtual bool LoadDroppedScene
@@ -1019,7 +1041,7 @@ using VelriRen.AxCortonaVRMLClientLibrary;
             [DispIdAttribute(36)]
             [DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)]
             [Browsable(false)]
-            public virtual CortonaVRMLClientLibrary.Renderers Renderers
+            public virtual CortonaVRMLClientLibrary6.Renderers Renderers
             {
                 get
                 {
@@ -1038,7 +1060,7 @@ using VelriRen.AxCortonaVRMLClientLibrary;
             [DispIdAttribute(37)]
             [DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)]
             [Browsable(false)]
-            public virtual CortonaVRMLClientLibrary.Renderer Renderer
+            public virtual CortonaVRMLClientLibrary6.Renderer Renderer
             {
                 get
                 {
@@ -1064,7 +1086,7 @@ using VelriRen.AxCortonaVRMLClientLibrary;
             [DispIdAttribute(38)]
             [DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)]
             [Browsable(false)]
-            public virtual CortonaVRMLClientLibrary.DisplayModes DisplayModes
+            public virtual CortonaVRMLClientLibrary6.DisplayModes DisplayModes
             {
                 get
                 {
@@ -1082,7 +1104,7 @@ using VelriRen.AxCortonaVRMLClientLibrary;
             [DispIdAttribute(39)]
             [DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)]
             [Browsable(false)]
-            public virtual CortonaVRMLClientLibrary.DisplayMode DisplayMode
+            public virtual CortonaVRMLClientLibrary6.DisplayMode DisplayMode
             {
                 get
                 {
@@ -1311,6 +1333,10 @@ using VelriRen.AxCortonaVRMLClientLibrary;
             public event _CortonaEvents_OnKeyUpEventHandler OnKeyUp;
 
             public event _CortonaEvents_OnCameraMoveEventHandler OnCameraMove;
+
+            public event _CortonaEvents_OnMouseWheelEventHandler OnMouseWheel;
+
+            public event System.EventHandler OnDragLeave;
             
             /// <summary>
             /// Declared virtual without override, so it hides Control.Refresh rather than replacing
@@ -1378,7 +1404,7 @@ using VelriRen.AxCortonaVRMLClientLibrary;
                     eventMulticaster = new AxCortonaEventMulticaster(this);
                     // The typeof argument picks the outgoing event interface to connect. The
                     // multicaster has to implement _CortonaEvents for the connection to succeed.
-                    cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(ocx, eventMulticaster, typeof(CortonaVRMLClientLibrary._CortonaEvents));
+                    cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(ocx, eventMulticaster, typeof(CortonaVRMLClientLibrary6._CortonaEvents));
                 }
                 catch (System.Exception exception)
                 {
@@ -1411,7 +1437,7 @@ using VelriRen.AxCortonaVRMLClientLibrary;
                     // If GetOcx returns something that does not implement ICortona, the cast
                     // throws and is swallowed. ocx then stays null, and every wrapper member below
                     // throws InvalidActiveXStateException.
-                    ocx = ((CortonaVRMLClientLibrary.ICortona)(this.GetOcx()));
+                    ocx = ((CortonaVRMLClientLibrary6.ICortona)(this.GetOcx()));
                 }
                 catch (System.Exception exception)
                 {
@@ -1516,6 +1542,22 @@ using VelriRen.AxCortonaVRMLClientLibrary;
                 if ((OnSceneUnloaded != null))
                 {
                     OnSceneUnloaded(sender, e);
+                }
+            }
+
+            internal void RaiseOnOnMouseWheel(object sender, _CortonaEvents_OnMouseWheelEvent e)
+            {
+                if ((OnMouseWheel != null))
+                {
+                    OnMouseWheel(sender, e);
+                }
+            }
+
+            internal void RaiseOnOnDragLeave(object sender, EventArgs e)
+            {
+                if ((OnDragLeave != null))
+                {
+                    OnDragLeave(sender, e);
                 }
             }
 

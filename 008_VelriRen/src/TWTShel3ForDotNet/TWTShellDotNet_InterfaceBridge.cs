@@ -363,7 +363,7 @@ namespace VelriRen
         /// The two-argument overload takes no flags. Width and Height give the scrollable scheme
         /// size in scheme units.
         /// </summary>
-        void SetScrollMode(int Width, int Height, TWTShellScheme.TWTShellSchemeScrollFlags flags);
+        void SetScrollMode(int Width, int Height, BRIDENIAShellScheme.BRIDENIAShellSchemeScrollFlags flags);
         void SetScrollMode(int Width, int Height);
         void CancelScrollMode();
         bool ScrollRectIntoView(int Left, int Top, int Right, int Bottom, bool ToCenter);
@@ -436,7 +436,7 @@ namespace VelriRen
     /// </summary>
     public interface ITWTShellWindowInScheme : IDisposable
     {
-        TWTShellSchemeWithWindows Scheme { get; }
+        BRIDENIAShellSchemeWithWindows Scheme { get; }
         bool Visible { get; set; }
         WindowInSchemeBorderStyle WindowBorder { get; set; }
         bool WindowCloseBtn { get; set; }

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
-using BRIDENIAShell;
-
+using static VelriRen.BRIDENIAShell;
 namespace VelriRen
 {
 	[System.ComponentModel.ToolboxItem(false)]

@@ -7,7 +7,6 @@ using System.Threading;
 using System.IO;
 using System.Xml;
 using System.Text;
-using BRIDENIAShellDotNet;
 using VelriRen.XML;
 
 namespace VelriRen
@@ -247,9 +246,9 @@ namespace VelriRen
 
         #endregion
 
-        private static BRIDENIAReportImpl ActiveReport
+        private static TWTReportImpl ActiveReport
         {
-            get { return BRIDENIAReportImpl.ActiveReport; }
+            get { return TWTReportImpl.ActiveReport; }
         }
 
         /// <summary>
@@ -383,7 +382,7 @@ namespace VelriRen
         {
             if (!NeedDoLogin) return true;
 
-            int r = BRIDENIAReportImpl.LegacyReportDispatch_UserLogin(owner, frmLogin.LoginReason.LoginOnApiCall, canCancel, null);
+            int r = TWTReportImpl.LegacyReportDispatch_UserLogin(owner, frmLogin.LoginReason.LoginOnApiCall, canCancel, null);
             if (canCancel && r == -1) return false;
 
             return true;
@@ -533,7 +532,7 @@ namespace VelriRen
             get 
             { 
                 if (!IsActive) return string.Empty;
-                return BRIDENIAReportImpl.GetAutosaveBRIDENIAReportFolder();
+                return TWTReportImpl.GetAutosaveBRIDENIAReportFolder();
             }
         }
 

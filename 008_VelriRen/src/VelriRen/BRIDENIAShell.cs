@@ -496,7 +496,7 @@ namespace VelriRen {
             /// Default impl for legacy V6 ioctl.
             /// </summary>
             public static void ShowLoadAppDataDialog(System.Windows.Forms.IWin32Window owner, string caption, string LoadFromFileExt, string LoadFromFileDesc) {
-                using (VelriRen.Private.AppData.BRIDENIAReportAppDataLoader loader = new VelriRen.Private.AppData.BRIDENIAReportAppDataLoader()) {
+                using (VelriRen.Private.AppData.TWTReportAppDataLoader loader = new VelriRen.Private.AppData.TWTReportAppDataLoader()) {
                     loader.LoadFromFileExt = LoadFromFileExt;
                     loader.LoadFromFileDesc = LoadFromFileDesc;
                     loader.LoadAppData(caption, _callback, owner);

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
-using SchemePainter;
+using static VelriRen.SchemePainter;
 using WelvoVan;
 
 namespace VelriRen
@@ -39,7 +39,7 @@ namespace VelriRen
         ///	<param name="button">Button which initiates this sequence.</param>
         ///	<param name="x">The x coordinate of the mouse pointer.</param>
         ///	<param name="y">The y coordinate of the mouse pointer.</param>
-        public delegate void ControlMouseDownEventHandler(SchemeBase sender, BRIDENIAMouseButtonsEnum button, int x, int y);
+        public delegate void ControlMouseDownEventHandler(SchemeBase sender, TWTMouseButtonsEnum button, int x, int y);
 		
         /// <summary>Represents a handler for <see cref="ControlMouseMoveEventHandler"/></summary>
         ///	<param name="sender">The object which raised the event.</param>
@@ -52,7 +52,7 @@ namespace VelriRen
         ///	<param name="button">Button which closes this sequence.</param>
         ///	<param name="x">The x coordinate of the mouse pointer.</param>
         ///	<param name="y">The y coordinate of the mouse pointer.</param>
-        public delegate void ControlMouseUpEventHandler(SchemeBase sender, BRIDENIAMouseButtonsEnum button, int x, int y);
+        public delegate void ControlMouseUpEventHandler(SchemeBase sender, TWTMouseButtonsEnum button, int x, int y);
 		
         /// <summary>Represents a handler for <see cref="ControlRClickEventHandler"/></summary>
         /// <param name="sender">The object which raised the event.</param>
@@ -79,7 +79,7 @@ namespace VelriRen
         /// <param name="sender">The object which raised the event.</param>
         /// <param name="notifyCode">A code which represents the reason why this event raised.</param>
         /// <param name="Cancel">Indicate whether this event should be canceled.</param>
-        public delegate void PanelNotifyEventHandler(SchemeBase sender, BRIDENIAPanelNotifyCodesEnum notifyCode, ref bool Cancel);
+        public delegate void PanelNotifyEventHandler(SchemeBase sender, TWTPanelNotifyCodesEnum notifyCode, ref bool Cancel);
 		
         /// <summary>Represents a handler for <see cref="PictureControlPauseEventHandler"/></summary>
         /// <param name="sender">The object which raised the event.</param>
@@ -221,7 +221,7 @@ namespace VelriRen
             void ISchemeDotNetObject.ControlMouseDown(int button, int x, int y)
             {
                 if (m_Owner.ControlMouseDown != null)
-                    try { m_Owner.ControlMouseDown(m_Owner, (BRIDENIAMouseButtonsEnum)button, x, y); }
+                    try { m_Owner.ControlMouseDown(m_Owner, (TWTMouseButtonsEnum)button, x, y); }
                     catch (Exception e) { LogManager.LogException(e); throw; }
             }
 
@@ -237,7 +237,7 @@ namespace VelriRen
             void ISchemeDotNetObject.ControlMouseUp(int button, int x, int y)
             {
                 if (m_Owner.ControlMouseUp != null)
-                    try { m_Owner.ControlMouseUp(m_Owner, (BRIDENIAMouseButtonsEnum)button, x, y); }
+                    try { m_Owner.ControlMouseUp(m_Owner, (TWTMouseButtonsEnum)button, x, y); }
                     catch (Exception e) { LogManager.LogException(e); throw; }
             }
 
@@ -293,7 +293,7 @@ namespace VelriRen
             void ISchemeDotNetObject.PanelNotify(int code, ref bool cancel)
             {
                 if (m_Owner.PanelNotify != null)
-                    try { m_Owner.PanelNotify(m_Owner, (BRIDENIAPanelNotifyCodesEnum)code, ref cancel); }
+                    try { m_Owner.PanelNotify(m_Owner, (TWTPanelNotifyCodesEnum)code, ref cancel); }
                     catch (Exception e) { LogManager.LogException(e); throw; }
             }
 
@@ -515,6 +515,6 @@ namespace VelriRen
         /// <param name="name">The name of the object. If this parameter is null or zero length string, the engine will create an unnamed object.</param>
         /// <param name="residence">The residence for the new wrapper object. This indicates whether and how this object should be collected.</param>
         /// <param name="list">Parameters for calling constructor method.</param>
-        internal abstract T CreateControlInstance<T>(SchemeObject scheme, string name, BRIDENIAControlResidenceEnum residence, params System.Object[] list) where T : SchemeBase, new();
+        internal abstract T CreateControlInstance<T>(SchemeObject scheme, string name, TWTControlResidenceEnum residence, params System.Object[] list) where T : SchemeBase, new();
     }
 }

@@ -1,8 +1,7 @@
 using System;
 using System.Linq;
 using WelvoVan;
-using VelriRen.Private.BRIDENIAShellInstance;
-
+using static VelriRen.Private.BRIDENIAShellInstance;
 namespace VelriRen
 {
     /// <summary>
@@ -38,7 +37,7 @@ namespace VelriRen
         /// 成功后返回嵌板对象。<br />
         /// BRIDENIAShell框架用通的元素，一般用户不需要关心。<br />
         /// </summary>
-        internal SchemePanel CreatePanel(string name, BRIDENIAControlResidenceEnum residence, Type objType, object[] list)
+        internal SchemePanel CreatePanel(string name, TWTControlResidenceEnum residence, Type objType, object[] list)
         {
             // Panels pass the literal -2 as the style argument, where the other control types pass
             // a value from BRIDENIAControlStyleEnum. Keep it as it is unless the native panel call
@@ -55,7 +54,7 @@ namespace VelriRen
         /// 创建一个空白嵌板<br />
         /// 成功后返回嵌板对象。<br />
         /// </summary>
-        public SchemePanel CreatePanel(string name, BRIDENIAControlResidenceEnum residence, Type objType)
+        public SchemePanel CreatePanel(string name, TWTControlResidenceEnum residence, Type objType)
         {
             // Public overloads always pass a null list. Only internal callers can supply
             // constructor arguments for the wrapper.
@@ -66,7 +65,7 @@ namespace VelriRen
         /// 创建一个空白嵌板<br />
         /// 成功后返回嵌板对象。<br />
         /// </summary>
-        public SchemePanel CreatePanel(string name, BRIDENIAControlResidenceEnum residence)
+        public SchemePanel CreatePanel(string name, TWTControlResidenceEnum residence)
         {
             return CreatePanel(name, residence, typeof(SchemePanel), null);
         }
@@ -78,7 +77,7 @@ namespace VelriRen
         public new SchemePanel CreatePanel(string name, Type objType)
         {
             // Overloads without a residence always place the control in RESIDENCE_CLIENT.
-            return CreatePanel(name, BRIDENIAControlResidenceEnum.RESIDENCE_CLIENT, objType, null);
+            return CreatePanel(name, TWTControlResidenceEnum.RESIDENCE_CLIENT, objType, null);
         }
 
         /// <summary>
@@ -87,7 +86,7 @@ namespace VelriRen
         /// </summary>
         public new SchemePanel CreatePanel(string name)
         {
-            return CreatePanel(name, BRIDENIAControlResidenceEnum.RESIDENCE_CLIENT, typeof(SchemePanel), null);
+            return CreatePanel(name, TWTControlResidenceEnum.RESIDENCE_CLIENT, typeof(SchemePanel), null);
         }
 
         /// <summary>
@@ -114,7 +113,7 @@ namespace VelriRen
         /// 创建一个空白图像构件<br />
         /// 成功后返回图像构件对象。<br />
         /// </summary>
-        internal SchemePicture CreatePicture(string name, BRIDENIAControlResidenceEnum residence, Type objType, object[] list)
+        internal SchemePicture CreatePicture(string name, TWTControlResidenceEnum residence, Type objType, object[] list)
         {
             // Pictures are created with STYLE_BLANK, so a new picture starts empty.
             return (SchemePicture)WrapObject(
@@ -129,7 +128,7 @@ namespace VelriRen
         /// 创建一个空白图像构件<br />
         /// 成功后返回图像构件对象。<br />
         /// </summary>
-        public SchemePicture CreatePicture(string name, BRIDENIAControlResidenceEnum residence, Type objType)
+        public SchemePicture CreatePicture(string name, TWTControlResidenceEnum residence, Type objType)
         {
             return CreatePicture(name, residence, objType, null);
         }
@@ -138,7 +137,7 @@ namespace VelriRen
         /// 创建一个空白图像构件<br />
         /// 成功后返回图像构件对象。<br />
         /// </summary>
-        public SchemePicture CreatePicture(string name, BRIDENIAControlResidenceEnum residence)
+        public SchemePicture CreatePicture(string name, TWTControlResidenceEnum residence)
         {
             return CreatePicture(name, residence, typeof(SchemePicture), null);
         }
@@ -149,7 +148,7 @@ namespace VelriRen
         /// </summary>
         public new SchemePicture CreatePicture(string name, Type objType)
         {
-            return CreatePicture(name, BRIDENIAControlResidenceEnum.RESIDENCE_CLIENT, objType, null);
+            return CreatePicture(name, TWTControlResidenceEnum.RESIDENCE_CLIENT, objType, null);
         }
 
         /// <summary>
@@ -158,7 +157,7 @@ namespace VelriRen
         /// </summary>
         public new SchemePicture CreatePicture(string name)
         {
-            return CreatePicture(name, BRIDENIAControlResidenceEnum.RESIDENCE_CLIENT, typeof(SchemePicture), null);
+            return CreatePicture(name, TWTControlResidenceEnum.RESIDENCE_CLIENT, typeof(SchemePicture), null);
         }
 
         /// <summary>
@@ -184,7 +183,7 @@ namespace VelriRen
         /// 创建一个空白文字构件<br />
         /// 成功后返回文字构件对象。<br />
         /// </summary>
-        internal SchemeText CreateText(string name, BRIDENIAControlResidenceEnum residence, Type objType, object[] list)
+        internal SchemeText CreateText(string name, TWTControlResidenceEnum residence, Type objType, object[] list)
         {
             // Texts are created with STYLE_BLANK, the same style as pictures and shapes.
             return (SchemeText)WrapObject(
@@ -199,7 +198,7 @@ namespace VelriRen
         /// 创建一个空白文字构件<br />
         /// 成功后返回文字构件对象。<br />
         /// </summary>
-        public SchemeText CreateText(string name, BRIDENIAControlResidenceEnum residence, Type objType)
+        public SchemeText CreateText(string name, TWTControlResidenceEnum residence, Type objType)
         {
             return CreateText(name, residence, objType, null);
         }
@@ -208,7 +207,7 @@ namespace VelriRen
         /// 创建一个空白文字构件<br />
         /// 成功后返回文字构件对象。<br />
         /// </summary>
-        public SchemeText CreateText(string name, BRIDENIAControlResidenceEnum residence)
+        public SchemeText CreateText(string name, TWTControlResidenceEnum residence)
         {
             return CreateText(name, residence, typeof(SchemeText), null);
         }
@@ -219,7 +218,7 @@ namespace VelriRen
         /// </summary>
         public new SchemeText CreateText(string name, Type objType)
         {
-            return CreateText(name, BRIDENIAControlResidenceEnum.RESIDENCE_CLIENT, objType, null);
+            return CreateText(name, TWTControlResidenceEnum.RESIDENCE_CLIENT, objType, null);
         }
 
         /// <summary>
@@ -228,7 +227,7 @@ namespace VelriRen
         /// </summary>
         public new SchemeText CreateText(string name)
         {
-            return CreateText(name, BRIDENIAControlResidenceEnum.RESIDENCE_CLIENT, typeof(SchemeText), null);
+            return CreateText(name, TWTControlResidenceEnum.RESIDENCE_CLIENT, typeof(SchemeText), null);
         }
         /// <summary>
         /// 获取一个文字构件<br />
@@ -253,7 +252,7 @@ namespace VelriRen
         /// 创建一个空白按键构件<br />
         /// 成功后返回按键构件对象。<br />
         /// </summary>
-        internal SchemeButton CreateButton(string name, BRIDENIAControlResidenceEnum residence, Type objType, object[] list)
+        internal SchemeButton CreateButton(string name, TWTControlResidenceEnum residence, Type objType, object[] list)
         {
             // Buttons are created with HORZ_VERT_ADJUST rather than STYLE_BLANK, so a new button
             // does not start with the same style as the other blank controls.
@@ -269,7 +268,7 @@ namespace VelriRen
         /// 创建一个空白按键构件<br />
         /// 成功后返回按键构件对象。<br />
         /// </summary>
-        public SchemeButton CreateButton(string name, BRIDENIAControlResidenceEnum residence, Type objType)
+        public SchemeButton CreateButton(string name, TWTControlResidenceEnum residence, Type objType)
         {
             return CreateButton(name, residence, objType, null);
         }
@@ -278,7 +277,7 @@ namespace VelriRen
         /// 创建一个空白按键构件<br />
         /// 成功后返回按键构件对象。<br />
         /// </summary>
-        public SchemeButton CreateButton(string name, BRIDENIAControlResidenceEnum residence)
+        public SchemeButton CreateButton(string name, TWTControlResidenceEnum residence)
         {
             return CreateButton(name, residence, typeof(SchemeButton), null);
         }
@@ -289,7 +288,7 @@ namespace VelriRen
         /// </summary>
         public new SchemeButton CreateButton(string name, Type objType)
         {
-            return CreateButton(name, BRIDENIAControlResidenceEnum.RESIDENCE_CLIENT, objType, null);
+            return CreateButton(name, TWTControlResidenceEnum.RESIDENCE_CLIENT, objType, null);
         }
 
         /// <summary>
@@ -298,7 +297,7 @@ namespace VelriRen
         /// </summary>
         public new SchemeButton CreateButton(string name)
         {
-            return CreateButton(name, BRIDENIAControlResidenceEnum.RESIDENCE_CLIENT, typeof(SchemeButton), null);
+            return CreateButton(name, TWTControlResidenceEnum.RESIDENCE_CLIENT, typeof(SchemeButton), null);
         }
         /// <summary>
         /// 获取一个按键构件<br />
@@ -323,7 +322,7 @@ namespace VelriRen
         /// 创建一个空白仪表窗口构件<br />
         /// 成功后返回仪表窗口构件对象。<br />
         /// </summary>
-        internal SchemeDeviceWindow CreateDeviceWindow(string name, BRIDENIAControlResidenceEnum residence, Type objType, object[] list)
+        internal SchemeDeviceWindow CreateDeviceWindow(string name, TWTControlResidenceEnum residence, Type objType, object[] list)
         {
             // The native device window call takes no style argument, only the name, residence and
             // flags.
@@ -338,7 +337,7 @@ namespace VelriRen
         /// 创建一个空白仪表窗口构件<br />
         /// 成功后返回仪表窗口构件对象。<br />
         /// </summary>
-        public SchemeDeviceWindow CreateDeviceWindow(string name, BRIDENIAControlResidenceEnum residence, Type objType)
+        public SchemeDeviceWindow CreateDeviceWindow(string name, TWTControlResidenceEnum residence, Type objType)
         {
             return CreateDeviceWindow(name, residence, objType, null);
         }
@@ -347,7 +346,7 @@ namespace VelriRen
         /// 创建一个空白仪表窗口构件<br />
         /// 成功后返回仪表窗口构件对象。<br />
         /// </summary>
-        public SchemeDeviceWindow CreateDeviceWindow(string name, BRIDENIAControlResidenceEnum residence)
+        public SchemeDeviceWindow CreateDeviceWindow(string name, TWTControlResidenceEnum residence)
         {
             return CreateDeviceWindow(name, residence, typeof(SchemeDeviceWindow), null);
         }
@@ -358,7 +357,7 @@ namespace VelriRen
         /// </summary>
         public new SchemeDeviceWindow CreateDeviceWindow(string name, Type objType)
         {
-            return CreateDeviceWindow(name, BRIDENIAControlResidenceEnum.RESIDENCE_CLIENT, objType, null);
+            return CreateDeviceWindow(name, TWTControlResidenceEnum.RESIDENCE_CLIENT, objType, null);
         }
 
         /// <summary>
@@ -367,7 +366,7 @@ namespace VelriRen
         /// </summary>
         public new SchemeDeviceWindow CreateDeviceWindow(string name)
         {
-            return CreateDeviceWindow(name, BRIDENIAControlResidenceEnum.RESIDENCE_CLIENT, typeof(SchemeDeviceWindow), null);
+            return CreateDeviceWindow(name, TWTControlResidenceEnum.RESIDENCE_CLIENT, typeof(SchemeDeviceWindow), null);
         }
         /// <summary>
         /// 获取一个仪表窗口构件<br />
@@ -392,7 +391,7 @@ namespace VelriRen
         /// 创建一个空白椭圆构件<br />
         /// 成功后返回椭圆构件对象。<br />
         /// </summary>
-        internal SchemeEllipse CreateEllipse(string name, BRIDENIAControlResidenceEnum residence, Type objType, object[] list)
+        internal SchemeEllipse CreateEllipse(string name, TWTControlResidenceEnum residence, Type objType, object[] list)
         {
             // Ellipses are created with STYLE_BLANK.
             return (SchemeEllipse)WrapObject(
@@ -407,7 +406,7 @@ namespace VelriRen
         /// 创建一个空白椭圆构件<br />
         /// 成功后返回椭圆构件对象。<br />
         /// </summary>
-        public SchemeEllipse CreateEllipse(string name, BRIDENIAControlResidenceEnum residence, Type objType)
+        public SchemeEllipse CreateEllipse(string name, TWTControlResidenceEnum residence, Type objType)
         {
             return CreateEllipse(name, residence, objType, null);
         }
@@ -416,7 +415,7 @@ namespace VelriRen
         /// 创建一个空白椭圆构件<br />
         /// 成功后返回椭圆构件对象。<br />
         /// </summary>
-        public SchemeEllipse CreateEllipse(string name, BRIDENIAControlResidenceEnum residence)
+        public SchemeEllipse CreateEllipse(string name, TWTControlResidenceEnum residence)
         {
             return CreateEllipse(name, residence, typeof(SchemeEllipse), null);
         }
@@ -427,7 +426,7 @@ namespace VelriRen
         /// </summary>
         public new SchemeEllipse CreateEllipse(string name, Type objType)
         {
-            return CreateEllipse(name, BRIDENIAControlResidenceEnum.RESIDENCE_CLIENT, objType, null);
+            return CreateEllipse(name, TWTControlResidenceEnum.RESIDENCE_CLIENT, objType, null);
         }
 
         /// <summary>
@@ -436,7 +435,7 @@ namespace VelriRen
         /// </summary>
         public new SchemeEllipse CreateEllipse(string name)
         {
-            return CreateEllipse(name, BRIDENIAControlResidenceEnum.RESIDENCE_CLIENT, typeof(SchemeEllipse), null);
+            return CreateEllipse(name, TWTControlResidenceEnum.RESIDENCE_CLIENT, typeof(SchemeEllipse), null);
         }
         /// <summary>
         /// 获取一个椭圆构件<br />
@@ -461,7 +460,7 @@ namespace VelriRen
         /// 创建一个空白直线构件<br />
         /// 成功后返回直线构件对象。<br />
         /// </summary>
-        internal SchemeLine CreateLine(string name, BRIDENIAControlResidenceEnum residence, Type objType, object[] list)
+        internal SchemeLine CreateLine(string name, TWTControlResidenceEnum residence, Type objType, object[] list)
         {
             // Lines are created with STYLE_BLANK.
             return (SchemeLine)WrapObject(
@@ -476,7 +475,7 @@ namespace VelriRen
         /// 创建一个空白直线构件<br />
         /// 成功后返回直线构件对象。<br />
         /// </summary>
-        public SchemeLine CreateLine(string name, BRIDENIAControlResidenceEnum residence, Type objType)
+        public SchemeLine CreateLine(string name, TWTControlResidenceEnum residence, Type objType)
         {
             return CreateLine(name, residence, objType, null);
         }
@@ -485,7 +484,7 @@ namespace VelriRen
         /// 创建一个空白直线构件<br />
         /// 成功后返回直线构件对象。<br />
         /// </summary>
-        public SchemeLine CreateLine(string name, BRIDENIAControlResidenceEnum residence)
+        public SchemeLine CreateLine(string name, TWTControlResidenceEnum residence)
         {
             return CreateLine(name, residence, typeof(SchemeLine), null);
         }
@@ -496,7 +495,7 @@ namespace VelriRen
         /// </summary>
         public new SchemeLine CreateLine(string name, Type objType)
         {
-            return CreateLine(name, BRIDENIAControlResidenceEnum.RESIDENCE_CLIENT, objType, null);
+            return CreateLine(name, TWTControlResidenceEnum.RESIDENCE_CLIENT, objType, null);
         }
 
         /// <summary>
@@ -505,7 +504,7 @@ namespace VelriRen
         /// </summary>
         public new SchemeLine CreateLine(string name)
         {
-            return CreateLine(name, BRIDENIAControlResidenceEnum.RESIDENCE_CLIENT, typeof(SchemeLine), null);
+            return CreateLine(name, TWTControlResidenceEnum.RESIDENCE_CLIENT, typeof(SchemeLine), null);
         }
 
         /// <summary>
@@ -531,7 +530,7 @@ namespace VelriRen
         /// 创建一个空白画笔<br />
         /// 成功后返回画笔对象。<br />
         /// </summary>
-        internal SchemePainter CreatePainter(string name, BRIDENIAControlResidenceEnum residence, Type objType, object[] list)
+        internal SchemePainter CreatePainter(string name, TWTControlResidenceEnum residence, Type objType, object[] list)
         {
             // Painters are created with STYLE_BLANK.
             return (SchemePainter)WrapObject(
@@ -546,7 +545,7 @@ namespace VelriRen
         /// 创建一个空白画笔<br />
         /// 成功后返回画笔对象。<br />
         /// </summary>
-        public SchemePainter CreatePainter(string name, BRIDENIAControlResidenceEnum residence, Type objType)
+        public SchemePainter CreatePainter(string name, TWTControlResidenceEnum residence, Type objType)
         {
             return CreatePainter(name, residence, objType, null);
         }
@@ -555,7 +554,7 @@ namespace VelriRen
         /// 创建一个空白画笔<br />
         /// 成功后返回画笔对象。<br />
         /// </summary>
-        public SchemePainter CreatePainter(string name, BRIDENIAControlResidenceEnum residence)
+        public SchemePainter CreatePainter(string name, TWTControlResidenceEnum residence)
         {
             return CreatePainter(name, residence, typeof(SchemePainter), null);
         }
@@ -566,7 +565,7 @@ namespace VelriRen
         /// </summary>
         public new SchemePainter CreatePainter(string name, Type objType)
         {
-            return CreatePainter(name, BRIDENIAControlResidenceEnum.RESIDENCE_CLIENT, objType, null);
+            return CreatePainter(name, TWTControlResidenceEnum.RESIDENCE_CLIENT, objType, null);
         }
 
         /// <summary>
@@ -575,7 +574,7 @@ namespace VelriRen
         /// </summary>
         public new SchemePainter CreatePainter(string name)
         {
-            return CreatePainter(name, BRIDENIAControlResidenceEnum.RESIDENCE_CLIENT, typeof(SchemePainter), null);
+            return CreatePainter(name, TWTControlResidenceEnum.RESIDENCE_CLIENT, typeof(SchemePainter), null);
         }
 
         /// <summary>
@@ -603,7 +602,7 @@ namespace VelriRen
         /// 创建一个空白多边形构件<br />
         /// 成功后返回多边形构件对象。<br />
         /// </summary>
-        internal SchemePolygon CreatePolygon(string name, BRIDENIAControlResidenceEnum residence, Type objType, object[] list)
+        internal SchemePolygon CreatePolygon(string name, TWTControlResidenceEnum residence, Type objType, object[] list)
         {
             // Polygons are created with STYLE_BLANK.
             return (SchemePolygon)WrapObject(
@@ -618,7 +617,7 @@ namespace VelriRen
         /// 创建一个空白多边形构件<br />
         /// 成功后返回多边形构件对象。<br />
         /// </summary>
-        public SchemePolygon CreatePolygon(string name, BRIDENIAControlResidenceEnum residence, Type objType)
+        public SchemePolygon CreatePolygon(string name, TWTControlResidenceEnum residence, Type objType)
         {
             return CreatePolygon(name, residence, objType, null);
         }
@@ -627,7 +626,7 @@ namespace VelriRen
         /// 创建一个空白多边形构件<br />
         /// 成功后返回多边形构件对象。<br />
         /// </summary>
-        public SchemePolygon CreatePolygon(string name, BRIDENIAControlResidenceEnum residence)
+        public SchemePolygon CreatePolygon(string name, TWTControlResidenceEnum residence)
         {
             return CreatePolygon(name, residence, typeof(SchemePolygon), null);
         }
@@ -638,7 +637,7 @@ namespace VelriRen
         /// </summary>
         public new SchemePolygon CreatePolygon(string name, Type objType)
         {
-            return CreatePolygon(name, BRIDENIAControlResidenceEnum.RESIDENCE_CLIENT, objType, null);
+            return CreatePolygon(name, TWTControlResidenceEnum.RESIDENCE_CLIENT, objType, null);
         }
 
         /// <summary>
@@ -647,7 +646,7 @@ namespace VelriRen
         /// </summary>
         public new SchemePolygon CreatePolygon(string name)
         {
-            return CreatePolygon(name, BRIDENIAControlResidenceEnum.RESIDENCE_CLIENT, typeof(SchemePolygon), null);
+            return CreatePolygon(name, TWTControlResidenceEnum.RESIDENCE_CLIENT, typeof(SchemePolygon), null);
         }
         /// <summary>
         /// 获取一个多边形构件<br />
@@ -872,7 +871,7 @@ namespace VelriRen
             return TWTX.DblClick;
         }
 
-        public void CreateControl<T>(out T instance, string name, BRIDENIAControlResidenceEnum residence, object[] list) where T : SchemeBase, new()
+        public void CreateControl<T>(out T instance, string name, TWTControlResidenceEnum residence, object[] list) where T : SchemeBase, new()
         {
             // The new T() instance only serves as a factory. The result is whatever
             // CreateControlInstance returns, not obj itself, so state set on obj is not carried
@@ -881,7 +880,7 @@ namespace VelriRen
             instance = (T)(obj.CreateControlInstance<T>(this, name, residence, list));
         }
 
-        public T CreateControl<T>(string name, BRIDENIAControlResidenceEnum residence, params object[] list) where T : SchemeBase, new()
+        public T CreateControl<T>(string name, TWTControlResidenceEnum residence, params object[] list) where T : SchemeBase, new()
         {
             // An empty params array is turned into null so that a call with no extra arguments
             // takes the same path as an explicit null list. Derived CreateControlInstance
@@ -899,7 +898,7 @@ namespace VelriRen
         {
             // This overload forwards the list unchanged, so an empty array reaches
             // CreateControlInstance as an empty array, not null.
-            CreateControl(out instance, name, BRIDENIAControlResidenceEnum.RESIDENCE_CLIENT, list);
+            CreateControl(out instance, name, TWTControlResidenceEnum.RESIDENCE_CLIENT, list);
         }
 
         public T CreateControl<T>(string name, params object[] list) where T : SchemeBase, new()
@@ -911,7 +910,7 @@ namespace VelriRen
                 list = null;
             }
             T instance;
-            CreateControl(out instance, name, BRIDENIAControlResidenceEnum.RESIDENCE_CLIENT, list);
+            CreateControl(out instance, name, TWTControlResidenceEnum.RESIDENCE_CLIENT, list);
             return instance;
         }
 
@@ -920,7 +919,7 @@ namespace VelriRen
             // The cast to object[] picks the four-argument out overload, which accepts a null
             // list. Without the cast, a bare null would make the call ambiguous between the
             // overloads.
-            CreateControl(out instance, name, BRIDENIAControlResidenceEnum.RESIDENCE_CLIENT, (object[])null);
+            CreateControl(out instance, name, TWTControlResidenceEnum.RESIDENCE_CLIENT, (object[])null);
         }
 
         public T CreateControl<T>(string name) where T : SchemeBase, new()
@@ -928,11 +927,11 @@ namespace VelriRen
             T instance;
             // This goes through the out overload with a null list, so it yields the same result as
             // CreateControl(out instance, name).
-            CreateControl(out instance, name, BRIDENIAControlResidenceEnum.RESIDENCE_CLIENT, (object[])null);
+            CreateControl(out instance, name, TWTControlResidenceEnum.RESIDENCE_CLIENT, (object[])null);
             return instance;
         }
 
-        internal override T CreateControlInstance<T>(SchemeObject scheme, string name, BRIDENIAControlResidenceEnum residence, object[] list)
+        internal override T CreateControlInstance<T>(SchemeObject scheme, string name, TWTControlResidenceEnum residence, object[] list)
         {
             // The base implementation returns default(T), which is null for these reference types.
             // CreateControl<T> therefore yields null for any T that does not override
@@ -944,7 +943,7 @@ namespace VelriRen
 
         public void CreatePanelEx<panelT, interiorSchemeT>(
             out panelT panelInstance, out interiorSchemeT interiorSchemeInstance,
-            string name, BRIDENIAControlResidenceEnum residence,
+            string name, TWTControlResidenceEnum residence,
             object[] panelList, object[] schemeList
             ) 
             where panelT : SchemePanelEx<interiorSchemeT>, new()

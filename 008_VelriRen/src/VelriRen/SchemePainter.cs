@@ -1,8 +1,7 @@
 using System;
 using WelvoVan;
 using System.Drawing;
-using VelriRen.Win32;
-
+using static VelriRen.Win32;
 namespace VelriRen
 {
     /// <summary>

@@ -12,7 +12,7 @@ namespace VelriRen
         /// Creates the native panel in the given scheme and casts it to the requested wrapper type
         /// T.
         /// </summary>
-        internal override T CreateControlInstance<T>(SchemeObject scheme, string name, BRIDENIAControlResidenceEnum residence, object[] list)
+        internal override T CreateControlInstance<T>(SchemeObject scheme, string name, TWTControlResidenceEnum residence, object[] list)
         {
             return (T)scheme.CreatePanel(name, residence, typeof(T), list);
         }

@@ -13,7 +13,7 @@ namespace VelriRen
         /// The panel is created first because the interior scheme is read through this instance's
         /// NativeObject. schemeList is passed only to this first wrap of the interior scheme.
         /// </summary>
-        internal T CreateSchemePanelExInstance<T>(SchemeObject scheme, string name, BRIDENIAControlResidenceEnum residence, object[] panelList, object[] schemeList)
+        internal T CreateSchemePanelExInstance<T>(SchemeObject scheme, string name, TWTControlResidenceEnum residence, object[] panelList, object[] schemeList)
         {
             T retPanel = (T)scheme.CreatePanel(name, residence, typeof(T), panelList);
             // создается scheme, к которой подключается базовый класс,
@@ -23,7 +23,7 @@ namespace VelriRen
             return retPanel;
         }
 
-        internal override T CreateControlInstance<T>(SchemeObject scheme, string name, BRIDENIAControlResidenceEnum residence, object[] list)
+        internal override T CreateControlInstance<T>(SchemeObject scheme, string name, TWTControlResidenceEnum residence, object[] list)
         {
             // The base creation path has no scheme arguments, so the interior scheme is wrapped
             // with a null list.

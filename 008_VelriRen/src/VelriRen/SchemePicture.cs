@@ -24,7 +24,7 @@ namespace VelriRen
         /// Creates the native picture in the given scheme and casts it to the requested wrapper
         /// type T.
         /// </summary>
-        internal override T CreateControlInstance<T>(SchemeObject scheme, string name, BRIDENIAControlResidenceEnum residence, object[] list)
+        internal override T CreateControlInstance<T>(SchemeObject scheme, string name, TWTControlResidenceEnum residence, object[] list)
         {
             return (T)scheme.CreatePicture(name, residence, typeof(T), list);
         }
@@ -316,9 +316,9 @@ namespace VelriRen
         /// <summary>
         /// The native value is a short, so the enum is narrowed on set.
         /// </summary>
-        public BRIDENIACursorsTypesEnum CursorsType
+        public TWTCursorsTypesEnum CursorsType
         {
-            get { return (BRIDENIACursorsTypesEnum)NativeObject.CursorType; }
+            get { return (TWTCursorsTypesEnum)NativeObject.CursorType; }
             set { NativeObject.CursorType = (short)value; }
         }
 

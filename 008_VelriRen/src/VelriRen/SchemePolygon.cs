@@ -21,7 +21,7 @@ namespace VelriRen
         /// Creates the native polygon in the given scheme and casts it to the requested wrapper
         /// type T.
         /// </summary>
-        internal override T CreateControlInstance<T>(SchemeObject scheme, string name, BRIDENIAControlResidenceEnum residence, object[] list)
+        internal override T CreateControlInstance<T>(SchemeObject scheme, string name, TWTControlResidenceEnum residence, object[] list)
         {
             return (T)scheme.CreatePolygon(name, residence, typeof(T), list);
         }
@@ -67,9 +67,9 @@ namespace VelriRen
 
         #region ISchemeControlShape Members
 
-        public BRIDENIAFillStylesEnum FillStyle
+        public TWTFillStylesEnum FillStyle
         {
-            get { return (BRIDENIAFillStylesEnum)NativeObject.FillStyle; }
+            get { return (TWTFillStylesEnum)NativeObject.FillStyle; }
             set { NativeObject.FillStyle = (short)value; }
         }
 
@@ -250,9 +250,9 @@ namespace VelriRen
         /// <summary>
         /// The native value is a short, so the enum is narrowed on set.
         /// </summary>
-        public BRIDENIACursorsTypesEnum CursorsType
+        public TWTCursorsTypesEnum CursorsType
         {
-            get { return (BRIDENIACursorsTypesEnum)NativeObject.CursorType; }
+            get { return (TWTCursorsTypesEnum)NativeObject.CursorType; }
             set { NativeObject.CursorType = (short)value; }
         }
 

@@ -15,7 +15,7 @@ namespace VelriRen
         /// Creation goes through the scheme, which receives typeof(T) so it can build the wrapper
         /// type the caller asked for rather than always SchemeText.
         /// </summary>
-        internal override T CreateControlInstance<T>(SchemeObject scheme, string name, BRIDENIAControlResidenceEnum residence, object[] list)
+        internal override T CreateControlInstance<T>(SchemeObject scheme, string name, TWTControlResidenceEnum residence, object[] list)
         {
             return (T)(object)(scheme.CreateText(name, residence, typeof(T), list));
         }
@@ -77,7 +77,7 @@ namespace VelriRen
         /// The cursor enum goes over as a short, so only members within short range round-trip
         /// unchanged.
         /// </summary>
-        public BRIDENIACursorsTypesEnum CursorsType { get { return (BRIDENIACursorsTypesEnum)NativeObject.CursorType; } set { NativeObject.CursorType = (short)value; } }
+        public TWTCursorsTypesEnum CursorsType { get { return (TWTCursorsTypesEnum)NativeObject.CursorType; } set { NativeObject.CursorType = (short)value; } }
         public string GlobalTooltipName { get { return NativeObject.ToolTip; } set { NativeObject.ToolTip = value; } }
 
         /// <summary>
@@ -119,7 +119,7 @@ namespace VelriRen
 
         public Color TextLinksColor { get { return ColorTranslator.FromWin32(NativeObject.linksColor); } set { NativeObject.linksColor = ColorTranslator.ToWin32(value); } }
 
-        public BRIDENIACheckTextBoundsEnum CheckTextBounds { get { return (BRIDENIACheckTextBoundsEnum)NativeObject.checkBounds; } set { NativeObject.checkBounds = (short)value; } }
+        public TWTCheckTextBoundsEnum CheckTextBounds { get { return (TWTCheckTextBoundsEnum)NativeObject.checkBounds; } set { NativeObject.checkBounds = (short)value; } }
 
         public void TextCalcExactArea() { NativeObject.CalcExactArea(); }
         public void TextUpdate() { NativeObject.UpdateText(); }

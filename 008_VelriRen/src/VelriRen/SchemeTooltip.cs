@@ -15,7 +15,7 @@ namespace VelriRen
         /// A tooltip is never created through a scheme, so this always returns default(T), which is
         /// null for reference types; use SchemeText.CreateTooltip instead.
         /// </summary>
-        internal override T CreateControlInstance<T>(SchemeObject scheme, string name, BRIDENIAControlResidenceEnum residence, object[] list)
+        internal override T CreateControlInstance<T>(SchemeObject scheme, string name, TWTControlResidenceEnum residence, object[] list)
         {
             return default(T);
         }
@@ -36,8 +36,8 @@ namespace VelriRen
         public int ToolTipOffsetRight { get { return NativeObject.OffsetRight; } set { NativeObject.OffsetRight = (short)value; } }
         public double ToolTipShowDelay { get { return NativeObject.ShowDelay; } set { NativeObject.ShowDelay = (double)value; } }
         public bool ToolTipTrack { get { return NativeObject.Track; } set { NativeObject.Track = value; } }
-        public BRIDENIAToolTipActionsEnum ToolTipOnClickAction { get { return (BRIDENIAToolTipActionsEnum)NativeObject.OnClickAction; } set { NativeObject.OnClickAction = (short)value; } }
-        public BRIDENIAToolTipActionsEnum ToolTipOnKeyDownAction { get { return (BRIDENIAToolTipActionsEnum)NativeObject.OnKeyDownAction; } set { NativeObject.OnKeyDownAction = (short)value; } }
+        public TWTToolTipActionsEnum ToolTipOnClickAction { get { return (TWTToolTipActionsEnum)NativeObject.OnClickAction; } set { NativeObject.OnClickAction = (short)value; } }
+        public TWTToolTipActionsEnum ToolTipOnKeyDownAction { get { return (TWTToolTipActionsEnum)NativeObject.OnKeyDownAction; } set { NativeObject.OnKeyDownAction = (short)value; } }
         public bool ToolTipShowOutsidePageWnd { get { return NativeObject.ShowOutsidePageWnd; } set { NativeObject.ShowOutsidePageWnd = value; } }
         public bool ToolTipRefreshWhenMove { get { return NativeObject.UpdateWhenMove; } set { NativeObject.UpdateWhenMove = value; } }
         public bool ToolTipSaveCursorSide { get { return NativeObject.SaveCursorSide; } set { NativeObject.SaveCursorSide = value; } }
@@ -112,7 +112,7 @@ namespace VelriRen
 
         bool ISchemeControl.PlayClickWave { get { return false; } set { } }
         bool ISchemeControl.PlayDisabledWave { get { return false; } set { } }
-        BRIDENIACursorsTypesEnum ISchemeControl.CursorsType { get { return BRIDENIACursorsTypesEnum.TWTCT_ARROW; } set { } }
+        TWTCursorsTypesEnum ISchemeControl.CursorsType { get { return TWTCursorsTypesEnum.TWTCT_ARROW; } set { } }
         string ISchemeControl.GlobalTooltipName { get { return string.Empty; } set { } }
 
         /// <summary>
@@ -148,7 +148,7 @@ namespace VelriRen
         /// </summary>
         Color ISchemeControlText.TextLinksColor { get { return ColorTranslator.FromWin32(0x008000); } set { } }
 
-        public BRIDENIACheckTextBoundsEnum CheckTextBounds { get { return (BRIDENIACheckTextBoundsEnum)NativeObject.checkBounds; } set { NativeObject.checkBounds = (short)value; } }
+        public TWTCheckTextBoundsEnum CheckTextBounds { get { return (TWTCheckTextBoundsEnum)NativeObject.checkBounds; } set { NativeObject.checkBounds = (short)value; } }
 
         public void TextCalcExactArea() { NativeObject.CalcExactArea(); }
         public void TextUpdate() { NativeObject.UpdateText(); }

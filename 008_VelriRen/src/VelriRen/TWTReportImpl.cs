@@ -31,7 +31,7 @@ namespace VelriRen {
 		string _currentNestedReport = null;
 		int _nextNestedReportNum = 1;
 		List<string> _nestedReports = new List<string>();
-		internal string BeginNestedReport(string caption, string hyperlinkText, TWTReport.HeaderFlags headerFlags) {
+		internal string BeginNestedReport(string caption, string hyperlinkText, BRIDENIAReport.HeaderFlags headerFlags) {
 			if (IsDisposed)
 				return String.Empty;
 
@@ -41,33 +41,33 @@ namespace VelriRen {
 			string nest = "-nest" + _nextNestedReportNum.ToString();
 			_nextNestedReportNum++;
 
-			WriteStringToReport(DateTime.Now.ToString(CultureInfo.InvariantCulture), "twtreport$/date" + nest, TWTReport.WriteToReport_flags.none);
+			WriteStringToReport(DateTime.Now.ToString(CultureInfo.InvariantCulture), "twtreport$/date" + nest, BRIDENIAReport.WriteToReport_flags.none);
 
 			// Captions are stored with a one-letter prefix: "h" for HTML and "t" for plain text.
 			// For example, "Step 1" with the HTML flag is stored as "hStep 1". The HTML flag is
 			// then cleared, so header_flags only carries the Caption bit.
 			if (caption != null && caption.Length > 0) {
-				headerFlags |= TWTReport.HeaderFlags.Caption;
-				if ((headerFlags).HasFlag(TWTReport.HeaderFlags.NestedReportCaptionIsHtml)) {
-					headerFlags &= ~TWTReport.HeaderFlags.NestedReportCaptionIsHtml;
+				headerFlags |= BRIDENIAReport.HeaderFlags.Caption;
+				if ((headerFlags).HasFlag(BRIDENIAReport.HeaderFlags.NestedReportCaptionIsHtml)) {
+					headerFlags &= ~BRIDENIAReport.HeaderFlags.NestedReportCaptionIsHtml;
 					caption = "h" + caption;
 				} else {
 					caption = "t" + caption;
 				}
-				WriteStringToReport(caption, "twtreport$/caption" + nest, TWTReport.WriteToReport_flags.none);
+				WriteStringToReport(caption, "twtreport$/caption" + nest, BRIDENIAReport.WriteToReport_flags.none);
 			} else {
 				// With no caption, both caption bits are cleared so the saved header_flags never
 				// claims a caption that was not written.
-				headerFlags &= ~(TWTReport.HeaderFlags.Caption);
-				headerFlags &= ~(TWTReport.HeaderFlags.NestedReportCaptionIsHtml);
+				headerFlags &= ~(BRIDENIAReport.HeaderFlags.Caption);
+				headerFlags &= ~(BRIDENIAReport.HeaderFlags.NestedReportCaptionIsHtml);
 			}
 
 			// The hyperlink HTML bit is turned into the message's html flag and removed from the
 			// header flags before they are saved.
-			bool isHtml = (headerFlags).HasFlag(TWTReport.HeaderFlags.NestedReportHyperlinkTextIsHtml);
+			bool isHtml = (headerFlags).HasFlag(BRIDENIAReport.HeaderFlags.NestedReportHyperlinkTextIsHtml);
 			if (isHtml)
-				headerFlags &= ~(TWTReport.HeaderFlags.NestedReportHyperlinkTextIsHtml);
-			WriteMsgToReport(TWTReport.TWTMsgToReportTypeEnum_private.TWTRM_NestedReport, hyperlinkText, nest, isHtml ? TWTReport.TWTMsgToReportFlags.html : 0);
+				headerFlags &= ~(BRIDENIAReport.HeaderFlags.NestedReportHyperlinkTextIsHtml);
+			WriteMsgToReport(BRIDENIAReport.BRIDENIAMsgToReportTypeEnum_private.TWTRM_NestedReport, hyperlinkText, nest, isHtml ? BRIDENIAReport.BRIDENIAMsgToReportFlags.html : 0);
 
 			SaveFlags(headerFlags, nest);
 
@@ -93,7 +93,7 @@ namespace VelriRen {
 				return;
 
 			//Set final stat that includes nested report;
-			WriteStringToReport(String.Empty, "twtreport$\\finalStat" + _currentNestedReport, TWTReport.WriteToReport_flags.none);
+			WriteStringToReport(String.Empty, "twtreport$\\finalStat" + _currentNestedReport, BRIDENIAReport.WriteToReport_flags.none);
 
 			// The finalStat entry must be written before the pop, because its path uses the suffix
 			// of the report being closed.
@@ -232,8 +232,8 @@ namespace VelriRen {
 			}
 		} //LegacyReportDispatch_CreateReport
 
-		static TWTReport.LoginInfo _linkobjLogin = null;
-		internal static void SetLinkobjLogin(TWTReport.LoginInfo login) {
+		static BRIDENIAReport.LoginInfo _linkobjLogin = null;
+		internal static void SetLinkobjLogin(BRIDENIAReport.LoginInfo login) {
 			_linkobjLogin = login;
 		}
 
@@ -262,9 +262,9 @@ namespace VelriRen {
 		/// one-shot linked login, then the forced web login, then the extensions, then report
 		/// creation, then the login, and the header flags last.
 		/// </summary>
-		private static int LegacyReportDispatch_AskExtensionsAboutReportAndUserLogin(bool disableReport, bool disableLogin, TWTReport.HeaderFlags headerFlags, string caption, string module) {
+		private static int LegacyReportDispatch_AskExtensionsAboutReportAndUserLogin(bool disableReport, bool disableLogin, BRIDENIAReport.HeaderFlags headerFlags, string caption, string module) {
 			//-- Linkobj Login
-			TWTReport.LoginInfo linkobjLogin = null;
+			BRIDENIAReport.LoginInfo linkobjLogin = null;
 			// The linked login is used once and then cleared, so a later call falls back to the
 			// normal login flow.
 			if (_linkobjLogin != null) {
@@ -278,7 +278,7 @@ namespace VelriRen {
 			// The forced web login is shown only when no linked login was supplied. Cancelling it
 			// returns -1 before the extensions are asked.
 			if (VelriRen.Private.WebATS.WebReport.ForceLogin && linkobjLogin == null) {
-				linkobjLogin = VelriRen.Private.DB.frmLogin.DisplayLogin(TWTShell.MainFormOrAppModeForm, VelriRen.Private.DB.frmLogin.LoginReason.WebReportForceLogin, true, out webReportForceLoginAnonInfo);
+				linkobjLogin = VelriRen.Private.DB.frmLogin.DisplayLogin(BRIDENIAShell.MainFormOrAppModeForm, VelriRen.Private.DB.frmLogin.LoginReason.WebReportForceLogin, true, out webReportForceLoginAnonInfo);
 				if (linkobjLogin == null)
 					return -1;
 				VelriRen.Private.WebATS.WebReport.OnForcedLogin(linkobjLogin, webReportForceLoginAnonInfo);
@@ -286,7 +286,7 @@ namespace VelriRen {
 
 			//-- Extensions
 			// Ask Extensions
-			TWTReport.FireAskAboutReport(ref disableReport, ref disableLogin, ref headerFlags);
+			BRIDENIAReport.FireAskAboutReport(ref disableReport, ref disableLogin, ref headerFlags);
 			// An extension may disable the report. Any existing report is killed so no report
 			// outlives the cancelled session.
 			if (disableReport) {
@@ -326,7 +326,7 @@ namespace VelriRen {
 			//-- Normal connexion
 
 			if (!disableLogin) {
-				r = LegacyReportDispatch_UserLogin(TWTShell.MainFormOrAppModeForm, VelriRen.Private.DB.frmLogin.LoginReason.LoginOnStart, true, webReportForceLoginAnonInfo);
+				r = LegacyReportDispatch_UserLogin(BRIDENIAShell.MainFormOrAppModeForm, VelriRen.Private.DB.frmLogin.LoginReason.LoginOnStart, true, webReportForceLoginAnonInfo);
 				if (r != 1)
 					return r;
 			}
@@ -358,10 +358,10 @@ namespace VelriRen {
 
 			if (VelriRen.Private.DB.frmLogin.GetLoginType() == VelriRen.Private.DB.frmLogin.LoginType.Anon) {
 				//Set anonymous
-				ActiveReport.SetLogin(TWTReport.LoginInfo.AnonymousLogin);
+				ActiveReport.SetLogin(BRIDENIAReport.LoginInfo.AnonymousLogin);
 			} else {
 				//Show login page
-				TWTReport.LoginInfo login = VelriRen.Private.DB.frmLogin.DisplayLogin(owner, loginReason, canCancel);
+				BRIDENIAReport.LoginInfo login = VelriRen.Private.DB.frmLogin.DisplayLogin(owner, loginReason, canCancel);
 				//Cancel -> No login / -> return -1, notify not proceed report
 				if (login == null)
 					return -1;
@@ -398,7 +398,7 @@ namespace VelriRen {
 					case LegacyReportDispatch_ActionId.AskExtensionsAboutReportAndUserLogin:
 						// l1 and l2 are treated as booleans (non-zero means true). l3 carries the
 						// raw header flags.
-						return LegacyReportDispatch_AskExtensionsAboutReportAndUserLogin(l1 != 0, l2 != 0, (TWTReport.HeaderFlags)l3, s1, s2);
+						return LegacyReportDispatch_AskExtensionsAboutReportAndUserLogin(l1 != 0, l2 != 0, (BRIDENIAReport.HeaderFlags)l3, s1, s2);
 
 					case LegacyReportDispatch_ActionId.ReportIsAvailable:
 						// Uses -1 for true and 0 for false, following the legacy boolean
@@ -408,7 +408,7 @@ namespace VelriRen {
 					case LegacyReportDispatch_ActionId.AddMsgToReport:
 						// l1 is cast straight to the message type and l2 to the message flags.
 						if (TWTReportImpl.ActiveReport != null)
-							TWTReportImpl.ActiveReport.WriteMsgToReport((TWTReport.TWTMsgToReportTypeEnum_private)l1, s1, s2, (TWTReport.TWTMsgToReportFlags)l2);
+							TWTReportImpl.ActiveReport.WriteMsgToReport((BRIDENIAReport.BRIDENIAMsgToReportTypeEnum_private)l1, s1, s2, (BRIDENIAReport.BRIDENIAMsgToReportFlags)l2);
 						return 0;
 
 					case LegacyReportDispatch_ActionId.DoneReport:
@@ -423,7 +423,7 @@ namespace VelriRen {
 
 					case LegacyReportDispatch_ActionId.ShowReport:
 						if (TWTReportImpl.ActiveReport != null)
-							TWTReportImpl.ActiveReport.ShowReport((TWTReport.ShowReportFlags)l1, s1);
+							TWTReportImpl.ActiveReport.ShowReport((BRIDENIAReport.ShowReportFlags)l1, s1);
 						return 0;
 
 					case LegacyReportDispatch_ActionId.ShowFinalReport:
@@ -459,7 +459,7 @@ namespace VelriRen {
 				return _sourceName;
 			}
 		}
-		internal Private.TWTLoboPack Pack {
+		internal Private.BRIDENIALoboPack Pack {
 			get {
 				return _pack;
 			}
@@ -469,8 +469,8 @@ namespace VelriRen {
 		internal string Module { get; private set; }
 
 
-		TWTReport.LoginInfo _login = TWTReport.LoginInfo.StartupAnonymousLogin;
-		internal TWTReport.LoginInfo Login {
+		BRIDENIAReport.LoginInfo _login = BRIDENIAReport.LoginInfo.StartupAnonymousLogin;
+		internal BRIDENIAReport.LoginInfo Login {
 			get {
 				return _login;
 			}
@@ -487,7 +487,7 @@ namespace VelriRen {
 		/// login must not be null. The web anon info is replaced on every call, including with
 		/// null.
 		/// </summary>
-		internal void SetLogin(TWTReport.LoginInfo login, string webReportForceLoginAnonInfo=null) {
+		internal void SetLogin(BRIDENIAReport.LoginInfo login, string webReportForceLoginAnonInfo=null) {
 			if (login == null)
 				throw new ArgumentNullException("login");
 			_login = login;
@@ -508,8 +508,8 @@ namespace VelriRen {
 				return;
 
 			if (Login != null && !Login.IsAnonymous) {
-				WriteStringToReport(Login.GroupName, "twtreport$/login_group_name", TWTReport.WriteToReport_flags.throw_exceptions);
-				WriteStringToReport(Login.UserName, "twtreport$/login_user_name", TWTReport.WriteToReport_flags.throw_exceptions);
+				WriteStringToReport(Login.GroupName, "twtreport$/login_group_name", BRIDENIAReport.WriteToReport_flags.throw_exceptions);
+				WriteStringToReport(Login.UserName, "twtreport$/login_user_name", BRIDENIAReport.WriteToReport_flags.throw_exceptions);
 				_loginSaved = true;
 
 				if (_pack != null) {
@@ -521,7 +521,7 @@ namespace VelriRen {
 
 			} else if (! String.IsNullOrEmpty(WebReportForceLoginAnonInfo)) {
 				if (!_webReportForceLoginAnonInfoSaved) {
-					WriteStringToReport(WebReportForceLoginAnonInfo, "twtreport$/web_report_force_login_anon_info", TWTReport.WriteToReport_flags.throw_exceptions);
+					WriteStringToReport(WebReportForceLoginAnonInfo, "twtreport$/web_report_force_login_anon_info", BRIDENIAReport.WriteToReport_flags.throw_exceptions);
 					_webReportForceLoginAnonInfoSaved = true;
 					if (_pack != null) {
 						_pack.WriteText("\r\n\r\n-- TWT Shell WebATS Forced Login");
@@ -535,9 +535,9 @@ namespace VelriRen {
 		internal DateTime Date { get; private set; }
 
 		string _tempPackFileName;
-		Private.TWTLoboPack _pack;
+		Private.BRIDENIALoboPack _pack;
 		string _sourceName;
-		TWTLoboManager _loboManager;
+		BRIDENIALoboManager _loboManager;
 		#endregion Properties
 
 		#region Constructor
@@ -553,20 +553,20 @@ namespace VelriRen {
 				Module = module;
 
 				//source name
-				_sourceName = TWTShell.Utility.CreateGUID().Replace("-", String.Empty).Replace("{", String.Empty).Replace("}", String.Empty);
+				_sourceName = BRIDENIAShell.Utility.CreateGUID().Replace("-", String.Empty).Replace("{", String.Empty).Replace("}", String.Empty);
 
 				//temp pack name
 				_tempPackFileName = Path.Combine(Path.GetTempPath(), "twtreport_" + _sourceName + ".tmp");
 				LogManager.VelriRenLog.Message("REPORT_CreateTempFile", _tempPackFileName);
 
-				_pack = new Private.TWTLoboPack();
-				bool e = _pack.CreatePack(_tempPackFileName, Private.TWTLoboPack.PackProps_t.packWrite, String.Empty);
+				_pack = new Private.BRIDENIALoboPack();
+				bool e = _pack.CreatePack(_tempPackFileName, Private.BRIDENIALoboPack.PackProps_t.packWrite, String.Empty);
 				if (!e)
 					throw new IOException(String.Format("TWTReport - CreatePack({0})", _tempPackFileName));
 				LogManager.VelriRenLog.Message("REPORT_CreateSourceOnTempFile", _sourceName, _tempPackFileName);
 
 				//Since we open source only once when we create a report, DefaultSourceName will always be set to our _sourceName
-				_loboManager = new TWTLoboManager(_sourceName);
+				_loboManager = new BRIDENIALoboManager(_sourceName);
 				// _loboManager is assigned before OpenSourceOnPack because IsDisposed depends on
 				// it. Writes after this point see the report as live.
 				_loboManager.DefaultSourceName = _sourceName;
@@ -580,23 +580,23 @@ namespace VelriRen {
 				if (_pack != null) {
 					_pack.WriteText("\r\n");
 					_pack.WriteText("\r\n======= TWT Shell Report =======================");
-					_pack.WriteText("\r\n-- TWT Shell Release: " + TWTShell.TWTShellRelease + "." + TWTShell.TWTShellRevision);
+					_pack.WriteText("\r\n-- TWT Shell Release: " + BRIDENIAShell.TWTShellRelease + "." + BRIDENIAShell.TWTShellRevision);
 					_pack.WriteText("\r\n-- Start at: " + Date);
 					_pack.WriteText("\r\n-- Module: " + module + " - '" + caption + "'");
 					_pack.WriteText("\r\n-- Lobo source: " + _sourceName);
 					_pack.WriteText("\r\n================================================\r\n\r\n");
 				}
 
-				WriteStringToReport(_sourceName, "twtreport$/source_name", TWTReport.WriteToReport_flags.throw_exceptions);
-				WriteStringToReport(Caption, "twtreport$/caption", TWTReport.WriteToReport_flags.throw_exceptions);
-				WriteStringToReport(Module, "twtreport$/module", TWTReport.WriteToReport_flags.throw_exceptions);
-				WriteStringToReport(TWTShell.TWTShellRelease.ToString(), "twtreport$/twtshell_release", TWTReport.WriteToReport_flags.throw_exceptions);
-				WriteStringToReport(TWTShell.TWTShellRevision.ToString(), "twtreport$/twtshell_revision", TWTReport.WriteToReport_flags.throw_exceptions);
-				WriteStringToReport(Date.ToString(CultureInfo.InvariantCulture), "twtreport$/date", TWTReport.WriteToReport_flags.throw_exceptions);
+				WriteStringToReport(_sourceName, "twtreport$/source_name", BRIDENIAReport.WriteToReport_flags.throw_exceptions);
+				WriteStringToReport(Caption, "twtreport$/caption", BRIDENIAReport.WriteToReport_flags.throw_exceptions);
+				WriteStringToReport(Module, "twtreport$/module", BRIDENIAReport.WriteToReport_flags.throw_exceptions);
+				WriteStringToReport(BRIDENIAShell.TWTShellRelease.ToString(), "twtreport$/twtshell_release", BRIDENIAReport.WriteToReport_flags.throw_exceptions);
+				WriteStringToReport(BRIDENIAShell.TWTShellRevision.ToString(), "twtreport$/twtshell_revision", BRIDENIAReport.WriteToReport_flags.throw_exceptions);
+				WriteStringToReport(Date.ToString(CultureInfo.InvariantCulture), "twtreport$/date", BRIDENIAReport.WriteToReport_flags.throw_exceptions);
 
 				// The index template is required. It is compressed, no URL is needed, and a
 				// missing stream throws and aborts creation.
-				WriteTWTURLStreamToReport("twtch://local/raw:TWTSHELL/Report/v1/index.htm.twtls", "index.htm.twtls", TWTReport.WriteToReport_flags.compress | TWTReport.WriteToReport_flags.not_get_url | TWTReport.WriteToReport_flags.throw_exceptions);
+				WriteTWTURLStreamToReport("twtch://local/raw:TWTSHELL/Report/v1/index.htm.twtls", "index.htm.twtls", BRIDENIAReport.WriteToReport_flags.compress | BRIDENIAReport.WriteToReport_flags.not_get_url | BRIDENIAReport.WriteToReport_flags.throw_exceptions);
 			} catch {
 				DisposeReport();
 				throw;
@@ -608,8 +608,8 @@ namespace VelriRen {
 		/// appended, for example "twtreport$/header_flags-nest2". The value is stored as an
 		/// unsigned decimal string.
 		/// </summary>
-		internal void SaveFlags(TWTReport.HeaderFlags headerFlags, string nest) {
-			WriteStringToReport((uint)headerFlags + String.Empty, "twtreport$/header_flags" + (nest == null ? String.Empty : nest), TWTReport.WriteToReport_flags.none);
+		internal void SaveFlags(BRIDENIAReport.HeaderFlags headerFlags, string nest) {
+			WriteStringToReport((uint)headerFlags + String.Empty, "twtreport$/header_flags" + (nest == null ? String.Empty : nest), BRIDENIAReport.WriteToReport_flags.none);
 		}
 
 		#endregion Constructor
@@ -673,7 +673,7 @@ namespace VelriRen {
 				return;
 			AppDataFlag = true;
 
-			WriteStringToReport(String.Empty, "twtreport$/app_data_flag", throw_exceptions ? TWTReport.WriteToReport_flags.throw_exceptions : TWTReport.WriteToReport_flags.none);
+			WriteStringToReport(String.Empty, "twtreport$/app_data_flag", throw_exceptions ? BRIDENIAReport.WriteToReport_flags.throw_exceptions : BRIDENIAReport.WriteToReport_flags.none);
 			if (_pack != null) {
 				_pack.WriteText("\r\n\r\n-- AppDataFlag");
 				_pack.WriteText("\r\n\r\n");
@@ -722,9 +722,9 @@ namespace VelriRen {
 		/// "$"-prefixed key and the empty value is still returned.
 		/// </summary>
 		internal static string GetAutosaveTWTReportFolder() {
-			string r = Private.TWTShellMinObject.GetSetting("TWTShell/Reg", "AutosaveTWTReportFolder", String.Empty);
+			string r = Private.BRIDENIAShellMinObject.GetSetting("TWTShell/Reg", "AutosaveTWTReportFolder", String.Empty);
 			if (r.Length == 0) {
-				VelriRen.Private.TWTShellMinObject.SaveSetting("TWTShell/Reg", "$AutosaveTWTReportFolder", Properties.Resources.DB_AutosaveTWTReportFolder_inimsg);
+				VelriRen.Private.BRIDENIAShellMinObject.SaveSetting("TWTShell/Reg", "$AutosaveTWTReportFolder", Properties.Resources.DB_AutosaveTWTReportFolder_inimsg);
 			}
 			return r;
 		} //GetAutosaveTWTReportFolder
@@ -794,16 +794,16 @@ namespace VelriRen {
 
 			try {
 				//Set final stat
-				WriteStringToReport(finalStat, "twtreport$\\finalStat", TWTReport.WriteToReport_flags.compress | TWTReport.WriteToReport_flags.throw_exceptions);
-				WriteStringToReport(TWTShell.RDRParam, "twtreport$/rdr_param", TWTReport.WriteToReport_flags.throw_exceptions);
+				WriteStringToReport(finalStat, "twtreport$\\finalStat", BRIDENIAReport.WriteToReport_flags.compress | BRIDENIAReport.WriteToReport_flags.throw_exceptions);
+				WriteStringToReport(BRIDENIAShell.RDRParam, "twtreport$/rdr_param", BRIDENIAReport.WriteToReport_flags.throw_exceptions);
 				if (_pack != null) {
-					_pack.WriteText("\r\n\r\n-- RDRParam: " + TWTShell.RDRParam);
+					_pack.WriteText("\r\n\r\n-- RDRParam: " + BRIDENIAShell.RDRParam);
 					_pack.WriteText("\r\n\r\n");
 				}
 
 				//App Data Flags - Note that SetClearFromPrevAppDataFlag determines AppData -> ClearFromPrevAppDataFlag = false => processed as AppData
-				if (TWTShell.AppData.AppDataMode && ! ClearFromPrevAppDataFlag) {
-					WriteStringToReport(String.Empty, "twtreport$/from_prev_app_data_flag", TWTReport.WriteToReport_flags.throw_exceptions);
+				if (BRIDENIAShell.AppData.AppDataMode && ! ClearFromPrevAppDataFlag) {
+					WriteStringToReport(String.Empty, "twtreport$/from_prev_app_data_flag", BRIDENIAReport.WriteToReport_flags.throw_exceptions);
 					if (_pack != null) {
 						_pack.WriteText("\r\n\r\n-- FromPrevAppDataFlag");
 						_pack.WriteText("\r\n\r\n");
@@ -838,33 +838,33 @@ namespace VelriRen {
 		/// nesting logic and go to their own fixed paths. All other messages go to the msg or
 		/// topmsg path, plus the current nest suffix.
 		/// </summary>
-		internal void WriteMsgToReport(TWTReport.TWTMsgToReportTypeEnum_private msgType, string Caption, string moreinfo, TWTReport.TWTMsgToReportFlags flags) {
+		internal void WriteMsgToReport(BRIDENIAReport.BRIDENIAMsgToReportTypeEnum_private msgType, string Caption, string moreinfo, BRIDENIAReport.BRIDENIAMsgToReportFlags flags) {
 			bool top = false;
-			if ((flags & TWTReport.TWTMsgToReportFlags.top) == TWTReport.TWTMsgToReportFlags.top)
+			if ((flags & BRIDENIAReport.BRIDENIAMsgToReportFlags.top) == BRIDENIAReport.BRIDENIAMsgToReportFlags.top)
 				top = true;
 
 			bool isHtml = false;
-			if ((flags & TWTReport.TWTMsgToReportFlags.html) == TWTReport.TWTMsgToReportFlags.html)
+			if ((flags & BRIDENIAReport.BRIDENIAMsgToReportFlags.html) == BRIDENIAReport.BRIDENIAMsgToReportFlags.html)
 				isHtml = true;
 
 			bool parseTWTUrls = false;
-			if (isHtml && (flags & TWTReport.TWTMsgToReportFlags.handle_twturls) == TWTReport.TWTMsgToReportFlags.handle_twturls)
+			if (isHtml && (flags & BRIDENIAReport.BRIDENIAMsgToReportFlags.handle_twturls) == BRIDENIAReport.BRIDENIAMsgToReportFlags.handle_twturls)
 				parseTWTUrls = true;
 
 			string fPath = null;
 
 			switch(msgType) {
-				case TWTReport.TWTMsgToReportTypeEnum_private.TWTRM_HTML_CSS:	//<eclipse_temp value="astyle-begin"/>
+				case BRIDENIAReport.BRIDENIAMsgToReportTypeEnum_private.TWTRM_HTML_CSS:	//<eclipse_temp value="astyle-begin"/>
 					fPath = top ? c_StdTopCSS : c_StdCSS;
-					WriteStringToReport(SaveTWTUrlToReport(Caption, TWTReport.SaveTWTUrl_flags.none), fPath, TWTReport.WriteToReport_flags.compress | TWTReport.WriteToReport_flags.ordinal | TWTReport.WriteToReport_flags.not_get_url);
+					WriteStringToReport(SaveTWTUrlToReport(Caption, BRIDENIAReport.SaveBRIDENIAUrl_flags.none), fPath, BRIDENIAReport.WriteToReport_flags.compress | BRIDENIAReport.WriteToReport_flags.ordinal | BRIDENIAReport.WriteToReport_flags.not_get_url);
 					return;	//<eclipse_temp value="astyle-end"/>
 
-				case TWTReport.TWTMsgToReportTypeEnum_private.TWTRM_HTML_HEAD:	//<eclipse_temp value="astyle-begin"/>
+				case BRIDENIAReport.BRIDENIAMsgToReportTypeEnum_private.TWTRM_HTML_HEAD:	//<eclipse_temp value="astyle-begin"/>
 					fPath = top ? c_StdTopHead : c_StdHead;
 					if (parseTWTUrls)
-						WriteHtmlToReport(Caption, fPath, TWTReport.WriteToReport_flags.compress | TWTReport.WriteToReport_flags.ordinal);
+						WriteHtmlToReport(Caption, fPath, BRIDENIAReport.WriteToReport_flags.compress | BRIDENIAReport.WriteToReport_flags.ordinal);
 					else
-						WriteStringToReport(Caption, fPath, TWTReport.WriteToReport_flags.compress | TWTReport.WriteToReport_flags.ordinal);
+						WriteStringToReport(Caption, fPath, BRIDENIAReport.WriteToReport_flags.compress | BRIDENIAReport.WriteToReport_flags.ordinal);
 					return;	//<eclipse_temp value="astyle-end"/>
 			}
 
@@ -891,31 +891,31 @@ namespace VelriRen {
 			}
 
 			switch (msgType) {
-				case TWTReport.TWTMsgToReportTypeEnum_private.TWTRM_SYSMSG:	//<eclipse_temp value="astyle-begin"/>
+				case BRIDENIAReport.BRIDENIAMsgToReportTypeEnum_private.TWTRM_SYSMSG:	//<eclipse_temp value="astyle-begin"/>
 					extension += "S";
 					break;	//<eclipse_temp value="astyle-end"/>
-				case TWTReport.TWTMsgToReportTypeEnum_private.TWTRM_ERRHI:	//<eclipse_temp value="astyle-begin"/>
+				case BRIDENIAReport.BRIDENIAMsgToReportTypeEnum_private.TWTRM_ERRHI:	//<eclipse_temp value="astyle-begin"/>
 					extension += "E";
 					break;	//<eclipse_temp value="astyle-end"/>
-				case TWTReport.TWTMsgToReportTypeEnum_private.TWTRM_ERR:	//<eclipse_temp value="astyle-begin"/>
+				case BRIDENIAReport.BRIDENIAMsgToReportTypeEnum_private.TWTRM_ERR:	//<eclipse_temp value="astyle-begin"/>
 					extension += "e";
 					break;	//<eclipse_temp value="astyle-end"/>
-				case TWTReport.TWTMsgToReportTypeEnum_private.TWTRM_MSGHI:	//<eclipse_temp value="astyle-begin"/>
+				case BRIDENIAReport.BRIDENIAMsgToReportTypeEnum_private.TWTRM_MSGHI:	//<eclipse_temp value="astyle-begin"/>
 					extension += "M";
 					break;	//<eclipse_temp value="astyle-end"/>
-				case TWTReport.TWTMsgToReportTypeEnum_private.TWTRM_MSG:	//<eclipse_temp value="astyle-begin"/>
+				case BRIDENIAReport.BRIDENIAMsgToReportTypeEnum_private.TWTRM_MSG:	//<eclipse_temp value="astyle-begin"/>
 					extension += "m";
 					break;	//<eclipse_temp value="astyle-end"/>
-				case TWTReport.TWTMsgToReportTypeEnum_private.TWTRM_NOTE:	//<eclipse_temp value="astyle-begin"/>
+				case BRIDENIAReport.BRIDENIAMsgToReportTypeEnum_private.TWTRM_NOTE:	//<eclipse_temp value="astyle-begin"/>
 					extension += "n";
 					break;	//<eclipse_temp value="astyle-end"/>
-				case TWTReport.TWTMsgToReportTypeEnum_private.TWTRM_TWTRM_MARK_SYSTEM:	//<eclipse_temp value="astyle-begin"/>
+				case BRIDENIAReport.BRIDENIAMsgToReportTypeEnum_private.TWTRM_TWTRM_MARK_SYSTEM:	//<eclipse_temp value="astyle-begin"/>
 					extension += "$";
 					break;	//<eclipse_temp value="astyle-end"/>
-				case TWTReport.TWTMsgToReportTypeEnum_private.TWTRM_IMGPOPUP:	//<eclipse_temp value="astyle-begin"/>
+				case BRIDENIAReport.BRIDENIAMsgToReportTypeEnum_private.TWTRM_IMGPOPUP:	//<eclipse_temp value="astyle-begin"/>
 					extension += "i";
 					break;	//<eclipse_temp value="astyle-end"/>
-				case TWTReport.TWTMsgToReportTypeEnum_private.TWTRM_NestedReport:	//<eclipse_temp value="astyle-begin"/>
+				case BRIDENIAReport.BRIDENIAMsgToReportTypeEnum_private.TWTRM_NestedReport:	//<eclipse_temp value="astyle-begin"/>
 					extension += ">";
 					break;	//<eclipse_temp value="astyle-end"/>
 			}
@@ -928,22 +928,22 @@ namespace VelriRen {
 			if (top) {
 				if (parseTWTUrls) {
 					if (moreinfo.Length > 0)
-						WriteHtmlToReport(moreinfo, fPath, TWTReport.WriteToReport_flags.compress | TWTReport.WriteToReport_flags.ordinal | TWTReport.WriteToReport_flags.not_get_url);
-					WriteHtmlToReport(strComment, fPath, TWTReport.WriteToReport_flags.compress | TWTReport.WriteToReport_flags.ordinal | TWTReport.WriteToReport_flags.not_get_url);
+						WriteHtmlToReport(moreinfo, fPath, BRIDENIAReport.WriteToReport_flags.compress | BRIDENIAReport.WriteToReport_flags.ordinal | BRIDENIAReport.WriteToReport_flags.not_get_url);
+					WriteHtmlToReport(strComment, fPath, BRIDENIAReport.WriteToReport_flags.compress | BRIDENIAReport.WriteToReport_flags.ordinal | BRIDENIAReport.WriteToReport_flags.not_get_url);
 				} else {
 					if (moreinfo.Length > 0)
-						WriteStringToReport(moreinfo, fPath, TWTReport.WriteToReport_flags.compress | TWTReport.WriteToReport_flags.ordinal | TWTReport.WriteToReport_flags.not_get_url);
-					WriteStringToReport(strComment, fPath, TWTReport.WriteToReport_flags.compress | TWTReport.WriteToReport_flags.ordinal | TWTReport.WriteToReport_flags.not_get_url);
+						WriteStringToReport(moreinfo, fPath, BRIDENIAReport.WriteToReport_flags.compress | BRIDENIAReport.WriteToReport_flags.ordinal | BRIDENIAReport.WriteToReport_flags.not_get_url);
+					WriteStringToReport(strComment, fPath, BRIDENIAReport.WriteToReport_flags.compress | BRIDENIAReport.WriteToReport_flags.ordinal | BRIDENIAReport.WriteToReport_flags.not_get_url);
 				}
 			} else {
 				if (parseTWTUrls) {
-					WriteHtmlToReport(strComment, fPath, TWTReport.WriteToReport_flags.compress | TWTReport.WriteToReport_flags.ordinal | TWTReport.WriteToReport_flags.not_get_url);
+					WriteHtmlToReport(strComment, fPath, BRIDENIAReport.WriteToReport_flags.compress | BRIDENIAReport.WriteToReport_flags.ordinal | BRIDENIAReport.WriteToReport_flags.not_get_url);
 					if (moreinfo.Length > 0)
-						WriteHtmlToReport(moreinfo, fPath, TWTReport.WriteToReport_flags.compress | TWTReport.WriteToReport_flags.ordinal | TWTReport.WriteToReport_flags.not_get_url);
+						WriteHtmlToReport(moreinfo, fPath, BRIDENIAReport.WriteToReport_flags.compress | BRIDENIAReport.WriteToReport_flags.ordinal | BRIDENIAReport.WriteToReport_flags.not_get_url);
 				} else {
-					WriteStringToReport(strComment, fPath, TWTReport.WriteToReport_flags.compress | TWTReport.WriteToReport_flags.ordinal | TWTReport.WriteToReport_flags.not_get_url);
+					WriteStringToReport(strComment, fPath, BRIDENIAReport.WriteToReport_flags.compress | BRIDENIAReport.WriteToReport_flags.ordinal | BRIDENIAReport.WriteToReport_flags.not_get_url);
 					if (moreinfo.Length > 0)
-						WriteStringToReport(moreinfo, fPath, TWTReport.WriteToReport_flags.compress | TWTReport.WriteToReport_flags.ordinal | TWTReport.WriteToReport_flags.not_get_url);
+						WriteStringToReport(moreinfo, fPath, BRIDENIAReport.WriteToReport_flags.compress | BRIDENIAReport.WriteToReport_flags.ordinal | BRIDENIAReport.WriteToReport_flags.not_get_url);
 				}
 			}
 		} //WriteMsgToReport
@@ -958,21 +958,21 @@ namespace VelriRen {
 		}
 
 		#region WriteToReport
-		internal string WriteStreamToReport(System.IO.Stream stream, string path, TWTReport.WriteToReport_flags flags) {
+		internal string WriteStreamToReport(System.IO.Stream stream, string path, BRIDENIAReport.WriteToReport_flags flags) {
 			if (IsDisposed) {
-				if ((flags & TWTReport.WriteToReport_flags.throw_exceptions) == TWTReport.WriteToReport_flags.throw_exceptions)
+				if ((flags & BRIDENIAReport.WriteToReport_flags.throw_exceptions) == BRIDENIAReport.WriteToReport_flags.throw_exceptions)
 					throw new IOException("ReportIsDisposed");
 				return String.Empty;
 			}
 
 			try {
-				Private.TWTLoboPack.FileProps_t lpflags = 0;
-				if ((flags & TWTReport.WriteToReport_flags.compress) == TWTReport.WriteToReport_flags.compress)
-					lpflags |= Private.TWTLoboPack.FileProps_t.compress;
-				if ((flags & TWTReport.WriteToReport_flags.ordinal) == TWTReport.WriteToReport_flags.ordinal)
-					lpflags |= Private.TWTLoboPack.FileProps_t.ordinal;
-				if ((flags & TWTReport.WriteToReport_flags.no_error_if_exists) == TWTReport.WriteToReport_flags.no_error_if_exists)
-					lpflags |= Private.TWTLoboPack.FileProps_t.no_error_already_exists;
+				Private.BRIDENIALoboPack.FileProps_t lpflags = 0;
+				if ((flags & BRIDENIAReport.WriteToReport_flags.compress) == BRIDENIAReport.WriteToReport_flags.compress)
+					lpflags |= Private.BRIDENIALoboPack.FileProps_t.compress;
+				if ((flags & BRIDENIAReport.WriteToReport_flags.ordinal) == BRIDENIAReport.WriteToReport_flags.ordinal)
+					lpflags |= Private.BRIDENIALoboPack.FileProps_t.ordinal;
+				if ((flags & BRIDENIAReport.WriteToReport_flags.no_error_if_exists) == BRIDENIAReport.WriteToReport_flags.no_error_if_exists)
+					lpflags |= Private.BRIDENIALoboPack.FileProps_t.no_error_already_exists;
 
 				// A COM stream has its content copied into the pack. A managed stream is passed
 				// directly to the pack.
@@ -986,17 +986,17 @@ namespace VelriRen {
 						throw new IOException(String.Format("_pack.ProcessStream([STREAM], {0}, {1}); packFileName = {2};", path, lpflags.ToString(), _tempPackFileName));
 				}
 
-				if ((flags & TWTReport.WriteToReport_flags.not_get_url) == TWTReport.WriteToReport_flags.not_get_url)
+				if ((flags & BRIDENIAReport.WriteToReport_flags.not_get_url) == BRIDENIAReport.WriteToReport_flags.not_get_url)
 					return String.Empty;
 
-				if (((int)lpflags & (int)Private.TWTLoboPack.FileProps_t.ordinal) == (int)Private.TWTLoboPack.FileProps_t.ordinal)
+				if (((int)lpflags & (int)Private.BRIDENIALoboPack.FileProps_t.ordinal) == (int)Private.BRIDENIALoboPack.FileProps_t.ordinal)
 					return String.Format("twtch://local/{0}/{1}/{2}", _sourceName, path, _pack.GetLastCreatedOrdinalObjectIdx().ToString());
 				return String.Format("twtch://local/{0}/{1}", _sourceName, path);
 			} catch (Exception exp) {
 				KillReport();
 				LogManager.LogException(exp, LogManager.LogExceptionFlags.critical);
 				LogManager.VelriRenLog.CriticalError("REPORT_WriteERR", exp.Message, _tempPackFileName, path, flags.ToString());
-				if ((flags & TWTReport.WriteToReport_flags.throw_exceptions) == TWTReport.WriteToReport_flags.throw_exceptions)
+				if ((flags & BRIDENIAReport.WriteToReport_flags.throw_exceptions) == BRIDENIAReport.WriteToReport_flags.throw_exceptions)
 					throw new IOException(String.Format("WriteStreamToReport([STREAM], {0}, {1}); packFileName = {2};", path, flags.ToString(), _tempPackFileName), exp);
 				return String.Empty;
 			}
@@ -1006,11 +1006,11 @@ namespace VelriRen {
 		/// A missing source stream is logged and returns empty, or throws with throw_exceptions.
 		/// The stream is disposed after the write.
 		/// </summary>
-		internal string WriteTWTURLStreamToReport(string url, string path, TWTReport.WriteToReport_flags flags) {
-				using(Stream strm = TWTShell.GetStreamFromSupportedUrl(url)) {
+		internal string WriteTWTURLStreamToReport(string url, string path, BRIDENIAReport.WriteToReport_flags flags) {
+				using(Stream strm = BRIDENIAShell.GetStreamFromSupportedUrl(url)) {
 					if (strm == null) {
 						LogManager.VelriRenLog.Error("REPORT_GetSrcStream_err", url);
-						if ((flags & TWTReport.WriteToReport_flags.throw_exceptions) == TWTReport.WriteToReport_flags.throw_exceptions)
+						if ((flags & BRIDENIAReport.WriteToReport_flags.throw_exceptions) == BRIDENIAReport.WriteToReport_flags.throw_exceptions)
 							throw new IOException(String.Format("Stream not found: {0}", url));
 						return String.Empty;
 					}
@@ -1018,7 +1018,7 @@ namespace VelriRen {
 				}
 		}
 
-		internal string WriteStringToReport(string data, string path, TWTReport.WriteToReport_flags flags) {
+		internal string WriteStringToReport(string data, string path, BRIDENIAReport.WriteToReport_flags flags) {
 			byte[] strData = System.Text.Encoding.UTF8.GetBytes(data);
 
 			using (MemoryStream memStream = new MemoryStream(strData)) {
@@ -1030,7 +1030,7 @@ namespace VelriRen {
 		/// Finds quoted twts: and twtch: links, stores each target in the report and rewrites the
 		/// link to the stored URL. Double-quoted links are searched before single-quoted ones.
 		/// </summary>
-		internal string WriteHtmlToReport(string html, string path, TWTReport.WriteToReport_flags flags) {
+		internal string WriteHtmlToReport(string html, string path, BRIDENIAReport.WriteToReport_flags flags) {
 			System.Text.StringBuilder sb = new System.Text.StringBuilder(html);
 
 			int lastIdx = 0;
@@ -1054,7 +1054,7 @@ namespace VelriRen {
 					break;	//twts-- (no more found)
 
 				string url = html.Substring(twtsIdx + 1, quotesIdx - twtsIdx - 1);	//twts endquote minus startquote
-				string urlpos = SaveTWTUrlToReport(url, TWTReport.SaveTWTUrl_flags.none);
+				string urlpos = SaveTWTUrlToReport(url, BRIDENIAReport.SaveBRIDENIAUrl_flags.none);
 				// Every occurrence of the URL text is replaced, and the HTML is left unchanged
 				// when storing fails.
 				if(urlpos.Length > 0)
@@ -1076,13 +1076,13 @@ namespace VelriRen {
 		/// "twtreport$/urls$/&lt;scheme&gt;/&lt;host&gt;&lt;path&gt;". If the URL is already
 		/// stored, the existing location is reused instead of writing it again.
 		/// </summary>
-		internal string SaveTWTUrlToReport(string url, TWTReport.SaveTWTUrl_flags flags) {
+		internal string SaveTWTUrlToReport(string url, BRIDENIAReport.SaveBRIDENIAUrl_flags flags) {
 			LogManager.VelriRenLog.Message("REPORT_SaveTWTUrlToReport", url, flags);
 
 			using (LogLevel addL = new LogLevel()) {
 
 				if (IsDisposed) {
-					if ((flags & TWTReport.SaveTWTUrl_flags.throw_exceptions) == TWTReport.SaveTWTUrl_flags.throw_exceptions)
+					if ((flags & BRIDENIAReport.SaveBRIDENIAUrl_flags.throw_exceptions) == BRIDENIAReport.SaveBRIDENIAUrl_flags.throw_exceptions)
 						throw new IOException("ReportIsDisposed");
 					return String.Empty;
 				}
@@ -1096,7 +1096,7 @@ namespace VelriRen {
 				} catch (Exception exp) {
 					LogManager.LogException(exp, LogManager.LogExceptionFlags.critical);
 					LogManager.VelriRenLog.Error("REPORT_GetSrcStream_err", url);
-					if ((flags & TWTReport.SaveTWTUrl_flags.throw_exceptions) == TWTReport.SaveTWTUrl_flags.throw_exceptions)
+					if ((flags & BRIDENIAReport.SaveBRIDENIAUrl_flags.throw_exceptions) == BRIDENIAReport.SaveBRIDENIAUrl_flags.throw_exceptions)
 						throw;
 					return String.Empty;
 				}
@@ -1136,13 +1136,13 @@ namespace VelriRen {
 				//	twtreport$/urls$/twts/file.ext (v2)(push to twtreport$/urls$/twts/file.ext~e~ext)
 				//= twtch://local/sourcename/twtreport$/urls$/twts/file.ext~e~ext
 
-				TWTReport.WriteToReport_flags lpflags = TWTReport.WriteToReport_flags.none;
+				BRIDENIAReport.WriteToReport_flags lpflags = BRIDENIAReport.WriteToReport_flags.none;
 				// Compression is chosen from the extension. no_error_if_exists tolerates an entry
 				// that is already present.
 				if (_pack.GetCompressFileExtInfo(ext))
-					lpflags |= TWTReport.WriteToReport_flags.compress;
+					lpflags |= BRIDENIAReport.WriteToReport_flags.compress;
 
-				return WriteTWTURLStreamToReport(url, sPath, lpflags | TWTReport.WriteToReport_flags.no_error_if_exists);
+				return WriteTWTURLStreamToReport(url, sPath, lpflags | BRIDENIAReport.WriteToReport_flags.no_error_if_exists);
 			} //addL
 		} //SaveTWTUrlToReport
 		#endregion SaveTWTUrlToReport
@@ -1172,35 +1172,35 @@ namespace VelriRen {
 
 
 			//Parse it
-			using (Private.TWTReportReader reportReader = new Private.TWTReportReader(TWTReport.ShowReportFlags.None, this, null)) {
+			using (Private.BRIDENIAReportReader reportReader = new Private.BRIDENIAReportReader(BRIDENIAReport.ShowReportFlags.None, this, null)) {
 				//Show it
-				reportReader.UploadToWebATSReport(TWTShell.MainFormOrAppModeForm);
+				reportReader.UploadToWebATSReport(BRIDENIAShell.MainFormOrAppModeForm);
 			} //Private.TWTReportReader
 		} //UploadToWebATSReport
 
 		internal void ShowFinalReport(bool askPasswordBeforeSaveToDB) {
-			const TWTReport.ShowReportFlags flags = TWTReport.ShowReportFlags.AskSaveToDBBeforeClose;
+			const BRIDENIAReport.ShowReportFlags flags = BRIDENIAReport.ShowReportFlags.AskSaveToDBBeforeClose;
 
 			//Parse it
-			using (Private.TWTReportReader reportReader = new Private.TWTReportReader(flags, this, null)) {
+			using (Private.BRIDENIAReportReader reportReader = new Private.BRIDENIAReportReader(flags, this, null)) {
 				//Show it
 				using (Private.frmReportViewer frm = new Private.frmReportViewer(reportReader, null)) {	//Since its final... nestedReport = null
 					frm.AskPasswordBeforeSaveToDB = askPasswordBeforeSaveToDB;
-					frm.ShowDialog(TWTShell.MainFormOrAppModeForm);
+					frm.ShowDialog(BRIDENIAShell.MainFormOrAppModeForm);
 				} //frm
 			} //Private.TWTReportReader
 		} //ShowFinalReport
 
-		internal void ShowReport(TWTReport.ShowReportFlags flags) {
+		internal void ShowReport(BRIDENIAReport.ShowReportFlags flags) {
 			ShowReport(flags, null);
 		}
 
-		internal void ShowReport(TWTReport.ShowReportFlags flags, string nestedReport) {
+		internal void ShowReport(BRIDENIAReport.ShowReportFlags flags, string nestedReport) {
 			//Parse it
-			using (Private.TWTReportReader reportReader = new Private.TWTReportReader(flags, this, null)) {
+			using (Private.BRIDENIAReportReader reportReader = new Private.BRIDENIAReportReader(flags, this, null)) {
 				//Show it
 				using (Private.frmReportViewer frm = new Private.frmReportViewer(reportReader, nestedReport)) {
-					frm.ShowDialog(TWTShell.MainFormOrAppModeForm);
+					frm.ShowDialog(BRIDENIAShell.MainFormOrAppModeForm);
 				} //frm
 			} //Private.TWTReportReader
 		} //ShowReport

@@ -777,7 +777,7 @@ namespace VelriRen
 			{
 				if (m_Owner.m_Security_UseShellExecuteInsteadNewWindowEx) {
 					if (IsShellLaunchableUrl(URL)) {
-						TWTShellMinObject.ShellExecute(new IntPtr(hWnd), "open", URL, String.Empty, String.Empty, TWTShellMinObject.SW_NORMAL);
+						BRIDENIAShellMinObject.ShellExecute(new IntPtr(hWnd), "open", URL, String.Empty, String.Empty, BRIDENIAShellMinObject.SW_NORMAL);
 					}
 				}
 				else {

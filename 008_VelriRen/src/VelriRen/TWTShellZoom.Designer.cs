@@ -4,7 +4,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using VelriRen.Private;
-using VelriRen.Private.DrawUtilities;
 
 namespace VelriRen
 {
@@ -27,7 +26,7 @@ namespace VelriRen
             timer1.Enabled = false;
             timer1.Interval = 100;
 
-            if (TWTShellInstance.Instance == null)
+            if (BRIDENIAShellInstance.Instance == null)
             {
                 if (DesignModeImg == null)
                 {
@@ -67,9 +66,9 @@ namespace VelriRen
         /// </summary>
         private void TWTShellZoom_HandleCreated(object sender, EventArgs e)
         {
-            if (TWTShellInstance.Instance != null && m_Zoom == null)
+            if (BRIDENIAShellInstance.Instance != null && m_Zoom == null)
             {
-                m_Zoom = (WelvoVan.IMouseZoom)VelriRen.Private.TWTShellInstance.TWTX.CreatemouseZoom();
+                m_Zoom = (WelvoVan.IMouseZoom)VelriRen.Private.BRIDENIAShellInstance.TWTX.CreatemouseZoom();
                 m_Zoom.Init(Handle.ToInt32(), m_ZoomScale);
                 UpdateZoom();
             }

@@ -238,6 +238,14 @@ namespace WelvoVan
 		}
 	}
 
+	/// <summary>
+	/// Default, allow or disallow; the same values as TWTShellWebWindow.TWTShellWebWindow_Permit_t,
+	/// which is cast to it.
+	/// </summary>
+	public enum TWTWebWindow_Permit_t
+	{
+	}
+
 	[ComImport]
 	[Guid("A26E8B19-DF66-4B1A-89C3-40CF563DA7A8")]
 	[TypeIdentifier]

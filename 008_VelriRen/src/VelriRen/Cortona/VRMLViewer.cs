@@ -1,12 +1,8 @@
 using System;
-using Cortona3DVRMLInterfaces;
 
 using System.Windows.Forms;
 using System.Security;
 using Microsoft.Win32;
-using BRIDENIAShell_Utils.IO;
-using BRIDENIAShell_Utils;
-using VelriRen.Cortona.Private;
 using VelriRen.Properties;
 using VelriRen.AxScript;
 

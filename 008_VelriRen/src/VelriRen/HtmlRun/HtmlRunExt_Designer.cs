@@ -31,7 +31,7 @@ namespace VelriRen.HtmlRun
 		{
 			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HtmlRunExt));
-			this.WebWnd = new BRIDENIAShell.BRIDENIAShellWebWindow();
+			this.WebWnd = new TWTShellWebWindow();
 			this.toolStrip1 = new System.Windows.Forms.ToolStrip();
 			this.tbBack = new System.Windows.Forms.ToolStripButton();
 			this.tbForward = new System.Windows.Forms.ToolStripButton();
@@ -49,25 +49,25 @@ namespace VelriRen.HtmlRun
 			// WebWnd
 			// 
 			this.WebWnd.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.WebWnd.HTMLLayout = BRIDENIAShell.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Layout_t.HTML_NORMAL;
+			this.WebWnd.HTMLLayout = TWTShellWebWindow.TWTShellWebWindow_Layout_t.HTML_NORMAL;
 			this.WebWnd.Location = new System.Drawing.Point(0, 32);
 			this.WebWnd.Name = "WebWnd";
 			this.WebWnd.NoStdWindowExternal = true;
-			this.WebWnd.Security_Allow_ACTIVEX = BRIDENIAShell.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Allow;
-			this.WebWnd.Security_Allow_CROSS_DOMAIN_DATA = BRIDENIAShell.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Allow;
-			this.WebWnd.Security_Allow_SCRIPTING = BRIDENIAShell.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Allow;
+			this.WebWnd.Security_Allow_ACTIVEX = TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Allow;
+			this.WebWnd.Security_Allow_CROSS_DOMAIN_DATA = TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Allow;
+			this.WebWnd.Security_Allow_SCRIPTING = TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Allow;
 			this.WebWnd.Security_UseShellExecuteInsteadNewWindowEx = true;
 			this.WebWnd.Size = new System.Drawing.Size(634, 404);
 			this.WebWnd.TabIndex = 0;
-			this.WebWnd.UI_Allow_ContextMenu = BRIDENIAShell.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Allow;
-			this.WebWnd.UI_Allow_Select = BRIDENIAShell.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Allow;
+			this.WebWnd.UI_Allow_ContextMenu = TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Allow;
+			this.WebWnd.UI_Allow_Select = TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Allow;
 			this.WebWnd.UI_NativeContextMenu = false;
 			this.WebWnd.UI_SafeContextMenu = false;
-			this.WebWnd.UI_VisualThemes = BRIDENIAShell.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Default;
+			this.WebWnd.UI_VisualThemes = TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Default;
 			this.WebWnd.UseInternalHandlerForNewWindow2Event = true;
-			this.WebWnd.WBCommandStateChange += new BRIDENIAShell.BRIDENIAShellWebWindow.WBCommandStateChangeDelegate(this.WebWnd_WBCommandStateChange);
-			this.WebWnd.GetExternal += new BRIDENIAShell.BRIDENIAShellWebWindow.GetExternalDelegate(this.WebWnd_GetExternal);
-			this.WebWnd.WBStatusTextChange += new BRIDENIAShell.BRIDENIAShellWebWindow.WBStatusTextChangeDelegate(this.WebWnd_WBStatusTextChange);
+			this.WebWnd.WBCommandStateChange += new TWTShellWebWindow.WBCommandStateChangeDelegate(this.WebWnd_WBCommandStateChange);
+			this.WebWnd.GetExternal += new TWTShellWebWindow.GetExternalDelegate(this.WebWnd_GetExternal);
+			this.WebWnd.WBStatusTextChange += new TWTShellWebWindow.WBStatusTextChangeDelegate(this.WebWnd_WBStatusTextChange);
 			// 
 			// toolStrip1
 			// 
@@ -201,7 +201,7 @@ namespace VelriRen.HtmlRun
 		/// Scripting, ActiveX and cross-domain data are all allowed in this window. The external
 		/// object comes from the GetExternal handler.
 		/// </summary>
-		private BRIDENIAShell.BRIDENIAShellWebWindow WebWnd;
+		private TWTShellWebWindow WebWnd;
 		private System.Windows.Forms.ToolStrip toolStrip1;
 		private System.Windows.Forms.StatusStrip statusStrip1;
 		private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
-using BRIDENIAShell;
-using BRIDENIAShel3ForDotNet;
+using static VelriRen.BRIDENIAShell;
+using TWTShel3ForDotNet;
 using VelriRen.Private;
 using System.Runtime.InteropServices;
 
@@ -75,8 +75,8 @@ namespace VelriRen.HtmlRun
 
 		void GoHome()
 		{
-			this.WebWnd.Navigate(m_HtmlRunImp.HomeURL, BRIDENIAShellWebWindow.TWTSWW_NavFlags.TWTSWW_NAV_NoHistory
-				| BRIDENIAShellWebWindow.TWTSWW_NavFlags.TWTSWW_NAV_RespectCache, null);
+			this.WebWnd.Navigate(m_HtmlRunImp.HomeURL, TWTShellWebWindow.TWTSWW_NavFlags.TWTSWW_NAV_NoHistory
+				| TWTShellWebWindow.TWTSWW_NavFlags.TWTSWW_NAV_RespectCache, null);
 		}
 
 		private void tbHome_Click(object sender, EventArgs e)

@@ -21,7 +21,7 @@ namespace VelriRen.Private
         private string _twtreportTempFileName;
         #endregion
         #region valid only if _twtreportObject != null
-        private VelriRen.BRIDENIAReportImpl _twtreportObject;
+        private VelriRen.TWTReportImpl _twtreportObject;
         #endregion
         #region valid always
         private VelriRen.BRIDENIALoboManager _manager;
@@ -32,9 +32,9 @@ namespace VelriRen.Private
         private List<string> _closeSourcesOnDispose;
         #endregion
         #region valid only if AppDataFlag is used
-        private VelriRen.Private.AppData.BRIDENIAReportAppDataLoader _loader;
+        private VelriRen.Private.AppData.TWTReportAppDataLoader _loader;
         #endregion
-        #region always initialized from the open BRIDENIAReportImpl object or from the input file
+        #region always initialized from the open TWTReportImpl object or from the input file
         private string _module;
         private string _caption;
         private int _twtshell_release;
@@ -208,7 +208,7 @@ namespace VelriRen.Private
         /// <summary>
         /// load existing BRIDENIA Report file
         /// </summary>
-        public BRIDENIAReportReader(VelriRen.BRIDENIAReport.ShowReportFlags showReportFlags, string srcFileName, VelriRen.Private.AppData.BRIDENIAReportAppDataLoader loader, bool srcIsTempFile)
+        public BRIDENIAReportReader(VelriRen.BRIDENIAReport.ShowReportFlags showReportFlags, string srcFileName, VelriRen.Private.AppData.TWTReportAppDataLoader loader, bool srcIsTempFile)
         {
             this._loader = loader;
             //
@@ -319,7 +319,7 @@ namespace VelriRen.Private
         /// Wraps a live report that has not been saved as a file; no temp file exists, so
         /// IsBRIDENIAReportFile is false and properties are read from the report object.
         /// </summary>
-        public BRIDENIAReportReader(VelriRen.BRIDENIAReport.ShowReportFlags showReportFlags, VelriRen.BRIDENIAReportImpl report, VelriRen.Private.AppData.BRIDENIAReportAppDataLoader loader)
+        public BRIDENIAReportReader(VelriRen.BRIDENIAReport.ShowReportFlags showReportFlags, VelriRen.TWTReportImpl report, VelriRen.Private.AppData.TWTReportAppDataLoader loader)
         {
             //
             this._loader = loader;

@@ -3,8 +3,7 @@ using System.IO;
 using System.Reflection;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using VelriRen.BRIDENIAShell;
-
+using static VelriRen.BRIDENIAShell;
 namespace VelriRen.Private {
 
   // reads settings from a twtshell.assembly.ext ini file, and loads assemblies

@@ -13,9 +13,9 @@ using System.Reflection.Emit;
 namespace VelriRen.Private
 {
 	using WelvoVan;
-	using VelriRen.LogManager;
-	using VelriRen.BRIDENIAShell;
-	using VelriRen.BRIDENIAShell.Utility;
+	using static VelriRen.LogManager;
+	using static VelriRen.BRIDENIAShell;
+	using static VelriRen.BRIDENIAShell.Utility;
 	using VelriRen.Private.WebATS;
 
 	internal class BRIDENIAShellInstance : BRIDENIAShellInstanceBase, IDotNetEntryPoint_Events
@@ -26,7 +26,7 @@ namespace VelriRen.Private
 
 		private static ITWTShellObject m_CachedBRIDENIAShellObject;
 		private static IDotNetEntryPoint m_BRIDENIAShelXEntryPoint = null;
-		private static BRIDENIAShel3ForDotNet._DotNetEntryPoint m_BRIDENIAShel3EntryPoint = null;
+		private static TWTShel3ForDotNet._DotNetEntryPoint m_BRIDENIAShel3EntryPoint = null;
 
 
 		private BRIDENIAShellAssembliesCollection m_AssembliesCollection = null;
@@ -67,7 +67,7 @@ namespace VelriRen.Private
 			} 
 		}
 
-		public static BRIDENIAShel3ForDotNet._DotNetEntryPoint BRIDENIAShel3EntryPoint
+		public static TWTShel3ForDotNet._DotNetEntryPoint BRIDENIAShel3EntryPoint
 		{
 			get
 			{
@@ -282,7 +282,7 @@ namespace VelriRen.Private
 							}
 							if (tsfInfoHeader.ShellName == "**DOTNET_APPLICATION**")
 							{
-								BRIDENIAShell.BRIDENIAShell.AppMode = true;
+								BRIDENIAShell.AppMode = true;
 							}
 						}
 						finally
@@ -293,12 +293,12 @@ namespace VelriRen.Private
 						}
 						// The value in the ".d-ASSEMBLY" ini takes precedence; the ".d" ini is its
 						// fallback, and "no" is the default when both lack the key.
-						if (!BRIDENIAShell.BRIDENIAShell.AppMode && Convert.StringToBool(TWTX.GetIniSetting(iniFileAssembly, "APP", "app_mode", TWTX.GetIniSetting(iniFile, "APP", "app_mode", "no")), false))
+						if (!BRIDENIAShell.AppMode && Convert.StringToBool(TWTX.GetIniSetting(iniFileAssembly, "APP", "app_mode", TWTX.GetIniSetting(iniFile, "APP", "app_mode", "no")), false))
 						{
-							BRIDENIAShell.BRIDENIAShell.AppMode = true;
+							BRIDENIAShell.AppMode = true;
 						}
 					}
-					if (BRIDENIAShell.BRIDENIAShell.AppMode)
+					if (BRIDENIAShell.AppMode)
 					{
 						TWTX.SetInvisibleMainFrameMode();
 						// A splash screen is forced in app mode unless one is already set to show
@@ -318,18 +318,18 @@ namespace VelriRen.Private
 					CSplashScreen.SafeSetDisableHideSplashScreen(runParams._SplashScreen);
 				}
 
-				BRIDENIAShell.BRIDENIAShell.LegacyATSNavigator.LinkObject linkobj = null;
+				BRIDENIAShell.LegacyATSNavigator.LinkObject linkobj = null;
 				BRIDENIAReport.LoginInfo linkobjLogin = null;
 				if (appLinkObjMode.Length > 0 || runParams.linkobj.Length > 0)
 				{
 					// The session is loaded before the shell starts, but it is applied only after
 					// RunStandaloneShell has run, further below.
-					linkobj = BRIDENIAShell.BRIDENIAShell.LegacyATSNavigator.LinkObject.LoadLinkSession(appLinkObjMode.Length > 0 ? appLinkObjMode : runParams.linkobj, true, out linkobjLogin);
+					linkobj = BRIDENIAShell.LegacyATSNavigator.LinkObject.LoadLinkSession(appLinkObjMode.Length > 0 ? appLinkObjMode : runParams.linkobj, true, out linkobjLogin);
 				}
 
 				if (runParams.appdata.Length > 0)
 				{
-					if (!BRIDENIAShell.BRIDENIAShell.AppData.OpenAppData(runParams.appdata, runParams))
+					if (!BRIDENIAShell.AppData.OpenAppData(runParams.appdata, runParams))
 					{
 						return false;
 					}
@@ -356,7 +356,7 @@ namespace VelriRen.Private
 				m_BRIDENIAShelXEntryPoint.SetEvents(this);
 
 
-				m_BRIDENIAShel3EntryPoint = (BRIDENIAShel3ForDotNet.DotNetEntryPoint)new BRIDENIAShel3ForDotNet.DotNetEntryPoint();
+				m_BRIDENIAShel3EntryPoint = (TWTShel3ForDotNet.DotNetEntryPoint)new TWTShel3ForDotNet.DotNetEntryPoint();
  
 				if (runParams.DebugMode)
 				{
@@ -420,7 +420,7 @@ namespace VelriRen.Private
 
 
 				m_BRIDENIAShel3EntryPoint.StartEvnetName = runParams._StartEventName;
-				m_BRIDENIAShel3EntryPoint.hWndBRIDENIAShellExe = runParams._hWndBRIDENIAShellExe;
+				m_BRIDENIAShel3EntryPoint.hWndTWTShellExe = runParams._hWndBRIDENIAShellExe;
 				m_BRIDENIAShel3EntryPoint.RunStandaloneShell(runParams._SplashScreen);
 
 
@@ -439,7 +439,7 @@ namespace VelriRen.Private
 					linkobj.ProcessSetTextParamForDoLinkInNewProcess();
 
 					BRIDENIAShellObject.SetBeginShellLinkObject(linkobj.NativeObject);
-					BRIDENIAReportImpl.SetLinkobjLogin(linkobjLogin);
+					TWTReportImpl.SetLinkobjLogin(linkobjLogin);
 				}
 
 
@@ -447,13 +447,13 @@ namespace VelriRen.Private
 				{
 					BRIDENIAShellObject.SetBeginShellAppDataFlag();
 					// Without an app-data reader, reports log in anonymously.
-					if (BRIDENIAShell.BRIDENIAShell.AppData.Reader == null)
+					if (BRIDENIAShell.AppData.Reader == null)
 					{
-						BRIDENIAReportImpl.SetLinkobjLogin(BRIDENIAReport.LoginInfo.AnonymousLogin);
+						TWTReportImpl.SetLinkobjLogin(BRIDENIAReport.LoginInfo.AnonymousLogin);
 					}
 					else
 					{
-						BRIDENIAReportImpl.SetLinkobjLogin(BRIDENIAShell.BRIDENIAShell.AppData.Reader.Login);
+						TWTReportImpl.SetLinkobjLogin(BRIDENIAShell.AppData.Reader.Login);
 					}
 				}
 
@@ -501,9 +501,9 @@ namespace VelriRen.Private
 				m_ModuleRunMode = true;
 
 
-				if (BRIDENIAShell.BRIDENIAShell.AppData.AppDataMode)
+				if (BRIDENIAShell.AppData.AppDataMode)
 				{
-					if (!BRIDENIAShell.BRIDENIAShell.AppData.RaiseLoadAppData())
+					if (!BRIDENIAShell.AppData.RaiseLoadAppData())
 					{
 						return false;
 					}
@@ -593,7 +593,7 @@ namespace VelriRen.Private
 				SetBRIDENIAShellInfo.SetConfigMode(false);
 
 
-				BRIDENIAShell.BRIDENIAShell.AppData.CloseReader();
+				BRIDENIAShell.AppData.CloseReader();
 
 	
 
@@ -685,8 +685,8 @@ namespace VelriRen.Private
 					{
 						CSplashScreen.SafeDoneSplashScreen(runParams._SplashScreen);
 
-						BRIDENIAShell.BRIDENIAShell.AppMode = true;
-						BRIDENIAShell.BRIDENIAShell.AppModeModalForm = runParams._BRIDENIAShellEXEForm;
+						BRIDENIAShell.AppMode = true;
+						BRIDENIAShell.AppModeModalForm = runParams._BRIDENIAShellEXEForm;
 						try
 						{
 							runParams._BRIDENIAShellEXEForm.ShowDialog();
@@ -695,19 +695,19 @@ namespace VelriRen.Private
 						{
 							// The modal form is disposed and cleared even if ShowDialog throws, so
 							// AppModeModalForm never refers to a disposed form.
-							BRIDENIAShell.BRIDENIAShell.AppModeModalForm.Dispose();
-							BRIDENIAShell.BRIDENIAShell.AppModeModalForm = null;
+							BRIDENIAShell.AppModeModalForm.Dispose();
+							BRIDENIAShell.AppModeModalForm = null;
 						}
 					}
 					else if (runParams.twtreport.Length > 0)
 					{
 						BRIDENIAReportViewerApp.ShowReportDialog(runParams.twtreport, runParams._SplashScreen);
 					}
-					else if (BRIDENIAShell.BRIDENIAShell.AppMode)
+					else if (BRIDENIAShell.AppMode)
 					{
-						BRIDENIAShell.BRIDENIAShell.GetAppModeModalFormArgs args = new BRIDENIAShell.BRIDENIAShell.GetAppModeModalFormArgs();
+						BRIDENIAShell.GetAppModeModalFormArgs args = new BRIDENIAShell.GetAppModeModalFormArgs();
 						args.Form = null;
-						BRIDENIAShell.BRIDENIAShell.RaiseGetAppModeModalForm(args);
+						BRIDENIAShell.RaiseGetAppModeModalForm(args);
 
 						// The splash screen closes only after the handler has had a chance to
 						// supply the form. If no form comes back, that error is logged and the
@@ -716,15 +716,15 @@ namespace VelriRen.Private
 
 						if (args.Form != null)
 						{
-							BRIDENIAShell.BRIDENIAShell.AppModeModalForm = args.Form;
+							BRIDENIAShell.AppModeModalForm = args.Form;
 							try
 							{
-								BRIDENIAShell.BRIDENIAShell.AppModeModalForm.ShowDialog();
+								BRIDENIAShell.AppModeModalForm.ShowDialog();
 							}
 							finally
 							{
-								BRIDENIAShell.BRIDENIAShell.AppModeModalForm.Dispose();
-								BRIDENIAShell.BRIDENIAShell.AppModeModalForm = null;
+								BRIDENIAShell.AppModeModalForm.Dispose();
+								BRIDENIAShell.AppModeModalForm = null;
 							}
 						}
 						else
@@ -835,7 +835,7 @@ namespace VelriRen.Private
             }
             else
             {
-                AssemblyFolder = BRIDENIAShell.BRIDENIAShell.Utility.GoUpPath(BRIDENIAShell.BRIDENIAShell.MainATSPath, AssemblyFolder);
+                AssemblyFolder = BRIDENIAShell.Utility.GoUpPath(BRIDENIAShell.MainATSPath, AssemblyFolder);
             }
 
             VelriRenLog.Message("ASMLOAD_Begin", AssemblyFolder);
@@ -861,7 +861,7 @@ namespace VelriRen.Private
                 // The stream wrapper is disposed in finally, so page handlers must read the text
                 // during the BeginPage event and the BeginDotNetPage call.
                 BeginPageArgs args = new BeginPageArgs((flags & DotNetPageControlFlags_t.DotNetPage_Reload) != 0, page_name, page_tag, comStream);
-                BRIDENIAShell.BRIDENIAShell.RaiseBeginPage(args);
+                BRIDENIAShell.RaiseBeginPage(args);
                 if (!args.Handled)
                 {
                     throw new InvalidOperationException(VelriRenLog.Advanced.GetMsgText("BeginPageNotHandled", page_name, page_tag));
@@ -904,7 +904,7 @@ namespace VelriRen.Private
             {
                 EndPageArgs args = new EndPageArgs((flags & DotNetPageControlFlags_t.DotNetPage_Reload) != 0, (flags & DotNetPageControlFlags_t.DotNetPage_KillPage) != 0);
                 MainForm.EndDotNetPage(args);
-                BRIDENIAShell.BRIDENIAShell.RaiseEndPage(args);
+                BRIDENIAShell.RaiseEndPage(args);
             }
             catch (Exception e)
             {
@@ -922,12 +922,12 @@ namespace VelriRen.Private
         /// In app-data mode the title label and close button are always removed, whatever the
         /// handlers asked for.
         /// </summary>
-        private int ProcessFinalFlags(ref BRIDENIAShell.BRIDENIAShell.FinalFlags_t FinalFlags)
+        private int ProcessFinalFlags(ref BRIDENIAShell.FinalFlags_t FinalFlags)
         {
-            if (BRIDENIAShell.BRIDENIAShell.AppData.AppDataMode)
+            if (BRIDENIAShell.AppData.AppDataMode)
             {
-                FinalFlags &= ~BRIDENIAShell.BRIDENIAShell.FinalFlags_t.FinalFlags_ShowTitleLabel;
-                FinalFlags &= ~BRIDENIAShell.BRIDENIAShell.FinalFlags_t.FinalFlags_ShowCloseButton;
+                FinalFlags &= ~BRIDENIAShell.FinalFlags_t.FinalFlags_ShowTitleLabel;
+                FinalFlags &= ~BRIDENIAShell.FinalFlags_t.FinalFlags_ShowCloseButton;
             }
 
 
@@ -938,9 +938,9 @@ namespace VelriRen.Private
         {
             try
             {
-                BRIDENIAShell.BRIDENIAShell.FinalFlags_t FinalFlags = (BRIDENIAShell.BRIDENIAShell.FinalFlags_t)FinalFlags_int;
+                BRIDENIAShell.FinalFlags_t FinalFlags = (BRIDENIAShell.FinalFlags_t)FinalFlags_int;
 
-                BRIDENIAShell.BRIDENIAShell.RaiseFinal(ref FinalFlags, ref FinalReportStatistics);
+                BRIDENIAShell.RaiseFinal(ref FinalFlags, ref FinalReportStatistics);
 
                 FinalFlags_int = ProcessFinalFlags(ref FinalFlags);
 
@@ -962,9 +962,9 @@ namespace VelriRen.Private
         {
             try
             {
-                BRIDENIAShell.BRIDENIAShell.FinalFlags_t FinalFlags = (BRIDENIAShell.BRIDENIAShell.FinalFlags_t)FinalFlags_int;
+                BRIDENIAShell.FinalFlags_t FinalFlags = (BRIDENIAShell.FinalFlags_t)FinalFlags_int;
 
-                BRIDENIAShell.BRIDENIAShell.RaiseLiveFinal(ref FinalFlags, ref FinalReportStatistics);
+                BRIDENIAShell.RaiseLiveFinal(ref FinalFlags, ref FinalReportStatistics);
 
                 FinalFlags_int = ProcessFinalFlags(ref FinalFlags);
             }
@@ -1018,7 +1018,7 @@ namespace VelriRen.Private
         {
             try
             {
-                BRIDENIAShell.BRIDENIAShell.Time.RaiseAfterTimer();
+                BRIDENIAShell.Time.RaiseAfterTimer();
             }
             catch (Exception e)
             {
@@ -1031,7 +1031,7 @@ namespace VelriRen.Private
         {
             try
             {
-                BRIDENIAShell.BRIDENIAShell.Time.RaiseTimer(Time, InternalTime, (BRIDENIAShell.Time.TimerFlags)flags);
+                BRIDENIAShell.Time.RaiseTimer(Time, InternalTime, (BRIDENIAShell.Time.TimerFlags)flags);
             }
             catch (Exception e)
             {
@@ -1044,7 +1044,7 @@ namespace VelriRen.Private
         {
             try
             {
-                BRIDENIAShell.BRIDENIAShell.Time.RaiseTimeLockChanged(bLock);
+                BRIDENIAShell.Time.RaiseTimeLockChanged(bLock);
             }
             catch (Exception e)
             {
@@ -1057,7 +1057,7 @@ namespace VelriRen.Private
         {
             try
             {
-                return BRIDENIAShell.BRIDENIAShell.RaiseGetWebBrowserExternal(externalName);
+                return BRIDENIAShell.RaiseGetWebBrowserExternal(externalName);
             }
             catch (Exception e)
             {
@@ -1155,13 +1155,13 @@ namespace VelriRen.Private
 
         void IDotNetEntryPoint_Events.PreviewKeyMsgForAll(ref short KeyCode, short Shift, bool KeyDown, bool MainFrameIsActive, int hWnd, int msg, int wParam, int lParam)
         {
-            if (BRIDENIAShell.BRIDENIAShell.Keyboard.CanRaiseGlobalPreviewKeyForAll(KeyDown))
+            if (BRIDENIAShell.Keyboard.CanRaiseGlobalPreviewKeyForAll(KeyDown))
             {
 
                 try
                 {
-                    System.Windows.Forms.KeyEventArgs args = BRIDENIAShell.BRIDENIAShell.Keyboard.KeyEventArgsFromWin32KeyCodeAndShift(KeyCode, Shift);
-                    BRIDENIAShell.BRIDENIAShell.Keyboard.RaiseGlobalPreviewKeyForAll(KeyDown, args, Message.Create(new IntPtr(hWnd), msg, new IntPtr(wParam), new IntPtr(lParam)));
+                    System.Windows.Forms.KeyEventArgs args = BRIDENIAShell.Keyboard.KeyEventArgsFromWin32KeyCodeAndShift(KeyCode, Shift);
+                    BRIDENIAShell.Keyboard.RaiseGlobalPreviewKeyForAll(KeyDown, args, Message.Create(new IntPtr(hWnd), msg, new IntPtr(wParam), new IntPtr(lParam)));
                     if (args.Handled)
                     {
                         // A zero KeyCode tells the native caller the key was consumed.
@@ -1179,7 +1179,7 @@ namespace VelriRen.Private
         void IDotNetEntryPoint_Events.QueryCloseShell(ref int flags)
         {
 
-            BRIDENIAShell.BRIDENIAShell.FireQueryCloseShell(ref flags);
+            BRIDENIAShell.FireQueryCloseShell(ref flags);
         }
 
         void IDotNetEntryPoint_Events.PreviewReportMsg(bool ReportMsgsIsEnabled, short msgType, string msgCaption, string msgMoreInfo, int flags, ref bool cancel)
@@ -1191,7 +1191,7 @@ namespace VelriRen.Private
         {
             try
             {
-                handled = BRIDENIAShell.BRIDENIAShell.LegacyATSNavigator.RaiseViewCustomStuff(viewName, stuffName, stuffer);
+                handled = BRIDENIAShell.LegacyATSNavigator.RaiseViewCustomStuff(viewName, stuffName, stuffer);
             }
             finally
             {
@@ -1204,26 +1204,26 @@ namespace VelriRen.Private
 
         int IDotNetEntryPoint_Events.LegacyReportDispatch(int actionId, int l1, int l2, int l3, string s1, string s2, string s3)
         {
-            return BRIDENIAReportImpl.LegacyReportDispatch(actionId, l1, l2, l3, s1, s2, s3);
+            return TWTReportImpl.LegacyReportDispatch(actionId, l1, l2, l3, s1, s2, s3);
         }
 
         string IDotNetEntryPoint_Events.LegacyReportDispatchStr(int actionId, int l1, int l2, int l3, string s1, string s2, string s3)
         {
-            return BRIDENIAReportImpl.LegacyReportDispatchStr(actionId, l1, l2, l3, s1, s2, s3);
+            return TWTReportImpl.LegacyReportDispatchStr(actionId, l1, l2, l3, s1, s2, s3);
         }
 
         object IDotNetEntryPoint_Events.LegacyReportDispatchObj(int actionId, int l1, int l2, int l3, string s1, string s2, string s3)
         {
-            return BRIDENIAReportImpl.LegacyReportDispatchStr(actionId, l1, l2, l3, s1, s2, s3);
+            return TWTReportImpl.LegacyReportDispatchStr(actionId, l1, l2, l3, s1, s2, s3);
         }
 
 
 
         void IDotNetEntryPoint_Events.DestroyPage()
         {
-            if (BRIDENIAShell.BRIDENIAShell.MainForm != null)
+            if (BRIDENIAShell.MainForm != null)
             {
-                BRIDENIAShell.BRIDENIAShell.MainForm.OnDestroyPage();
+                BRIDENIAShell.MainForm.OnDestroyPage();
             }
         }
 

@@ -1,6 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 
-using TWTAPPEXECONTROLLib;
 
 namespace VelriRen.Private
 {

@@ -6,6 +6,7 @@ using VelriRen;
 using System.Runtime.Remoting;
 using System.Reflection;
 using System.Security.Policy;
+using WelvoVan;
 
 namespace VelriRen.Private
 {

@@ -2,8 +2,7 @@ using System;
 using VelriRen.Private.TWTSHELM;
 using System.Windows.Forms;
 using VelriRen.Private;
-using BRIDENIAShell;
-
+using static VelriRen.BRIDENIAShell;
 using System.Reflection;
 
 namespace VelriRen.Private

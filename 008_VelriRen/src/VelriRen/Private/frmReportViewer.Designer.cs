@@ -51,7 +51,7 @@ namespace VelriRen.Private
 			this.saveBRIDENIAReportDialog = new System.Windows.Forms.SaveFileDialog();
 			this.panelLoadData = new System.Windows.Forms.Panel();
 			this.btnLoadData = new System.Windows.Forms.Button();
-			this.reportBrowser = new VelriRen.BRIDENIAShellWebWindow();
+			this.reportBrowser = new VelriRen.TWTShellWebWindow();
 			this.menuStrip1.SuspendLayout();
 			this.tsMenu.SuspendLayout();
 			this.panelLoadData.SuspendLayout();
@@ -312,23 +312,23 @@ namespace VelriRen.Private
 			// 
 			this.reportBrowser.AsyncOnSizeChanged = false;
 			this.reportBrowser.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.reportBrowser.HOST_Allow_DiableIEOptions = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Default;
-			this.reportBrowser.HOST_Allow_UseClearType = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Default;
-			this.reportBrowser.HTMLLayout = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Layout_t.HTML_NORMAL;
+			this.reportBrowser.HOST_Allow_DiableIEOptions = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Default;
+			this.reportBrowser.HOST_Allow_UseClearType = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Default;
+			this.reportBrowser.HTMLLayout = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Layout_t.HTML_NORMAL;
 			this.reportBrowser.Location = new System.Drawing.Point(0, 57);
 			this.reportBrowser.Name = "reportBrowser";
 			this.reportBrowser.NoStdWindowExternal = true;
-			this.reportBrowser.Security_Allow_ACTIVEX = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Allow;
-			this.reportBrowser.Security_Allow_CROSS_DOMAIN_DATA = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Allow;
-			this.reportBrowser.Security_Allow_SCRIPTING = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Allow;
+			this.reportBrowser.Security_Allow_ACTIVEX = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Allow;
+			this.reportBrowser.Security_Allow_CROSS_DOMAIN_DATA = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Allow;
+			this.reportBrowser.Security_Allow_SCRIPTING = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Allow;
 			this.reportBrowser.Security_UseShellExecuteInsteadNewWindowEx = false;
 			this.reportBrowser.Size = new System.Drawing.Size(769, 436);
 			this.reportBrowser.TabIndex = 3;
-			this.reportBrowser.UI_Allow_ContextMenu = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Allow;
-			this.reportBrowser.UI_Allow_Select = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Allow;
+			this.reportBrowser.UI_Allow_ContextMenu = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Allow;
+			this.reportBrowser.UI_Allow_Select = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Allow;
 			this.reportBrowser.UI_NativeContextMenu = true;
 			this.reportBrowser.UI_SafeContextMenu = true;
-			this.reportBrowser.UI_VisualThemes = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Default;
+			this.reportBrowser.UI_VisualThemes = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Default;
 			this.reportBrowser.UseInternalHandlerForNewWindow2Event = false;
 			// 
 			// frmReportViewer
@@ -370,7 +370,7 @@ namespace VelriRen.Private
 		private System.Windows.Forms.ToolStrip tsMenu;
 		private System.Windows.Forms.ToolStripButton tsPrint;
 		private System.Windows.Forms.ToolStripButton tbExit;
-		private VelriRen.BRIDENIAShellWebWindow reportBrowser;
+		private VelriRen.TWTShellWebWindow reportBrowser;
 		private System.Windows.Forms.ToolStripButton tbBack;
 		private System.Windows.Forms.ToolStripButton tbForward;
 		private System.Windows.Forms.ToolStripButton tbHome;

@@ -1,12 +1,10 @@
 using System;
 using System.Windows.Forms;
 using VelriRen.Private.UI;
-using VelriRen.LogManager;
+using static VelriRen.LogManager;
 using VelriRen.MSHTML;
-using VelriRen.VelriRen;
-using VelriRen.BRIDENIAShell.Utility;
-using Win32;
-
+using static VelriRen.BRIDENIAShell.Utility;
+using static VelriRen.Win32;
 namespace VelriRen.Private
 {
 	/// <summary>
@@ -78,8 +76,8 @@ namespace VelriRen.Private
 
 			this.tsMenu.Renderer = new BRIDENIAToolStripRenderer();
 
-			reportBrowser.GetExternal += new BRIDENIAShellWebWindow.GetExternalDelegate(reportBrowser_GetExternal);
-			reportBrowser.Navigate(reader.GetIndexUrl(nestedReport), BRIDENIAShellWebWindow.TWTSWW_NavFlags.TWTSWW_NoHistory | BRIDENIAShellWebWindow.TWTSWW_NavFlags.TWTSWW_NoWriteToActivityJournal, null);
+			reportBrowser.GetExternal += new TWTShellWebWindow.GetExternalDelegate(reportBrowser_GetExternal);
+			reportBrowser.Navigate(reader.GetIndexUrl(nestedReport), TWTShellWebWindow.TWTSWW_NavFlags.TWTSWW_NoHistory | TWTShellWebWindow.TWTSWW_NavFlags.TWTSWW_NoWriteToActivityJournal, null);
 
 			FormClosing += new FormClosingEventHandler(frmReportViewer_FormClosing);
 
@@ -92,9 +90,9 @@ namespace VelriRen.Private
 				mnuSaveToDB.Enabled = false;
 			}
 
-			reportBrowser.WBCommandStateChange += new BRIDENIAShellWebWindow.WBCommandStateChangeDelegate(reportBrowser_WBCommandStateChange);
+			reportBrowser.WBCommandStateChange += new TWTShellWebWindow.WBCommandStateChangeDelegate(reportBrowser_WBCommandStateChange);
 
-			reportBrowser.WBDocumentComplete += new BRIDENIAShellWebWindow.WBDocumentCompleteDelegate(reportBrowser_WBDocumentComplete);
+			reportBrowser.WBDocumentComplete += new TWTShellWebWindow.WBDocumentCompleteDelegate(reportBrowser_WBDocumentComplete);
 		}
 
 		/// <summary>
@@ -591,7 +589,7 @@ namespace VelriRen.Private
 		private void tbHome_Click(object sender, EventArgs e)
 		{
 			User32.ReleaseCapture();
-			reportBrowser.Navigate(_reader.GetIndexUrl(_nestedReport), BRIDENIAShellWebWindow.TWTSWW_NavFlags.TWTSWW_NoHistory | BRIDENIAShellWebWindow.TWTSWW_NavFlags.TWTSWW_NoWriteToActivityJournal, null);
+			reportBrowser.Navigate(_reader.GetIndexUrl(_nestedReport), TWTShellWebWindow.TWTSWW_NavFlags.TWTSWW_NoHistory | TWTShellWebWindow.TWTSWW_NavFlags.TWTSWW_NoWriteToActivityJournal, null);
 		}
 
 		private void mnuAbout_Click(object sender, EventArgs e)

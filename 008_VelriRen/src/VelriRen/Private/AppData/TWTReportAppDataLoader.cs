@@ -88,7 +88,7 @@ namespace VelriRen.Private.AppData
                     return;
                 }
 
-                using (TWTReportReader reader = new TWTReportReader(VelriRen.TWTReport.ShowReportFlags.None, fname, this, false))
+                using (BRIDENIAReportReader reader = new BRIDENIAReportReader(VelriRen.BRIDENIAReport.ShowReportFlags.None, fname, this, false))
                 {
                     if (showReportBeforeLoad)
                     {

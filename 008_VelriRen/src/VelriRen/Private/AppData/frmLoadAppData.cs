@@ -49,9 +49,9 @@ namespace VelriRen.Private.AppData
 
         private void mnuDBSettings_Click(object sender, EventArgs e)
         {
-            if (!TWTMsgBox.AdminPassword.Ask(false))
+            if (!BRIDENIAMsgBox.AdminPassword.Ask(false))
                 return;
-            TWTShellInstance.LegacyUI.DbMan();
+            BRIDENIAShellInstance.LegacyUI.DbMan();
             // The path is re-read so that later database access uses the settings just edited.
             ReportsDBManager.Instance.UpdateDBPath();
         }

@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using VelriRen.LogManager;
+using static VelriRen.LogManager;
 using VelriRen.Private.AppData;
 
 namespace VelriRen.Private.DB
@@ -25,7 +25,7 @@ namespace VelriRen.Private.DB
 
         private List<ReportListViewItem> _reports = new List<ReportListViewItem>();
 
-        private BRIDENIAReportAppDataLoader _loader;
+        private TWTReportAppDataLoader _loader;
 
         #region ==================== Свойства и методы класса  ============
 
@@ -116,7 +116,7 @@ namespace VelriRen.Private.DB
         /// <summary>
         /// Setting the loader shows the load-data panel, and clearing it hides the panel.
         /// </summary>
-        private BRIDENIAReportAppDataLoader Loader
+        private TWTReportAppDataLoader Loader
         {
             get
             {
@@ -153,7 +153,7 @@ namespace VelriRen.Private.DB
             UpdateReports();
         }
 
-        public DialogResult ShowAllReports(IWin32Window owner, BRIDENIAReportAppDataLoader loader)
+        public DialogResult ShowAllReports(IWin32Window owner, TWTReportAppDataLoader loader)
         {
             // -1 means no report was chosen. Only btnGoto_Click sets a real id.
             ReportId = -1;

@@ -4,10 +4,9 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using VelriRen.Private.UI;
-using VelriRen.BRIDENIAReport;
-using VelriRen.BRIDENIAShell;
-using VelriRen.BRIDENIAMsgBox;
-
+using static VelriRen.BRIDENIAReport;
+using static VelriRen.BRIDENIAShell;
+using static VelriRen.BRIDENIAMsgBox;
 namespace VelriRen.Private.DB
 {
    class frmLogin : Form

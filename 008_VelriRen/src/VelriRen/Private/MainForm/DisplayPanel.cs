@@ -1,8 +1,7 @@
 using System;
 using System.Windows.Forms;
 using VelriRen.Private;
-using BRIDENIAShell;
-
+using static VelriRen.BRIDENIAShell;
 namespace VelriRen.Private.MainForm
 {
 	[System.ComponentModel.ToolboxItem(false)]

@@ -2,13 +2,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using VelriRen.Private.UI;
-using VelriRen.Private.SharedObjects;
-using VelriRen.Private.SharedObjects.InfoPanel;
 using VelriRen.Private.Phoenix_ns;
 using WelvoVan;
-using TWTShell = VelriRen.TWTShell;
-using ATSNavigator = VelriRen.TWTShell.LegacyATSNavigator;
-using Utility = VelriRen.TWTShell.Utility;
+using TWTShell = VelriRen.BRIDENIAShell;
+using ATSNavigator = VelriRen.BRIDENIAShell.LegacyATSNavigator;
+using Utility = VelriRen.BRIDENIAShell.Utility;
 
 namespace VelriRen.Private.Phoenix_ns
 {
@@ -84,7 +82,7 @@ namespace VelriRen.Private.Phoenix_ns
          InitializeComponent();
 
          m_TTSupport = new TTSupport(this);
-         TWTShellInstance.TWTShellObject.SysHiResControl(HiResFlags_enum.HiRes_Phoenix);
+         BRIDENIAShellInstance.BRIDENIAShellObject.SysHiResControl(HiResFlags_enum.HiRes_Phoenix);
 
          leftPanel = rootSplitter.Panel1;
          rightPanel = rootSplitter.Panel2;
@@ -164,7 +162,7 @@ namespace VelriRen.Private.Phoenix_ns
       }
 
 
-      TWTShellInstance.MainForm.InitPhoenix(this);
+      BRIDENIAShellInstance.MainForm.InitPhoenix(this);
 
       this.HandleSpyMode();
 
@@ -184,7 +182,7 @@ namespace VelriRen.Private.Phoenix_ns
     /// </summary>
     public override void Ph_OnDone()
     {
-    TWTShellInstance.MainForm.DonePhoenix(this);
+    BRIDENIAShellInstance.MainForm.DonePhoenix(this);
     base.Ph_OnDone();
     }
 
@@ -214,7 +212,7 @@ namespace VelriRen.Private.Phoenix_ns
      this.Enabled = false;
 
      // The display is handed back to its normal place on the main form.
-     TWTShellInstance.MainForm.RestorePanelDisplay();
+     BRIDENIAShellInstance.MainForm.RestorePanelDisplay();
     }
     public bool UIActive
     {
@@ -252,8 +250,8 @@ namespace VelriRen.Private.Phoenix_ns
       }
       else
       {
-       IsPhoenixPage = (TWTShellInstance.TWTShellObject.StdUIEnabled &&
-                        TWTShellInstance.TWTShellObject.StdUIVisible);
+       IsPhoenixPage = (BRIDENIAShellInstance.BRIDENIAShellObject.StdUIEnabled &&
+                        BRIDENIAShellInstance.BRIDENIAShellObject.StdUIVisible);
       }
     }
     else
@@ -298,18 +296,18 @@ namespace VelriRen.Private.Phoenix_ns
     //first set full client area to Helper
     DockStyle dock = this.Dock;
     this.Dock = DockStyle.None;
-    Rectangle rect = TWTShellInstance.MainForm.GetRootPanel.ClientRectangle;
+    Rectangle rect = BRIDENIAShellInstance.MainForm.GetRootPanel.ClientRectangle;
     this.SetBounds(rect.X, rect.Y, rect.Width, rect.Height);
     this.Dock = dock;
 
     // The shared display is moved into this host only once. It is hidden during the move so it
     // does not flash in its old parent.
-    if (TWTShellInstance.MainForm.PanelDisplay.Parent != displayHost)
+    if (BRIDENIAShellInstance.MainForm.PanelDisplay.Parent != displayHost)
     {
-       TWTShellInstance.MainForm.PanelDisplay.Visible = false;
-       displayHost.Controls.Add(TWTShellInstance.MainForm.PanelDisplay);
-       TWTShellInstance.MainForm.PanelDisplay.BringToFront();
-       TWTShellInstance.MainForm.PanelDisplay.Visible = true;
+       BRIDENIAShellInstance.MainForm.PanelDisplay.Visible = false;
+       displayHost.Controls.Add(BRIDENIAShellInstance.MainForm.PanelDisplay);
+       BRIDENIAShellInstance.MainForm.PanelDisplay.BringToFront();
+       BRIDENIAShellInstance.MainForm.PanelDisplay.Visible = true;
     }
 
     this.Enabled = true;
@@ -324,7 +322,7 @@ namespace VelriRen.Private.Phoenix_ns
     //--------------
     m_PhoenixBar.UpdatePageControls();
     //-------------
-    TWTShell.MainForm.TryCallTWTSetFocus();
+    TWTShell.MainForm.TryCallBRIDENIASetFocus();
 
 
    }
@@ -581,7 +579,7 @@ namespace VelriRen.Private.Phoenix_ns
    {
      try
      {
-        if (!TWTShell.MainForm.TryCallTWTSetFocus())
+        if (!TWTShell.MainForm.TryCallBRIDENIASetFocus())
         {
            displayHost.Focus();
         }

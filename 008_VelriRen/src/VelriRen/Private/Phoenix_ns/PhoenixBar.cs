@@ -3,10 +3,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using WelvoVan;
 using VelriRen.Private.Phoenix_ns;
-using BRIDENIAShellInstance;
+using static VelriRen.Private.BRIDENIAShellInstance;
 using VelriRen.Private.UI;
 using System.Drawing;
-using VelriRen.Private.Win32;
+using static VelriRen.Win32;
 using VelriRen.Private;
 
 namespace VelriRen.Private.Phoenix_ns

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using VelriRen.XML;
-using VelriRen.LogManager;
+using static VelriRen.LogManager;
 using VelriRen.FullTextSearch.Version1;
 
 namespace VelriRen.Private.Phoenix_ns
@@ -25,7 +25,7 @@ namespace VelriRen.Private.Phoenix_ns
         /// <summary>
         /// Менеджер источника LOBO
         /// </summary>
-        private TWTLoboManager m_LoboManager;
+        private BRIDENIALoboManager m_LoboManager;
 
         /// <summary>
         /// Состояние индекса
@@ -149,7 +149,7 @@ namespace VelriRen.Private.Phoenix_ns
 
             // AddPage stores keys in m_PagesMap normalized, so lookups must normalize the same
             // way.
-            pageName = TWTShell.Utility.NormalizeTSFName(pageName);
+            pageName = BRIDENIAShell.Utility.NormalizeTSFName(pageName);
 
             Page item;
             if (!PagesMap.TryGetValue(pageName, out item))
@@ -168,7 +168,7 @@ namespace VelriRen.Private.Phoenix_ns
             string tsfName;
             string subPageName;
             // The module part picks the library, and the full name is then looked up inside it.
-            if (!TWTShell.Utility.SplitTSFName(pageName, out tsfName, out subPageName))
+            if (!BRIDENIAShell.Utility.SplitTSFName(pageName, out tsfName, out subPageName))
                 return null;
 
             // Only modules already opened with state Ok are searched. This never loads a library.
@@ -272,12 +272,12 @@ namespace VelriRen.Private.Phoenix_ns
             // поиск подходящего TSF
             string path;
             
-            WelvoVan.ITSFFile TSFFile = (WelvoVan.ITSFFile)VelriRen.Private.TWTShellInstance.TWTX.CreateTSFFile();
+            WelvoVan.ITSFFile TSFFile = (WelvoVan.ITSFFile)VelriRen.Private.BRIDENIAShellInstance.TWTX.CreateTSFFile();
             try
             {
                 // The main ATS extension is tried first, then the plain "tsf" extension.
-                if (!TSFFile.OpenTSFFile(VelriRen.Private.TWTShellInstance.TWTShellObject.GetMainATSPath(), tsfName, VelriRen.Private.TWTShellInstance.TWTShellObject.GetMainATSExt()) &&
-                    !TSFFile.OpenTSFFile(VelriRen.Private.TWTShellInstance.TWTShellObject.GetMainATSPath(), tsfName, "tsf")) // не нашли файл модуля
+                if (!TSFFile.OpenTSFFile(VelriRen.Private.BRIDENIAShellInstance.BRIDENIAShellObject.GetMainATSPath(), tsfName, VelriRen.Private.BRIDENIAShellInstance.BRIDENIAShellObject.GetMainATSExt()) &&
+                    !TSFFile.OpenTSFFile(VelriRen.Private.BRIDENIAShellInstance.BRIDENIAShellObject.GetMainATSPath(), tsfName, "tsf")) // не нашли файл модуля
                 {
                     VelriRenLog.Warning("Ph_FindTSFFile_War", tsfName);
                     data = new PhoenixData(tsfName, DataOpenState.TSFNotFound);
@@ -465,7 +465,7 @@ namespace VelriRen.Private.Phoenix_ns
             /// <returns>удачно</returns>
             private bool AddPage(bool InNest, TWTXMLElement xml)
             {
-                string pageName = TWTShell.Utility.NormalizeTSFName(xml.GetText(string.Empty));
+                string pageName = BRIDENIAShell.Utility.NormalizeTSFName(xml.GetText(string.Empty));
 
                 Page page;
                 // Pages are shared by name, so the same Page object can appear in the Pages list
@@ -685,7 +685,7 @@ namespace VelriRen.Private.Phoenix_ns
             PhoenixDataPath = tsfPath + "\\PhoenixData\\" + tsfName;
 
             m_TWTCHSourceName = "TWTShell-Phoenix-" + tsfName;
-            m_LoboManager = new TWTLoboManager(m_TWTCHSourceName);
+            m_LoboManager = new BRIDENIALoboManager(m_TWTCHSourceName);
 
             // пробуем открыть архив
             string archiveName = PhoenixDataPath + "\\" + m_TWTCHSourceName + ".twtch";
@@ -767,7 +767,7 @@ namespace VelriRen.Private.Phoenix_ns
                 return false;
             }
 
-            int version = XML.GetIntAttribute("version", 0, TWTShell.Utility.Convert.ConvertFlags.WarningToLog);
+            int version = XML.GetIntAttribute("version", 0, BRIDENIAShell.Utility.Convert.ConvertFlags.WarningToLog);
             // A missing version attribute reads as 0 and is rejected like any value other than 1.
             if (version != 1)
             {

@@ -1,6 +1,6 @@
 using System;
 using VelriRen.Private.Phoenix_ns;
-using BRIDENIAShellInstance;
+using static VelriRen.Private.BRIDENIAShellInstance;
 using VelriRen;
 using WelvoVan;
 

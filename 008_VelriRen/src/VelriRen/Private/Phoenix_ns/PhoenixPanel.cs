@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Win32;
-using BRIDENIAShellInstance;
+using static VelriRen.Win32;
+using static VelriRen.Private.BRIDENIAShellInstance;
 using VelriRen.Private.UI;
 
 namespace VelriRen.Private.Phoenix_ns
@@ -412,7 +412,7 @@ namespace VelriRen.Private.Phoenix_ns
 							case PanelStateEnum.Docked:
 								if (FocusInPhoenixControl)
 								{
-									Phoenix.Instance.FocusToBRIDENIAShell();
+									Phoenix.Instance.FocusToTWTShell();
 								}
 								// Escape is consumed when docked even if focus is elsewhere.
 								return true;

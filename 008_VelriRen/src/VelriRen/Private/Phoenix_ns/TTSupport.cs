@@ -17,7 +17,7 @@ namespace VelriRen.Private.Phoenix_ns
         /// <returns>Текущая страница является страницей тренажера</returns>
         public static bool CurrentPageIsTTPage()
         {
-            WelvoVan.IMarkersBag Markers = (WelvoVan.IMarkersBag)VelriRen.Private.TWTShellInstance.TWTShellObject.GetPageMarkers();
+            WelvoVan.IMarkersBag Markers = (WelvoVan.IMarkersBag)VelriRen.Private.BRIDENIAShellInstance.BRIDENIAShellObject.GetPageMarkers();
             // A trainer page is recognised by this marker on the current page.
             if (!Markers.ThisMarkerIsAvailable("TWTTRAINER\\PAGEHOOK"))
                 return false;
@@ -37,7 +37,7 @@ namespace VelriRen.Private.Phoenix_ns
             if (!CurrentPageIsTTPage())
                 return false;
             // With report messages enabled, a trainer page counts only in answers mode.
-            if (TWTShellInstance.TWTShellObject.ReportMsgsIsEnabled() && !TWTShell.Utility.Convert.StringToBool(TWTShell.GetTextParam("TWTShell.TWTTRAINER.AnswersMode"), false))
+            if (BRIDENIAShellInstance.BRIDENIAShellObject.ReportMsgsIsEnabled() && !BRIDENIAShell.Utility.Convert.StringToBool(BRIDENIAShell.GetTextParam("TWTShell.TWTTRAINER.AnswersMode"), false))
                 return false;
             return true;
         }
@@ -79,12 +79,12 @@ namespace VelriRen.Private.Phoenix_ns
                 return true;
 
             // заморочки не нужны, если включен режим отдельных процессов
-            if (TWTShell.Utility.Convert.StringToBool(TWTShell.GetTextParam("TWTShell.Phoenix.NavigateToNewProcess"), false))
+            if (BRIDENIAShell.Utility.Convert.StringToBool(BRIDENIAShell.GetTextParam("TWTShell.Phoenix.NavigateToNewProcess"), false))
                 return true;
 
             // узнаем, что из библиотеки сейчас отображается
             // если ничего не отображается, то заморочки не нужны
-            PhoenixData.Page currentPage = PhoenixData.GetGlobalPage(TWTShell.LegacyATSNavigator.CurrentTSFPage);
+            PhoenixData.Page currentPage = PhoenixData.GetGlobalPage(BRIDENIAShell.LegacyATSNavigator.CurrentTSFPage);
             // Null means the current page is not a page of an open library.
             if (currentPage == null)
                 return true;

@@ -10,7 +10,7 @@ namespace VelriRen.Private.Phoenix_ns
 	public class frmLeaveTTDialog:System.Windows.Forms.Form
 	{
 		private System.ComponentModel.Container components = null;
-		private VelriRen.BRIDENIAShellWebWindow brideniaShellWebWindow1;
+		private VelriRen.TWTShellWebWindow brideniaShellWebWindow1;
 		private System.Windows.Forms.Button cmdSave;
 		private System.Windows.Forms.Button cmdNotSave;
 		private System.Windows.Forms.Button cmdCancel;
@@ -50,7 +50,7 @@ namespace VelriRen.Private.Phoenix_ns
 			this.cmdNotSave = new System.Windows.Forms.Button();
 			this.cmdCancel = new System.Windows.Forms.Button();
 			this.chkRememberAnswer = new System.Windows.Forms.CheckBox();
-			this.brideniaShellWebWindow1 = new VelriRen.BRIDENIAShellWebWindow();
+			this.brideniaShellWebWindow1 = new VelriRen.TWTShellWebWindow();
 			this.SuspendLayout();
 			// 
 			// cmdSave
@@ -103,24 +103,24 @@ namespace VelriRen.Private.Phoenix_ns
 			// 
 			// brideniaShellWebWindow1
 			// 
-			this.brideniaShellWebWindow1.HOST_Allow_DiableIEOptions = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Default;
-			this.brideniaShellWebWindow1.HOST_Allow_UseClearType = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Default;
-			this.brideniaShellWebWindow1.HTMLLayout = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Layout_t.HTML_NOSCROLL;
+			this.brideniaShellWebWindow1.HOST_Allow_DiableIEOptions = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Default;
+			this.brideniaShellWebWindow1.HOST_Allow_UseClearType = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Default;
+			this.brideniaShellWebWindow1.HTMLLayout = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Layout_t.HTML_NOSCROLL;
 			this.brideniaShellWebWindow1.Location = new System.Drawing.Point(20, 14);
 			this.brideniaShellWebWindow1.Margin = new System.Windows.Forms.Padding(4);
 			this.brideniaShellWebWindow1.Name = "brideniaShellWebWindow1";
 			this.brideniaShellWebWindow1.NoStdWindowExternal = true;
-			this.brideniaShellWebWindow1.Security_Allow_ACTIVEX = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Allow;
-			this.brideniaShellWebWindow1.Security_Allow_CROSS_DOMAIN_DATA = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Allow;
-			this.brideniaShellWebWindow1.Security_Allow_SCRIPTING = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Allow;
+			this.brideniaShellWebWindow1.Security_Allow_ACTIVEX = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Allow;
+			this.brideniaShellWebWindow1.Security_Allow_CROSS_DOMAIN_DATA = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Allow;
+			this.brideniaShellWebWindow1.Security_Allow_SCRIPTING = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Allow;
 			this.brideniaShellWebWindow1.Security_UseShellExecuteInsteadNewWindowEx = false;
 			this.brideniaShellWebWindow1.Size = new System.Drawing.Size(719, 383);
 			this.brideniaShellWebWindow1.TabIndex = 4;
-			this.brideniaShellWebWindow1.UI_Allow_ContextMenu = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Default;
-			this.brideniaShellWebWindow1.UI_Allow_Select = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Default;
+			this.brideniaShellWebWindow1.UI_Allow_ContextMenu = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Default;
+			this.brideniaShellWebWindow1.UI_Allow_Select = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Default;
 			this.brideniaShellWebWindow1.UI_NativeContextMenu = true;
 			this.brideniaShellWebWindow1.UI_SafeContextMenu = true;
-			this.brideniaShellWebWindow1.UI_VisualThemes = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Default;
+			this.brideniaShellWebWindow1.UI_VisualThemes = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Default;
 			this.brideniaShellWebWindow1.UseInternalHandlerForNewWindow2Event = false;
 			// 
 			// frmLeaveTTDialog

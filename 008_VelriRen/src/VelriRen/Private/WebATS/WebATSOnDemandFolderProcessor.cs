@@ -4,7 +4,7 @@ using System.Text;
 using System.IO;
 using Interop.BRIDENIAShell_WebAtsLib;
 using System.Xml;
-using VelriRen.Private.Zip.ZLib;
+using Ionic.Zlib;
 
 namespace VelriRen.Private.WebATS
 {

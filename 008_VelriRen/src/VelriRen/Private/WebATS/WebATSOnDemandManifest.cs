@@ -47,7 +47,7 @@ namespace VelriRen.Private.WebATS
 			foreach (TWTXMLElement fileElement in xml.GetElements("f"))
 			{
 				File file = new File(fileElement.GetAttribute("n"),
-					TWTShell.Utility.Convert.StringToInt(fileElement.GetAttribute("s"), 0, TWTShell.Utility.Convert.ConvertFlags.ThrowException),
+					BRIDENIAShell.Utility.Convert.StringToInt(fileElement.GetAttribute("s"), 0, BRIDENIAShell.Utility.Convert.ConvertFlags.ThrowException),
 					fileElement.GetAttribute("t"));
 				dir.Files.Add(file.Name.ToLower(), file);
 			}
@@ -88,28 +88,28 @@ namespace VelriRen.Private.WebATS
 		{
 			get
 			{
-				return TWTShell.Utility.Convert.StringToBool(TWTShellInstance.TWTX.GetWebATSModeInfo(7, 0), false, TWTShell.Utility.Convert.ConvertFlags.None);
+				return BRIDENIAShell.Utility.Convert.StringToBool(BRIDENIAShellInstance.TWTX.GetWebATSModeInfo(7, 0), false, BRIDENIAShell.Utility.Convert.ConvertFlags.None);
 			}
 		}
 
 		string IWebATSManifest.UserName
 		{
-			get { return TWTShellInstance.TWTX.GetWebATSModeInfo(5, 0); }
+			get { return BRIDENIAShellInstance.TWTX.GetWebATSModeInfo(5, 0); }
 		}
 
 		string IWebATSManifest.UserPassword
 		{
-			get { return TWTShellInstance.TWTX.GetWebATSModeInfo(6, 0); }
+			get { return BRIDENIAShellInstance.TWTX.GetWebATSModeInfo(6, 0); }
 		}
 
 		string IWebATSManifest.ProxyUserName
 		{
-			get { return TWTShellInstance.TWTX.GetWebATSModeInfo(3, 0); }
+			get { return BRIDENIAShellInstance.TWTX.GetWebATSModeInfo(3, 0); }
 		}
 
 		string IWebATSManifest.ProxyPassword
 		{
-			get { return TWTShellInstance.TWTX.GetWebATSModeInfo(4, 0); }
+			get { return BRIDENIAShellInstance.TWTX.GetWebATSModeInfo(4, 0); }
 		}
 
 		List<string> IWebATSManifest.Folders

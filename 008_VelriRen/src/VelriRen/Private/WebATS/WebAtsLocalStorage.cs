@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using Interop.TWTShell_WebAtsLib;
+using Interop.BRIDENIAShell_WebAtsLib;
 
 namespace VelriRen.Private.WebATS {
     // Базовый класс менеджера файлов Web-ATS.
@@ -49,10 +49,10 @@ namespace VelriRen.Private.WebATS {
         /// and each resource gets its own subfolder named by its resource id.
         /// </summary>
         private static string GetLocalStorageFolder(WebAtsManifest manifest) {
-            string root = TWTShellMinObject.GetSetting("TWTShell/WebATS", "LocalStorage", Path.Combine(TWTShellMinObject.GetTWTShellRootPath(),"LocalWebATS"));
+            string root = BRIDENIAShellMinObject.GetSetting("TWTShell/WebATS", "LocalStorage", Path.Combine(BRIDENIAShellMinObject.GetTWTShellRootPath(),"LocalWebATS"));
             // сохраним путь, чтобы в него можно было залезть,
             // если загрузка не пройдет и не создастся локальная папка ресурса
-            TWTShellMinObject.SaveSetting("TWTShell/WebATS", "LocalStorage", root);
+            BRIDENIAShellMinObject.SaveSetting("TWTShell/WebATS", "LocalStorage", root);
             // The resource id comes from the manifest, so it must not climb out of the root; a
             // value such as "..\x" throws InvalidDataException.
             return CombineWithinFolder(root, manifest.m_resourceId);
@@ -180,7 +180,7 @@ namespace VelriRen.Private.WebATS {
                     string filePath = GetModuleFilePath(fileIM);
                     WebATSProgram.Log.Message("WebATS_Storage_FileCheck", filePath);
                     using (new LogLevel()) {
-                        timestamp = TWTShellMinObject.GetIniSetting(filePath + ".$twtwebatsfile", "file", "timestamp");
+                        timestamp = BRIDENIAShellMinObject.GetIniSetting(filePath + ".$twtwebatsfile", "file", "timestamp");
 
                         FileInfo file = new FileInfo(filePath);
                         if (!file.Exists) {
@@ -240,7 +240,7 @@ namespace VelriRen.Private.WebATS {
                 File.Delete(filePath);
             // The timestamp is cleared even when there was no file to delete, so the next check
             // cannot trust a stale entry.
-            TWTShellMinObject.WriteIniSetting(filePath + ".$twtwebatsfile", "file", "timestamp", "");
+            BRIDENIAShellMinObject.WriteIniSetting(filePath + ".$twtwebatsfile", "file", "timestamp", "");
             file.SetOk(false);
         }
 
@@ -249,7 +249,7 @@ namespace VelriRen.Private.WebATS {
             // Call only after the file is fully written. The stored timestamp is what makes
             // CheckFiles accept the file next time.
             string filePath = GetModuleFilePath(file);
-            TWTShellMinObject.WriteIniSetting(filePath + ".$twtwebatsfile", "file", "timestamp", file.m_timestamp);
+            BRIDENIAShellMinObject.WriteIniSetting(filePath + ".$twtwebatsfile", "file", "timestamp", file.m_timestamp);
             file.SetOk(true);
         }
 
@@ -265,9 +265,9 @@ namespace VelriRen.Private.WebATS {
             WebAtsManifest man = m_manifest as WebAtsManifest;
             if (man != null) {
                 string resIndexPath = m_Folder + ".$twtwebatsres";
-                TWTShellMinObject.WriteIniSetting(resIndexPath, "resource", "id", man.m_resourceId);
-                TWTShellMinObject.WriteIniSetting(resIndexPath, "resource", "caption", man.m_resourceCaption);
-                TWTShellMinObject.WriteIniSetting(resIndexPath, "resource", "last_url", man.m_Url.AbsoluteUri);
+                BRIDENIAShellMinObject.WriteIniSetting(resIndexPath, "resource", "id", man.m_resourceId);
+                BRIDENIAShellMinObject.WriteIniSetting(resIndexPath, "resource", "caption", man.m_resourceCaption);
+                BRIDENIAShellMinObject.WriteIniSetting(resIndexPath, "resource", "last_url", man.m_Url.AbsoluteUri);
             }
 
             return CheckFiles();

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
-using VelriRen.TWTShell.Extensions;
 using VelriRen.XML;
 
 namespace VelriRen.Private.WebATS
@@ -240,7 +239,7 @@ namespace VelriRen.Private.WebATS
                         {
                             // Есть ли секция в TWT шелловском манифесте, хранящая инструкции
                             // для загрузки независимых от модуля модов.
-                            m_SeparateMods = TWTShellMinObject.StringToBool(parser.GetSetting("separate_mods"), false);
+                            m_SeparateMods = BRIDENIAShellMinObject.StringToBool(parser.GetSetting("separate_mods"), false);
                         }
 
                         // With separate mods the root is the parent of the manifest's folder;

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
-using VelriRen.TWTShell;
-using VelriRen.TWTShell.Utility;
+using static VelriRen.BRIDENIAShell;
+using static VelriRen.BRIDENIAShell.Utility;
 using VelriRen.XML;
 
 namespace VelriRen.Private.WebATS

@@ -6,9 +6,8 @@ using System.IO;
 using System.Threading;
 using System.Security.Policy;
 
-using VelriRen.BRIDENIAShell;
-using VelriRen.BRIDENIAShell.Utility;
-using VelriRen.BRIDENIAShell.Private;
+using static VelriRen.BRIDENIAShell;
+using static VelriRen.BRIDENIAShell.Utility;
 using VelriRen.XML;
 
 namespace VelriRen.Private.WebATS

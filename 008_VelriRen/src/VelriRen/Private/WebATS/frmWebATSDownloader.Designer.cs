@@ -34,7 +34,7 @@ namespace VelriRen.Private.WebATS
             this.btnCancel = new System.Windows.Forms.Button();
             this.timer = new System.Windows.Forms.Timer(this.components);
             this.webDownloader = new VelriRen.Private.WebATS.Http10WebClient(this.components);
-            this.html = new VelriRen.BRIDENIAShellWebWindow();
+            this.html = new VelriRen.TWTShellWebWindow();
             this.progressAll = new System.Windows.Forms.ProgressBar();
             this.labelProgressAll = new System.Windows.Forms.Label();
             this.labelInfoAll = new System.Windows.Forms.Label();
@@ -80,25 +80,25 @@ namespace VelriRen.Private.WebATS
             // html
             // 
             this.html.AsyncOnSizeChanged = false;
-            this.html.HOST_Allow_DiableIEOptions = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Default;
-            this.html.HOST_Allow_UseClearType = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Default;
-            this.html.HTMLLayout = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Layout_t.HTML_NORMAL;
+            this.html.HOST_Allow_DiableIEOptions = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Default;
+            this.html.HOST_Allow_UseClearType = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Default;
+            this.html.HTMLLayout = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Layout_t.HTML_NORMAL;
             this.html.Location = new System.Drawing.Point(12, 12);
             this.html.Name = "html";
             this.html.NoStdWindowExternal = true;
-            this.html.Security_Allow_ACTIVEX = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Allow;
-            this.html.Security_Allow_CROSS_DOMAIN_DATA = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Allow;
-            this.html.Security_Allow_SCRIPTING = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Allow;
+            this.html.Security_Allow_ACTIVEX = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Allow;
+            this.html.Security_Allow_CROSS_DOMAIN_DATA = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Allow;
+            this.html.Security_Allow_SCRIPTING = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Allow;
             this.html.Security_UseShellExecuteInsteadNewWindowEx = false;
             this.html.Size = new System.Drawing.Size(680, 285);
             this.html.TabIndex = 8;
-            this.html.UI_Allow_ContextMenu = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Disallow;
-            this.html.UI_Allow_Select = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Disallow;
+            this.html.UI_Allow_ContextMenu = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Disallow;
+            this.html.UI_Allow_Select = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Disallow;
             this.html.UI_NativeContextMenu = true;
             this.html.UI_SafeContextMenu = true;
-            this.html.UI_VisualThemes = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Allow;
+            this.html.UI_VisualThemes = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Allow;
             this.html.UseInternalHandlerForNewWindow2Event = false;
-            this.html.WBDocumentComplete += new VelriRen.BRIDENIAShellWebWindow.WBDocumentCompleteDelegate(this.html_WBDocumentComplete);
+            this.html.WBDocumentComplete += new VelriRen.TWTShellWebWindow.WBDocumentCompleteDelegate(this.html_WBDocumentComplete);
             // 
             // progressAll
             // 
@@ -167,7 +167,7 @@ namespace VelriRen.Private.WebATS
         private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.Timer timer;
         private Http10WebClient webDownloader;
-        private BRIDENIAShellWebWindow html;
+        private TWTShellWebWindow html;
         private System.Windows.Forms.ProgressBar progressAll;
         private System.Windows.Forms.Label labelProgressAll;
         private System.Windows.Forms.Label labelInfoAll;

@@ -31,7 +31,7 @@ namespace VelriRen.Private.WebATS
             this.components = new System.ComponentModel.Container();
             this.btnCancel = new System.Windows.Forms.Button();
             this.tmrTryLock = new System.Windows.Forms.Timer(this.components);
-            this.html = new VelriRen.BRIDENIAShellWebWindow();
+            this.html = new VelriRen.TWTShellWebWindow();
             this.SuspendLayout();
             // 
             // btnCancel
@@ -54,23 +54,23 @@ namespace VelriRen.Private.WebATS
             // html
             // 
             this.html.Dock = System.Windows.Forms.DockStyle.Top;
-            this.html.HOST_Allow_DiableIEOptions = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Default;
-            this.html.HOST_Allow_UseClearType = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Default;
-            this.html.HTMLLayout = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Layout_t.HTML_NORMAL;
+            this.html.HOST_Allow_DiableIEOptions = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Default;
+            this.html.HOST_Allow_UseClearType = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Default;
+            this.html.HTMLLayout = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Layout_t.HTML_NORMAL;
             this.html.Location = new System.Drawing.Point(0, 0);
             this.html.Name = "html";
             this.html.NoStdWindowExternal = true;
-            this.html.Security_Allow_ACTIVEX = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Allow;
-            this.html.Security_Allow_CROSS_DOMAIN_DATA = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Allow;
-            this.html.Security_Allow_SCRIPTING = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Allow;
+            this.html.Security_Allow_ACTIVEX = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Allow;
+            this.html.Security_Allow_CROSS_DOMAIN_DATA = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Allow;
+            this.html.Security_Allow_SCRIPTING = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Allow;
             this.html.Security_UseShellExecuteInsteadNewWindowEx = false;
             this.html.Size = new System.Drawing.Size(516, 120);
             this.html.TabIndex = 8;
-            this.html.UI_Allow_ContextMenu = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Allow;
-            this.html.UI_Allow_Select = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Default;
+            this.html.UI_Allow_ContextMenu = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Allow;
+            this.html.UI_Allow_Select = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Default;
             this.html.UI_NativeContextMenu = true;
             this.html.UI_SafeContextMenu = true;
-            this.html.UI_VisualThemes = VelriRen.BRIDENIAShellWebWindow.BRIDENIAShellWebWindow_Permit_t.BRIDENIAShellWebWindow_Permit_Default;
+            this.html.UI_VisualThemes = VelriRen.TWTShellWebWindow.TWTShellWebWindow_Permit_t.TWTShellWebWindow_Permit_Default;
             this.html.UseInternalHandlerForNewWindow2Event = false;
             // 
             // frmWebAtsLocalStorageLock
@@ -96,7 +96,7 @@ namespace VelriRen.Private.WebATS
 
         private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.Timer tmrTryLock;
-        private BRIDENIAShellWebWindow html;
+        private TWTShellWebWindow html;
 
 
 

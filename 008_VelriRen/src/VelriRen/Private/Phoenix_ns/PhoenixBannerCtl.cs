@@ -1,0 +1,9 @@
+using System;
+using System.Windows.Forms;
+
+namespace VelriRen.Private.Phoenix_ns
+{
+    internal class PhoenixBannerCtl : PhoenixBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+using System.Xml;
+
+namespace VelriRen.XML
+{
+    public class TWTXMLElement
+    {
+    }
+}
