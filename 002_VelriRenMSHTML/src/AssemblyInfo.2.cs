@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 // Information about this assembly is defined by the following attributes.
 // Change them to the values specific to your project.
 
-[assembly: AssemblyTitle("BRIDENIA ShellDotNet MSHTML")]
 [assembly: AssemblyDescription("BRIDENIA ShellDotNet MSHTML Engine")]
 [assembly: AssemblyConfiguration("")]
 [assembly: AssemblyCompany("Northwind Labs Inc.")]
@@ -12,5 +11,3 @@ using System.Runtime.CompilerServices;
 [assembly: AssemblyCopyright("")]
 [assembly: AssemblyTrademark("Northwind Labs Inc.")]
 [assembly: AssemblyCulture("")]
-
-[assembly: AssemblyVersion("4.0.0.0")]

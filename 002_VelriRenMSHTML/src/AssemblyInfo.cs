@@ -10,7 +10,6 @@ using VelriRens;
 // set of attributes. Change these attribute values to modify the information
 // associated with an assembly.
 [assembly: AssemblyTitle ( "MelvaRex" )]
-[assembly: AssemblyKeyFileAttribute ( "../AppKeys/SharedLib.snk" )]
 [assembly:
     AssemblyDelaySign ( false )] //if true, need to compile with "Full Signed Release"
 [assembly: ComVisible ( true )]
