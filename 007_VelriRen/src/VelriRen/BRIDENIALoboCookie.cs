@@ -79,7 +79,8 @@ namespace VelriRen
             {
                 // Released only once; a second Dispose does nothing because the field is already
                 // null.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_com_cookie);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_com_cookie))
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_com_cookie);
                 // Clearing the field makes later calls throw instead of using a released object.
                 m_com_cookie = null;
                 System.GC.SuppressFinalize(this);

@@ -111,7 +111,7 @@ namespace VelriRen
 			{
 				// Runs on exceptions too, so a failed OpenFolder or item read still releases the
 				// COM browser.
-				if( lfbIntf != null )
+				if( lfbIntf != null && Marshal.IsComObject( lfbIntf ) )
 				{
 					Marshal.ReleaseComObject( lfbIntf );
 				}

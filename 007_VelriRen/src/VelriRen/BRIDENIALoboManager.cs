@@ -42,7 +42,7 @@ namespace VelriRen
             ILoboManagerFactory ImanagerFactory = null;
             try
             {
-                ImanagerFactory = (CLoboManagerFactory)Activator.CreateInstance( Type.GetTypeFromCLSID( new Guid( "F71645B4-4C5C-4D40-9A7F-D13E587D69D2" )));
+                ImanagerFactory = new CLoboManagerFactory();
                 m_Manager = ImanagerFactory.GetManager( name );
                 m_DefaultSourceName = String.Empty;
             }
@@ -50,7 +50,7 @@ namespace VelriRen
             {
                 // A failed CreateInstance leaves the factory null, so the release is skipped and
                 // the original exception propagates.
-                if( ImanagerFactory != null )
+                if( ImanagerFactory != null && Marshal.IsComObject( ImanagerFactory ) )
                     Marshal.ReleaseComObject( ImanagerFactory );
             }
         }
@@ -90,7 +90,8 @@ namespace VelriRen
         {
             if ( m_Manager != null )
             {
-                Marshal.ReleaseComObject( m_Manager );
+                if ( Marshal.IsComObject( m_Manager ) )
+                    Marshal.ReleaseComObject( m_Manager );
                 m_Manager = null;
                 GC.SuppressFinalize( this );
             }
@@ -481,7 +482,8 @@ namespace VelriRen
                 {
                     // The intermediate COM stream is released in full even when StreamToFile
                     // throws, so the native side does not keep it open.
-                    Marshal.FinalReleaseComObject( stream );
+                    if ( Marshal.IsComObject( stream ) )
+                        Marshal.FinalReleaseComObject( stream );
                 }
             }
             catch ( Exception e )

@@ -25,7 +25,8 @@ namespace VelriRen
         {
             if ( m_factory != null )
             {
-                Marshal.ReleaseComObject( m_factory );
+                if ( Marshal.IsComObject( m_factory ) )
+                    Marshal.ReleaseComObject( m_factory );
                 m_factory = null;
                 GC.SuppressFinalize( this );
             }
@@ -41,7 +42,7 @@ namespace VelriRen
         /// Created in the field initializer, so construction fails if the COM class cannot be
         /// created.
         /// </summary>
-        private ILoboThreadSafeRawStreamFactory m_factory = (CLoboThreadSafeRawStreamFactory)Activator.CreateInstance(Type.GetTypeFromCLSID( new Guid( "B086711B-62FA-4EA8-AB8B-C00B948E8045" )));
+        private ILoboThreadSafeRawStreamFactory m_factory = new CLoboThreadSafeRawStreamFactory();
         public BRIDENIALoboThreadSafeRawStreamFactory()
         {
         }

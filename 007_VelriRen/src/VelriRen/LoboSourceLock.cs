@@ -27,7 +27,8 @@ namespace VelriRen
 			{
 				// Dispose releases the COM lock without calling Unlock; Unlock after Dispose does
 				// nothing.
-				Marshal.FinalReleaseComObject(_lock);
+				if (Marshal.IsComObject(_lock))
+					Marshal.FinalReleaseComObject(_lock);
 				_lock = null;
 			}
 		}

@@ -16,7 +16,7 @@ namespace VelriRen
         private void CtorInit( String managerName )
         {
             // The default manager name is used when the parameterless constructor is called.
-            m_msg = (PrileRix.CLogAsyncMessage)Activator.CreateInstance( Type.GetTypeFromCLSID( new System.Guid( "91F84AA6-BE7D-49ED-BB9F-DC4DCC9B10C9" )));
+            m_msg = new PrileRix.CLogAsyncMessage();
             m_managerName = managerName;
         }
         public LogAsyncMsg()
@@ -31,7 +31,8 @@ namespace VelriRen
         {
             if ( m_msg != null )
             {
-                Marshal.ReleaseComObject( m_msg );
+                if ( Marshal.IsComObject( m_msg ) )
+                    Marshal.ReleaseComObject( m_msg );
                 m_msg = null;
                 GC.SuppressFinalize( this );
             }

@@ -18,7 +18,7 @@ namespace VelriRen
         /// still gets a value and its position is kept.
         /// </summary>
         public const string c_NullParam = "[null]";
-        public const string c_EngineManagerName = "TWTShellDotNet_Engine";
+        public const string c_EngineManagerName = "BRIDENIAShellDotNet_Engine";
 
         /// <summary>
         /// The factory is shared by every manager and is created once in the static constructor.
@@ -31,7 +31,7 @@ namespace VelriRen
             // The factory must exist before CreateManager runs just below. If the class cannot be
             // activated, the type initializer fails, and every later use of LogManager throws
             // TypeInitializationException.
-            m_Factory = (ILOGManFactory)Activator.CreateInstance(Type.GetTypeFromCLSID(new System.Guid("F2B5B12F-97EB-42F1-96EB-B5D00C1199D2")));
+            m_Factory = new LOGManFactory();
 
             // The folder of this assembly's first module. It is passed on as the folder that holds
             // the message file for the engine's own manager.
@@ -138,7 +138,8 @@ namespace VelriRen
         {
             if (m_manager != null)
             {
-                Marshal.ReleaseComObject(m_manager);
+                if (Marshal.IsComObject(m_manager))
+                    Marshal.ReleaseComObject(m_manager);
                 m_manager = null;
                 System.GC.SuppressFinalize(this);
             }
@@ -169,7 +170,7 @@ namespace VelriRen
         /// text, in list order. A null list throws NullReferenceException, which ExceptionHandler
         /// then throws again.
         /// </summary>
-        void AddMsg_impl(String real_msg_name, String msg_name_for_log, TWTLogMsgTypes msg_type, TWTLogMsgFlags flags, Object[] list)
+        void AddMsg_impl(String real_msg_name, String msg_name_for_log, BRIDENIALogMsgTypes msg_type, BRIDENIALogMsgFlags flags, Object[] list)
         {
             try
             {
@@ -206,32 +207,32 @@ namespace VelriRen
 
         public void Message(String msg_name, params object[] list)
         {
-            AddMsg_impl(msg_name, null, TWTLogMsgTypes.LOG_MESSAGE, TWTLogMsgFlags.LOG_MSG_NOFLAGS, list);
+            AddMsg_impl(msg_name, null, BRIDENIALogMsgTypes.LOG_MESSAGE, BRIDENIALogMsgFlags.LOG_MSG_NOFLAGS, list);
         }
 
         public void Warning(String msg_name, params object[] list)
         {
-            AddMsg_impl(msg_name, null, TWTLogMsgTypes.LOG_WARNING, TWTLogMsgFlags.LOG_MSG_NOFLAGS, list);
+            AddMsg_impl(msg_name, null, BRIDENIALogMsgTypes.LOG_WARNING, BRIDENIALogMsgFlags.LOG_MSG_NOFLAGS, list);
         }
 
         public void WarningHi(String msg_name, params object[] list)
         {
-            AddMsg_impl(msg_name, null, TWTLogMsgTypes.LOG_WARNINGHI, TWTLogMsgFlags.LOG_MSG_NOFLAGS, list);
+            AddMsg_impl(msg_name, null, BRIDENIALogMsgTypes.LOG_WARNINGHI, BRIDENIALogMsgFlags.LOG_MSG_NOFLAGS, list);
         }
 
         public void Error(String msg_name, params object[] list)
         {
-            AddMsg_impl(msg_name, null, TWTLogMsgTypes.LOG_ERROR, TWTLogMsgFlags.LOG_MSG_NOFLAGS, list);
+            AddMsg_impl(msg_name, null, BRIDENIALogMsgTypes.LOG_ERROR, BRIDENIALogMsgFlags.LOG_MSG_NOFLAGS, list);
         }
 
         public void CriticalError(String msg_name, params object[] list)
         {
-            AddMsg_impl(msg_name, null, TWTLogMsgTypes.LOG_CRITICAL_ERROR, TWTLogMsgFlags.LOG_MSG_NOFLAGS, list);
+            AddMsg_impl(msg_name, null, BRIDENIALogMsgTypes.LOG_CRITICAL_ERROR, BRIDENIALogMsgFlags.LOG_MSG_NOFLAGS, list);
         }
 
         public void Prohibition(String msg_name, params object[] list)
         {
-            AddMsg_impl(msg_name, null, TWTLogMsgTypes.LOG_PROHIBITION, TWTLogMsgFlags.LOG_MSG_NOFLAGS, list);
+            AddMsg_impl(msg_name, null, BRIDENIALogMsgTypes.LOG_PROHIBITION, BRIDENIALogMsgFlags.LOG_MSG_NOFLAGS, list);
         }
         
         public void ShowTechSupportInfo()
@@ -378,7 +379,7 @@ namespace VelriRen
                 }
             }
 
-            public void AddMsg(String msg_name, TWTLogMsgTypes msg_type, TWTLogMsgFlags flags, params Object[] list)
+            public void AddMsg(String msg_name, BRIDENIALogMsgTypes msg_type, BRIDENIALogMsgFlags flags, params Object[] list)
             {
                 try
                 {
@@ -390,7 +391,7 @@ namespace VelriRen
                 }
             }
 
-            public void AddMsg(String real_msg_name, String msg_name_for_log, TWTLogMsgTypes msg_type, TWTLogMsgFlags flags, params Object[] list)
+            public void AddMsg(String real_msg_name, String msg_name_for_log, BRIDENIALogMsgTypes msg_type, BRIDENIALogMsgFlags flags, params Object[] list)
             {
                 try
                 {
@@ -406,7 +407,7 @@ namespace VelriRen
             /// BeginMsg starts a message. SetParam calls must follow in placeholder order, and the
             /// message ends with Msg, or with CancelMsg to drop it.
             /// </summary>
-            public Boolean BeginMsg(TWTLogMsgTypes msg_type)
+            public Boolean BeginMsg(BRIDENIALogMsgTypes msg_type)
             {
                 try
                 {
@@ -431,7 +432,7 @@ namespace VelriRen
                 }
             }
 
-            public void SetParam(String val, TWTLogParamFlags flags)
+            public void SetParam(String val, BRIDENIALogParamFlags flags)
             {
                 try
                 {
@@ -455,7 +456,7 @@ namespace VelriRen
                 }
             }
 
-            public void SetParam(int val, TWTLogParamFlags flags)
+            public void SetParam(int val, BRIDENIALogParamFlags flags)
             {
                 try
                 {
@@ -483,7 +484,7 @@ namespace VelriRen
             /// Sends the parameters and then Msg, but does not call BeginMsg. The caller must have
             /// called BeginMsg already.
             /// </summary>
-            public void Msg(String msg_name, TWTLogMsgFlags flags, params Object[] list)
+            public void Msg(String msg_name, BRIDENIALogMsgFlags flags, params Object[] list)
             {
                 try
                 {
@@ -506,7 +507,7 @@ namespace VelriRen
                 }
             }
 
-            public void Msg(String msg_name, TWTLogMsgFlags flags)
+            public void Msg(String msg_name, BRIDENIALogMsgFlags flags)
             {
                 try
                 {
@@ -736,13 +737,13 @@ namespace VelriRen
             /// start is refused, an empty string comes back and nothing is thrown. If a message was
             /// already started, the parameters are added to it.
             /// </summary>
-            string GetMsgHTML_impl(String msg_name, TWTLogMsgFlags flags, Object[] list)
+            string GetMsgHTML_impl(String msg_name, BRIDENIALogMsgFlags flags, Object[] list)
             {
                 try
                 {
                     if (!m_manager.NativeManager.BeginMsgCalled)
                     {
-                        if (!BeginMsg(TWTLogMsgTypes.LOG_ALWAYS_SHOW_FLAG))
+                        if (!BeginMsg(BRIDENIALogMsgTypes.LOG_ALWAYS_SHOW_FLAG))
                         {
                             return String.Empty; // ignore result coz of we don't allow logging ,exception not thrown
                         }
@@ -768,28 +769,28 @@ namespace VelriRen
                 return String.Empty; // ignore result because exception was thrown
             }
 
-            public String GetMsgHTML(String msg_name, TWTLogMsgFlags flags, params Object[] list)
+            public String GetMsgHTML(String msg_name, BRIDENIALogMsgFlags flags, params Object[] list)
             {
                 return GetMsgHTML_impl(msg_name, flags, list);
             }
 
             public String GetMsgHTML(String msg_name, params Object[] list)
             {
-                return GetMsgHTML_impl(msg_name, TWTLogMsgFlags.LOG_MSG_NOFLAGS, list);
+                return GetMsgHTML_impl(msg_name, BRIDENIALogMsgFlags.LOG_MSG_NOFLAGS, list);
             }
 
             /// <summary>
             /// Same path as GetMsgHTML, with LOG_MSG_ALL_PARAMS_RAWTEXT_FLAG added to the flags so
             /// that parameters are taken as raw text.
             /// </summary>
-            public String GetMsgText(String msg_name, TWTLogMsgFlags flags, params Object[] list)
+            public String GetMsgText(String msg_name, BRIDENIALogMsgFlags flags, params Object[] list)
             {
-                return GetMsgHTML_impl(msg_name, flags | TWTLogMsgFlags.LOG_MSG_ALL_PARAMS_RAWTEXT_FLAG, list);
+                return GetMsgHTML_impl(msg_name, flags | BRIDENIALogMsgFlags.LOG_MSG_ALL_PARAMS_RAWTEXT_FLAG, list);
             }
 
             public String GetMsgText(String msg_name, params Object[] list)
             {
-                return GetMsgHTML_impl(msg_name, TWTLogMsgFlags.LOG_MSG_ALL_PARAMS_RAWTEXT_FLAG, list);
+                return GetMsgHTML_impl(msg_name, BRIDENIALogMsgFlags.LOG_MSG_ALL_PARAMS_RAWTEXT_FLAG, list);
             }
 
             #region Log exception
@@ -857,7 +858,7 @@ namespace VelriRen
                 // Checks whether logging is allowed at all and cancels the probe message right
                 // away. If it is not allowed, the caption, the frames and the end line are all
                 // skipped.
-                if (!VelriRenLog.Advanced.BeginMsg(TWTLogMsgTypes.LOG_MESSAGE))
+                if (!VelriRenLog.Advanced.BeginMsg(BRIDENIALogMsgTypes.LOG_MESSAGE))
                 {
                     return;
                 }
@@ -869,7 +870,7 @@ namespace VelriRen
                     stack = new System.Diagnostics.StackTrace(true);
                 }
 
-                VelriRenLog.Advanced.AddMsg("LogStack_caption", TWTLogMsgTypes.LOG_MESSAGE, TWTLogMsgFlags.LOG_MSG_NOFLAGS, caption);
+                VelriRenLog.Advanced.AddMsg("LogStack_caption", BRIDENIALogMsgTypes.LOG_MESSAGE, BRIDENIALogMsgFlags.LOG_MSG_NOFLAGS, caption);
 
                 using (LogLevel level = new LogLevel())
                 {
@@ -896,14 +897,14 @@ namespace VelriRen
 
                                     if (frame.GetFileName() != null)
                                     {
-                                        VelriRenLog.Advanced.AddMsg("LogStack_method_WithFileInfo", TWTLogMsgTypes.LOG_MESSAGE, TWTLogMsgFlags.LOG_MSG_ALWAYS_SHOW_FLAG,
+                                        VelriRenLog.Advanced.AddMsg("LogStack_method_WithFileInfo", BRIDENIALogMsgTypes.LOG_MESSAGE, BRIDENIALogMsgFlags.LOG_MSG_ALWAYS_SHOW_FLAG,
                                                                 (methodBase.DeclaringType != null) ? methodBase.DeclaringType.FullName : "--global--",
                                                                 methodBase.ToString(),
                                                                 frame.GetFileName(), frame.GetFileLineNumber());
                                     }
                                     else
                                     {
-                                        VelriRenLog.Advanced.AddMsg("LogStack_method", TWTLogMsgTypes.LOG_MESSAGE, TWTLogMsgFlags.LOG_MSG_ALWAYS_SHOW_FLAG,
+                                        VelriRenLog.Advanced.AddMsg("LogStack_method", BRIDENIALogMsgTypes.LOG_MESSAGE, BRIDENIALogMsgFlags.LOG_MSG_ALWAYS_SHOW_FLAG,
                                                                 (methodBase.DeclaringType != null) ? methodBase.DeclaringType.FullName : "--global--",
                                                                 methodBase.ToString());
                                     }
@@ -938,7 +939,7 @@ namespace VelriRen
                     }
                 }
 
-                VelriRenLog.Advanced.AddMsg("LogStack_end", TWTLogMsgTypes.LOG_MESSAGE, TWTLogMsgFlags.LOG_MSG_NOFLAGS, caption);
+                VelriRenLog.Advanced.AddMsg("LogStack_end", BRIDENIALogMsgTypes.LOG_MESSAGE, BRIDENIALogMsgFlags.LOG_MSG_NOFLAGS, caption);
             }
 
             #endregion
@@ -954,7 +955,7 @@ namespace VelriRen
                 m_manager = manager;
             }
 
-            TWTLogMsgBoxResults Show_impl(System.Windows.Forms.IWin32Window owner, String msg_name, TWTLogMsgFlags flags, TWTLogMsgBoxFlags msgbox_flags, Object[] list)
+            BRIDENIALogMsgBoxResults Show_impl(System.Windows.Forms.IWin32Window owner, String msg_name, BRIDENIALogMsgFlags flags, BRIDENIALogMsgBoxFlags msgbox_flags, Object[] list)
             {
                 try
                 {
@@ -965,9 +966,9 @@ namespace VelriRen
                     }
                     if (!m_manager.NativeManager.BeginMsgCalled)
                     {
-                        if (!m_manager.Advanced.BeginMsg(TWTLogMsgTypes.LOG_ALWAYS_SHOW_FLAG))
+                        if (!m_manager.Advanced.BeginMsg(BRIDENIALogMsgTypes.LOG_ALWAYS_SHOW_FLAG))
                         {
-                            return TWTLogMsgBoxResults.LOG_MSGBOXRESULT_OK; // ignore result coz of we don't allow logging ,exception not thrown
+                            return BRIDENIALogMsgBoxResults.LOG_MSGBOXRESULT_OK; // ignore result coz of we don't allow logging ,exception not thrown
                         }
                     }
                     foreach (Object o in list)
@@ -981,37 +982,37 @@ namespace VelriRen
                             m_manager.Advanced.SetParam(o.ToString());
                         }
                     }
-                    return (TWTLogMsgBoxResults)m_manager.NativeManager.MsgBox(handle, msg_name, (LOGMsgFlags)flags, (LOGMsgBoxFlags)msgbox_flags);
+                    return (BRIDENIALogMsgBoxResults)m_manager.NativeManager.MsgBox(handle, msg_name, (LOGMsgFlags)flags, (LOGMsgBoxFlags)msgbox_flags);
                 }
                 catch (Exception e)
                 {
                     m_manager.ExceptionHandler(e); // throw exception
                 }
 
-                return TWTLogMsgBoxResults.LOG_MSGBOXRESULT_OK; // ignore result because exception was thrown
+                return BRIDENIALogMsgBoxResults.LOG_MSGBOXRESULT_OK; // ignore result because exception was thrown
             }
 
-            public TWTLogMsgBoxResults Show(String msg_name, params Object[] list)
+            public BRIDENIALogMsgBoxResults Show(String msg_name, params Object[] list)
             {
-                return Show_impl(null, msg_name, TWTLogMsgFlags.LOG_MSG_NOFLAGS, TWTLogMsgBoxFlags.LOG_MSGBOX_OK, list);
+                return Show_impl(null, msg_name, BRIDENIALogMsgFlags.LOG_MSG_NOFLAGS, BRIDENIALogMsgBoxFlags.LOG_MSGBOX_OK, list);
             }
 
-            public TWTLogMsgBoxResults Show(System.Windows.Forms.IWin32Window owner, String msg_name, params Object[] list)
+            public BRIDENIALogMsgBoxResults Show(System.Windows.Forms.IWin32Window owner, String msg_name, params Object[] list)
             {
-                return Show_impl(owner, msg_name, TWTLogMsgFlags.LOG_MSG_NOFLAGS, TWTLogMsgBoxFlags.LOG_MSGBOX_OK, list);
+                return Show_impl(owner, msg_name, BRIDENIALogMsgFlags.LOG_MSG_NOFLAGS, BRIDENIALogMsgBoxFlags.LOG_MSGBOX_OK, list);
             }
 
-            public TWTLogMsgBoxResults Show(String msg_name, TWTLogMsgBoxFlags msgbox_flags, params Object[] list)
+            public BRIDENIALogMsgBoxResults Show(String msg_name, BRIDENIALogMsgBoxFlags msgbox_flags, params Object[] list)
             {
-                return Show_impl(null, msg_name, TWTLogMsgFlags.LOG_MSG_NOFLAGS, msgbox_flags, list);
+                return Show_impl(null, msg_name, BRIDENIALogMsgFlags.LOG_MSG_NOFLAGS, msgbox_flags, list);
             }
 
-            public TWTLogMsgBoxResults Show(System.Windows.Forms.IWin32Window owner, String msg_name, TWTLogMsgBoxFlags msgbox_flags, params Object[] list)
+            public BRIDENIALogMsgBoxResults Show(System.Windows.Forms.IWin32Window owner, String msg_name, BRIDENIALogMsgBoxFlags msgbox_flags, params Object[] list)
             {
-                return Show_impl(owner, msg_name, TWTLogMsgFlags.LOG_MSG_NOFLAGS, msgbox_flags, list);
+                return Show_impl(owner, msg_name, BRIDENIALogMsgFlags.LOG_MSG_NOFLAGS, msgbox_flags, list);
             }
 
-            public TWTLogMsgBoxResults Show(System.Windows.Forms.IWin32Window owner, String msg_name, TWTLogMsgFlags flags, TWTLogMsgBoxFlags msgbox_flags, params Object[] list)
+            public BRIDENIALogMsgBoxResults Show(System.Windows.Forms.IWin32Window owner, String msg_name, BRIDENIALogMsgFlags flags, BRIDENIALogMsgBoxFlags msgbox_flags, params Object[] list)
             {
                 return Show_impl(owner, msg_name, flags, msgbox_flags, list);
             }
@@ -1024,7 +1025,21 @@ namespace VelriRen
         {
             NoFlags = 0,
             Silent = 0x0001,
-            Critical = 0x0002
+            Critical = 0x0002,
+            /// <summary>
+            /// Only the messages are written, no stacks.
+            /// </summary>
+            ErrMsgOnly = 0x0004,
+            /// <summary>
+            /// Asks for the exception to be written in any case; LogException does nothing more
+            /// for it.
+            /// </summary>
+            forced_log = 0x0008,
+            /// <summary>
+            /// The caller has written the exception's message already: the final LogException
+            /// message is left out.
+            /// </summary>
+            NOT_WRITEMSG_AGAIN = 0x0010
         }
 
         /// <summary>
@@ -1116,7 +1131,7 @@ namespace VelriRen
                 {
                     foreach (Exception loaderException in rte.LoaderExceptions)
                     {
-                        VelriRenLog.Advanced.AddMsg("LogReflectionTypeLoadException.LoaderExceptions", TWTLogMsgTypes.LOG_ERROR, TWTLogMsgFlags.LOG_MSG_ALWAYS_SHOW_FLAG, 
+                        VelriRenLog.Advanced.AddMsg("LogReflectionTypeLoadException.LoaderExceptions", BRIDENIALogMsgTypes.LOG_ERROR, BRIDENIALogMsgFlags.LOG_MSG_ALWAYS_SHOW_FLAG, 
                                                           AdvancedLogManager.ExceptionMessageWithInnerMsgs(loaderException),
                                                           loaderException.GetType().ToString(),
                                                           loaderException.Source,
@@ -1158,7 +1173,7 @@ namespace VelriRen
                     IExceptionExtraLog exceptionWithExtraLog = e as IExceptionExtraLog;
                     String extraMsg = null;
 
-                    if ((internalFlags & LogExceptionInternalFlags.NoLogGlobalStack) == 0)
+                    if (((internalFlags & LogExceptionInternalFlags.NoLogGlobalStack) == 0) && ((flags & LogExceptionFlags.ErrMsgOnly) == 0))
                     {
                         AdvancedLogManager.LogStack(VelriRenLog.Advanced.GetMsgText("LogStack_LogException_GlobalStack", AdvancedLogManager.FormatExceptionHashCode(e)),
                                                        new System.Diagnostics.StackTrace(true));
@@ -1186,7 +1201,7 @@ namespace VelriRen
                         }
 
                         IExceptionExtraLog innerExceptionWithExtraLog = inner as IExceptionExtraLog;
-                        if ((innerExceptionWithExtraLog == null) || innerExceptionWithExtraLog.PreProcessStack(flags))
+                        if (((innerExceptionWithExtraLog == null) || innerExceptionWithExtraLog.PreProcessStack(flags)) && ((flags & LogExceptionFlags.ErrMsgOnly) == 0))
                         {
                             AdvancedLogManager.LogStack(VelriRenLog.Advanced.GetMsgText("LogStack_LogException_InnerExceptionStack", AdvancedLogManager.FormatExceptionHashCode(inner)),
                                                    new System.Diagnostics.StackTrace(inner, true));
@@ -1203,7 +1218,7 @@ namespace VelriRen
                             {
                                 extraMsg = null;
                             }
-                            VelriRenLog.Advanced.AddMsg("LogInnerException", TWTLogMsgTypes.LOG_ERROR, TWTLogMsgFlags.LOG_MSG_ALWAYS_SHOW_FLAG,
+                            VelriRenLog.Advanced.AddMsg("LogInnerException", BRIDENIALogMsgTypes.LOG_ERROR, BRIDENIALogMsgFlags.LOG_MSG_ALWAYS_SHOW_FLAG,
                                 AdvancedLogManager.ExceptionMessageWithInnerMsgs(inner),
                                 inner.GetType().ToString(),
                                 inner.Source,
@@ -1219,29 +1234,29 @@ namespace VelriRen
                         currentException = inner;
                     }
 
-                    if ((exceptionWithExtraLog == null) || exceptionWithExtraLog.PreProcessStack(flags)) // may be process stack of e
+                    if (((exceptionWithExtraLog == null) || exceptionWithExtraLog.PreProcessStack(flags)) && ((flags & LogExceptionFlags.ErrMsgOnly) == 0)) // may be process stack of e
                     {
                         AdvancedLogManager.LogStack(VelriRenLog.Advanced.GetMsgText("LogStack_LogException_ExceptionStack", AdvancedLogManager.FormatExceptionHashCode(e)),
                                                ((exData != null) && (exData.stack != null)) ? exData.stack : new System.Diagnostics.StackTrace(e, true));
                     }
 
-                    if ((exceptionWithExtraLog == null) || exceptionWithExtraLog.PreProcessMsg(flags)) // may be process extra info in e
+                    if (((exceptionWithExtraLog == null) || exceptionWithExtraLog.PreProcessMsg(flags)) && ((flags & LogExceptionFlags.NOT_WRITEMSG_AGAIN) == 0)) // may be process extra info in e
                     {
-                        TWTLogMsgTypes msgType;
+                        BRIDENIALogMsgTypes msgType;
                         if ((flags & LogExceptionFlags.Critical) != 0)
                         {
-                            msgType = TWTLogMsgTypes.LOG_CRITICAL_ERROR;
+                            msgType = BRIDENIALogMsgTypes.LOG_CRITICAL_ERROR;
                         }
                         else
                         {
-                            msgType = TWTLogMsgTypes.LOG_ERROR;
+                            msgType = BRIDENIALogMsgTypes.LOG_ERROR;
                         }
 
                         if (silent)
                         {
                             // Silent mode hides the final error message, in addition to the show
                             // lock set above.
-                            msgType |= TWTLogMsgTypes.LOG_ALWAYS_HIDE_FLAG;
+                            msgType |= BRIDENIALogMsgTypes.LOG_ALWAYS_HIDE_FLAG;
                         }
 
                         if (exceptionWithExtraLog != null)
@@ -1257,7 +1272,7 @@ namespace VelriRen
                         {
                             // With ExceptionData present, the message is also recorded under the
                             // name built as "source/msg_name".
-                            VelriRenLog.Advanced.AddMsg("LogException", exData.msg_name, msgType, TWTLogMsgFlags.LOG_MSG_ALWAYS_SHOW_FLAG,
+                            VelriRenLog.Advanced.AddMsg("LogException", exData.msg_name, msgType, BRIDENIALogMsgFlags.LOG_MSG_ALWAYS_SHOW_FLAG,
                             AdvancedLogManager.ExceptionMessageWithInnerMsgs(e),
                             e.GetType().ToString(),
                             e.Source,
@@ -1267,7 +1282,7 @@ namespace VelriRen
                             extraMsg);
                         }
                         else {
-                            VelriRenLog.Advanced.AddMsg("LogException", msgType, TWTLogMsgFlags.LOG_MSG_ALWAYS_SHOW_FLAG,
+                            VelriRenLog.Advanced.AddMsg("LogException", msgType, BRIDENIALogMsgFlags.LOG_MSG_ALWAYS_SHOW_FLAG,
                             AdvancedLogManager.ExceptionMessageWithInnerMsgs(e),
                             e.GetType().ToString(),
                             e.Source,

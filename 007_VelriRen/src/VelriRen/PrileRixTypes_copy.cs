@@ -12,7 +12,11 @@ namespace VelriRen
         LOG_MSG_PERMANENT_FLAG = 0x00000004,
         LOG_MSG_ALL_PARAMS_RAWTEXT_FLAG = 0x00000008,
         LOG_MSG_NOPARAMS_FLAG = 0x00000010,
-        LOG_MSG_HIDEMSGNAME_FLAG = 0x00000020
+        LOG_MSG_HIDEMSGNAME_FLAG = 0x00000020,
+        /// <summary>
+        /// Same bit and meaning as LOG_ALWAYS_SHOW_FLAG of the message types.
+        /// </summary>
+        LOG_MSG_ALWAYS_SHOW_FLAG = 0x00010000
     }
 
     public enum BRIDENIALogParamFlags : int

@@ -72,7 +72,7 @@ namespace VelriRen.Private
         }
         public BRIDENIALoboPack()
         {
-            m_Pack = (CLoboPACK)Activator.CreateInstance( Type.GetTypeFromCLSID( new System.Guid( "1305A90F-D60A-4001-8831-4221C2EFDDDD" )));
+            m_Pack = new CLoboPACK();
         }
         /// <summary>
         /// Idempotent; releasing also ends any pack that was not closed.
@@ -81,7 +81,8 @@ namespace VelriRen.Private
         {
             if ( m_Pack != null )
             {
-                Marshal.ReleaseComObject( m_Pack );
+                if ( Marshal.IsComObject( m_Pack ) )
+                    Marshal.ReleaseComObject( m_Pack );
                 m_Pack = null;
                 GC.SuppressFinalize( this );
             }

@@ -148,7 +148,7 @@ namespace VelriRen.Private
                 System.Runtime.InteropServices.ComTypes.STATSTG streamStatistics = new System.Runtime.InteropServices.ComTypes.STATSTG();
                 // STATFLAG_NONAME keeps Stat from allocating a name string that would otherwise
                 // have to be freed here.
-                theOrigStream.Stat(out streamStatistics, (int)System.Runtime.InteropServices.ComTypes.STATFLAG.STATFLAG_NONAME);
+                theOrigStream.Stat(out streamStatistics, 1 /* STATFLAG_NONAME */);
                 return streamStatistics.cbSize;
             }
         }
@@ -166,7 +166,8 @@ namespace VelriRen.Private
             {
                 // Nulling the field after release makes later Read, Seek, Length and SetLength
                 // throw ObjectDisposedException, and makes a second Close do nothing.
-                Marshal.ReleaseComObject(theOrigStream);
+                if (Marshal.IsComObject(theOrigStream))
+                    Marshal.ReleaseComObject(theOrigStream);
                 theOrigStream = null;
                 GC.SuppressFinalize(this);
             }

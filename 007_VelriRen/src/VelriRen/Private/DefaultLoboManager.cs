@@ -12,7 +12,7 @@ namespace VelriRen.Private
 				if (m_manager == null)
 				{
 					m_manager = new BRIDENIALoboManager( "twtshell" );
-					m_manager.DefaultSourceName = "twthsell";
+					m_manager.DefaultSourceName = "twtshell";
 				}
 				return m_manager;
 			}
