@@ -254,6 +254,10 @@ namespace DAO {
         [DispIdAttribute(0x6003000E)]
         [return: MarshalAs(UnmanagedType.Interface)]
         Database OpenDatabase([In, MarshalAs(UnmanagedType.BStr)] string Name, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Options, [In, Optional, MarshalAs(UnmanagedType.Struct)] object ReadOnly, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Connect);
+        
+        [DispIdAttribute(0x6003000F)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        Database CreateDatabase([In, MarshalAs(UnmanagedType.BStr)] string Name, [In, MarshalAs(UnmanagedType.BStr)] string Locale, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Option);
     }
     
     [ComImport()]

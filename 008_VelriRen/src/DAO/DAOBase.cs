@@ -32,6 +32,13 @@ namespace DAO {
         object Value { [return: MarshalAs(UnmanagedType.Struct)] get; [param: In] [param: MarshalAs(UnmanagedType.Struct)] set; }
         [DispIdAttribute(0x6003000B)]
         short OrdinalPosition { get; [param: In] set; }
+        [DispIdAttribute(0x60030004)]
+        int Attributes { get; [param: In] set; }
+    }
+
+    [TypeIdentifierAttribute("00025e01-0000-0000-c000-000000000046", "DAO.FieldAttributeEnum")]
+    public enum FieldAttributeEnum {
+        dbAutoIncrField = 16,
     }
 
     [ComImport()]
@@ -50,5 +57,11 @@ namespace DAO {
     [TypeIdentifierAttribute()]
     [GuidAttribute("00000079-0000-0010-8000-00AA006D2EA4")]
     public interface QueryDef : _QueryDef {
+    }
+
+    [ComImport()]
+    [GuidAttribute("00000021-0000-0010-8000-00AA006D2EA4")]
+    [CoClass(typeof(DBEngineClass))]
+    public interface DBEngine : _DBEngine {
     }
 }

@@ -9,6 +9,7 @@ namespace TWTShel3ForDotNet
     /// </summary>
     [ComImport]
     [Guid("95BD5534-78E0-4AA1-BDAB-4BE9AFD6A218")]
+    [CoClass(typeof(CHtmlRunImplClass))]
     public interface CHtmlRunImpl
     {
         void Init_HTML_Run();

@@ -143,6 +143,16 @@ namespace TWTShel3ForDotNet
 	bool VB6RunModule([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object dbgForm, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string ATSFullName);
     }
 
+    /// <summary>
+    /// The shell's entry point class over its default interface _DotNetEntryPoint.
+    /// </summary>
+    [System.Runtime.InteropServices.GuidAttribute("E8BF4888-A386-4F8B-9B50-C0F63CCA6EEA")]
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.CoClass(typeof(DotNetEntryPointClass))]
+    public interface DotNetEntryPoint : _DotNetEntryPoint
+    {
+    }
+
 #region Internals for COM Interfaces
         /// <summary>
         /// The GUID ties this declaration to the COM interface. Members bind through vtable order,
@@ -469,6 +479,12 @@ namespace VelriRen
         event EventHandler VisibleChanged;
     }
 
+    public enum BRIDENIAControlStyleEnum
+    {
+        STYLE_BLANK = 0,
+        HORZ_VERT_ADJUST = 1,
+    }
+
     /// <summary>
     /// The 16-bit underlying type keeps the value the same size as a COM short. Widening it would
     /// change how the value is marshalled.
@@ -729,6 +745,7 @@ namespace VelriRen.Cortona
     [Flags]
     public enum VRMLRendererHintsEnum
     {
+        rhNone = 0,
         rhTextureFastest = 16,
         rhTextureNicest = 32,
         rhTextureNone = 128,

@@ -229,9 +229,9 @@ namespace VelriRen
             base.WndProc(ref m);
         }
 
-        internal void DisplayErrorCtrl()
+        internal void DisplayErrorCtrl(string errorText)
         {
-            var ctl = new Private.MainForm.BadBeginDotNetPage();
+            var ctl = new Private.MainForm.BadBeginDotNetPage(errorText);
             AddPageControl(ctl);
             ActivatePageControl(ctl);
         }

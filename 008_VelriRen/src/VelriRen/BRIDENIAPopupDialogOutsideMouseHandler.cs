@@ -43,7 +43,7 @@ namespace VelriRen {
     {
       // Can be called many times and also before Register.
       if( _handler != null ) {
-        System.Runtime.InteropServices.Marshal.FinalReleaseComObject(_handler);
+        if (System.Runtime.InteropServices.Marshal.IsComObject(_handler)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(_handler);
         _handler = null;
       }
     }

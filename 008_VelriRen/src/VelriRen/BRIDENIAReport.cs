@@ -505,7 +505,7 @@ namespace VelriRen
         public static string SaveBRIDENIAUrlToReport(string url, SaveBRIDENIAUrl_flags flags)
         {
             if (!IsActive) return string.Empty;
-            return ActiveReport.SaveBRIDENIAUrlToReport(url, flags);
+            return ActiveReport.SaveTWTUrlToReport(url, flags);
         }
 
         public static void SetAppDataFlag()
@@ -532,14 +532,14 @@ namespace VelriRen
             get 
             { 
                 if (!IsActive) return string.Empty;
-                return TWTReportImpl.GetAutosaveBRIDENIAReportFolder();
+                return TWTReportImpl.GetAutosaveTWTReportFolder();
             }
         }
 
         public static void TrySaveToAutosaveFolder()
         {
             if (!IsActive) return;
-            ActiveReport.ProcessAutosaveBRIDENIAReportFolder(false);
+            ActiveReport.ProcessAutosaveTWTReportFolder(false);
         }
 
     }

@@ -348,7 +348,9 @@ namespace VelriRen {
             FF_ReportIsAvailable = 0x04,
             FF_QueryPasswordBeforeReport = 0x08,
             FF_ShowFinalEndMsg = 0x10,
-            FF_OnlyForLiveFinal_LiveReport = 0x20
+            FF_OnlyForLiveFinal_LiveReport = 0x20,
+            FinalFlags_ShowTitleLabel = 0x40,
+            FinalFlags_ShowCloseButton = 0x80
         }
         public delegate void FinalDelegate(ref FinalFlags_t FinalFlags, ref object FinalReportStatistics);
         public static event FinalDelegate Final;
@@ -563,7 +565,7 @@ namespace VelriRen {
                         wraper = null;
                     }
 
-                    LogManager.LogException(e, LogManager.LogExceptionFlags.NoMessageBox);
+                    LogManager.LogException(e, LogManager.LogExceptionFlags.Silent);
                     LogManager.VelriRenLog.CriticalError("AppData_OpenBRIDENIAReport_ERR", file, e.Message);
                     return false;
                 }
@@ -813,7 +815,7 @@ namespace VelriRen {
                         return pinfo.pageName;
                     }
                     finally {
-                        Marshal.FinalReleaseComObject(pinfo);
+                        if (pinfo != null && Marshal.IsComObject(pinfo)) Marshal.FinalReleaseComObject(pinfo);
                     }
                 }
             }
@@ -860,7 +862,7 @@ namespace VelriRen {
                         return pinfo.HtmlLayout >= 0;
                     }
                     finally {
-                        Marshal.FinalReleaseComObject(pinfo);
+                        if (pinfo != null && Marshal.IsComObject(pinfo)) Marshal.FinalReleaseComObject(pinfo);
                     }
                 }
             }
@@ -1143,7 +1145,7 @@ namespace VelriRen {
                 /// </summary>
                 public void Dispose() {
                     if (m_LO != null) {
-                        Marshal.ReleaseComObject(m_LO);
+                        if (Marshal.IsComObject(m_LO)) Marshal.ReleaseComObject(m_LO);
                         m_LO = null;
                         GC.SuppressFinalize(this);
                     }
@@ -1315,8 +1317,8 @@ namespace VelriRen {
                         }
 
                         // pass local ini if it added by user in command line for main process
-                        if (BRIDENIAShell_LocalIni.BRIDENIAShell_LocalIni_IsPredef()) {
-                            command_line = command_line + " /localini:\"" + BRIDENIAShell_LocalIni.BRIDENIAShell_LocalIni_Get() + "\"";
+                        if (BRIDENIAShellLocalIniIsPredef) {
+                            command_line = command_line + " /localini:\"" + BRIDENIAShellLocalIniPath + "\"";
                         }
 
                         IntPtr hw = IntPtr.Zero;
@@ -1336,7 +1338,7 @@ namespace VelriRen {
                         // writing or CreateSession throws; the session data it created is expected
                         // to outlive this object so the child can read it.
                         if (obj != null) {
-                            Marshal.FinalReleaseComObject(obj);
+                            if (Marshal.IsComObject(obj)) Marshal.FinalReleaseComObject(obj);
                             obj = null;
                         }
                     }
@@ -1416,7 +1418,7 @@ namespace VelriRen {
                     }
                     finally {
                         if(obj != null) {
-                            Marshal.FinalReleaseComObject(obj);
+                            if (Marshal.IsComObject(obj)) Marshal.FinalReleaseComObject(obj);
                             obj = null;
                         }
                     }
@@ -1432,7 +1434,7 @@ namespace VelriRen {
 
                 public void Dispose() {
                     if (m_bag != null) {
-                        Marshal.FinalReleaseComObject(m_bag);
+                        if (Marshal.IsComObject(m_bag)) Marshal.FinalReleaseComObject(m_bag);
                         m_bag = null;
                     }
                 }
@@ -1532,7 +1534,7 @@ namespace VelriRen {
 
             public void Dispose() {
                 if (m_com_control != null) {
-                    Marshal.ReleaseComObject(m_com_control);
+                    if (Marshal.IsComObject(m_com_control)) Marshal.ReleaseComObject(m_com_control);
                     m_com_control = null;
                     System.GC.SuppressFinalize(this);
                 }
@@ -1587,15 +1589,14 @@ namespace VelriRen {
             }
 
             /// <summary>
-            /// The flag is mapped the other way round: true calls SetTimeScale and false calls
-            /// SetTimeScaleAndResetFrozenCount, so the two-argument overload resets the frozen
-            /// count.
+            /// True calls SetTimeScaleAndResetFrozenCount and false calls SetTimeScale, so the
+            /// two-argument overload keeps the frozen count.
             /// </summary>
             public static void SetTimeScale(string name, double scale, bool ResetFrozenCount) {
                 if (ResetFrozenCount)
-                    BRIDENIAShellInstance.BRIDENIAShellObject.SetTimeScale(name, string.Empty, scale);
-                else
                     BRIDENIAShellInstance.BRIDENIAShellObject.SetTimeScaleAndResetFrozenCount(name, string.Empty, scale);
+                else
+                    BRIDENIAShellInstance.BRIDENIAShellObject.SetTimeScale(name, string.Empty, scale);
             }
 
             public static double GetTimeScale(string name) {

@@ -327,7 +327,7 @@ namespace VelriRen
 				// The COM reference is released before the ActiveX host is disposed. Setting both
 				// fields to null makes later calls no-ops, or ObjectDisposedException for
 				// rendering.
-				Marshal.ReleaseComObject(SchX);
+				if (Marshal.IsComObject(SchX)) Marshal.ReleaseComObject(SchX);
 				SchX = null;
 			}
 			if (Sch != null)
@@ -454,7 +454,7 @@ namespace VelriRen
 				if (SchX == null)
 					return null;
 				else
-					return (SchemeObject)SchemeBase.WrapObject((dynamic)SchX.GetAttachedScheme(), null, typeof(SchemePanel));
+					return (SchemeObject)SchemeBase.WrapObject((dynamic)SchX.GetAttachedScheme(), null, typeof(SchemeObject));
 			}
 		}
 

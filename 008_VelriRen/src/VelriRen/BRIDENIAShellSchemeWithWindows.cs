@@ -42,7 +42,7 @@ public class BRIDENIAShellSchemeWithWindows : BRIDENIAShellScheme, ITWTShellSche
                 result.Style &= ~0x00010000 /*WS_MINIMIZEBOX*/;
 
                 // The sizing border depends on the border style.
-                if (m_BorderStyle == WindowInSchemeBorderStyle.FixedDialog || m_BorderStyle == WindowInSchemeBorderStyle.SizableToolwindow)
+                if (m_BorderStyle == WindowInSchemeBorderStyle.Sizable || m_BorderStyle == WindowInSchemeBorderStyle.SizableToolwindow)
                     result.Style |= 0x00040000 /*WS_SIZEBOX*/;
                 else
                     result.Style &= ~0x00040000 /*WS_SIZEBOX*/;

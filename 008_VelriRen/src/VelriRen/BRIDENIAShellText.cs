@@ -236,7 +236,7 @@ namespace VelriRen
             {
                 if (m_BRIDENIAText != null)
                 {
-                    Marshal.ReleaseComObject(m_BRIDENIAText);
+                    if (Marshal.IsComObject(m_BRIDENIAText)) Marshal.ReleaseComObject(m_BRIDENIAText);
                     m_BRIDENIAText = null;
                 }
             }

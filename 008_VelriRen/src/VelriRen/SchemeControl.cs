@@ -19,7 +19,7 @@ namespace VelriRen
         /// </summary>
         internal override T CreateControlInstance<T>(SchemeObject scheme, string name, TWTControlResidenceEnum residence, object[] list)
         {
-            return (T)scheme.CreateButton(name, residence, typeof(T), list);
+            return (T)(object)scheme.CreateButton(name, residence, typeof(T), list);
         }
         #endregion
         #region ISchemeControlPos implementation
@@ -580,7 +580,7 @@ namespace VelriRen
 
         internal override T CreateControlInstance<T>(SchemeObject scheme, string name, TWTControlResidenceEnum residence, object[] list)
         {
-            return (T)scheme.CreateDeviceWindow(name, residence, typeof(T), list);
+            return (T)(object)scheme.CreateDeviceWindow(name, residence, typeof(T), list);
         }
         #endregion
         #region ISchemeControlPos implementation
@@ -637,7 +637,7 @@ namespace VelriRen
 
         internal override T CreateControlInstance<T>(SchemeObject scheme, string name, TWTControlResidenceEnum residence, object[] list)
         {
-            return (T)scheme.CreateEllipse(name, residence, typeof(T), list);
+            return (T)(object)scheme.CreateEllipse(name, residence, typeof(T), list);
         }
         #endregion
         #region ISchemeControlPos implementation
@@ -993,7 +993,7 @@ namespace VelriRen
 
         internal override T CreateControlInstance<T>(SchemeObject scheme, string name, TWTControlResidenceEnum residence, object[] list)
         {
-            return (T)scheme.CreateLine(name, residence, typeof(T), list);
+            return (T)(object)scheme.CreateLine(name, residence, typeof(T), list);
         }
         #endregion
 

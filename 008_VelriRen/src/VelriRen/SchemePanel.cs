@@ -14,7 +14,7 @@ namespace VelriRen
         /// </summary>
         internal override T CreateControlInstance<T>(SchemeObject scheme, string name, TWTControlResidenceEnum residence, object[] list)
         {
-            return (T)scheme.CreatePanel(name, residence, typeof(T), list);
+            return (T)(object)scheme.CreatePanel(name, residence, typeof(T), list);
         }
 
         public SchemeObject InteriorScheme

@@ -15,10 +15,10 @@ namespace VelriRen
         /// </summary>
         internal T CreateSchemePanelExInstance<T>(SchemeObject scheme, string name, TWTControlResidenceEnum residence, object[] panelList, object[] schemeList)
         {
-            T retPanel = (T)scheme.CreatePanel(name, residence, typeof(T), panelList);
+            T retPanel = (T)(object)scheme.CreatePanel(name, residence, typeof(T), panelList);
             // создается scheme, к которой подключается базовый класс,
             // теперь на эту схему можно ссылаться по свойству InteriorScheme
-            SchemeBase.WrapObject(NativeObject.GetInteriorScheme(), typeof(interiorSchemeT), typeof(SchemeObject), schemeList);
+            SchemeBase.WrapObject(((SchemePanelBase)(object)retPanel).NativeObject.GetInteriorScheme(), typeof(interiorSchemeT), typeof(SchemeObject), schemeList);
 
             return retPanel;
         }

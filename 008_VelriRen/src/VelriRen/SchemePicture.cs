@@ -26,7 +26,7 @@ namespace VelriRen
         /// </summary>
         internal override T CreateControlInstance<T>(SchemeObject scheme, string name, TWTControlResidenceEnum residence, object[] list)
         {
-            return (T)scheme.CreatePicture(name, residence, typeof(T), list);
+            return (T)(object)scheme.CreatePicture(name, residence, typeof(T), list);
         }
 
         public int PictureAlpha

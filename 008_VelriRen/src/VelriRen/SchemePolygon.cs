@@ -23,7 +23,7 @@ namespace VelriRen
         /// </summary>
         internal override T CreateControlInstance<T>(SchemeObject scheme, string name, TWTControlResidenceEnum residence, object[] list)
         {
-            return (T)scheme.CreatePolygon(name, residence, typeof(T), list);
+            return (T)(object)scheme.CreatePolygon(name, residence, typeof(T), list);
         }
 
         #region ISchemeControlOutline Members

@@ -226,7 +226,7 @@ namespace VelriRen {
 			} catch (Exception exp) {
 				if (TWTReportImpl.ActiveReport != null)
 					TWTReportImpl.ActiveReport.KillReport();
-				LogManager.LogException(exp, LogManager.LogExceptionFlags.critical);
+				LogManager.LogException(exp, LogManager.LogExceptionFlags.Critical);
 				LogManager.VelriRenLog.CriticalError("REPORT_CreateERR", exp.Message);
 				return 0;
 			}
@@ -560,7 +560,7 @@ namespace VelriRen {
 				LogManager.VelriRenLog.Message("REPORT_CreateTempFile", _tempPackFileName);
 
 				_pack = new Private.BRIDENIALoboPack();
-				bool e = _pack.CreatePack(_tempPackFileName, Private.BRIDENIALoboPack.PackProps_t.packWrite, String.Empty);
+				bool e = _pack.CreatePack(_tempPackFileName, Private.BRIDENIALoboPack.PackProps_t.none, String.Empty);
 				if (!e)
 					throw new IOException(String.Format("TWTReport - CreatePack({0})", _tempPackFileName));
 				LogManager.VelriRenLog.Message("REPORT_CreateSourceOnTempFile", _sourceName, _tempPackFileName);
@@ -580,7 +580,7 @@ namespace VelriRen {
 				if (_pack != null) {
 					_pack.WriteText("\r\n");
 					_pack.WriteText("\r\n======= TWT Shell Report =======================");
-					_pack.WriteText("\r\n-- TWT Shell Release: " + BRIDENIAShell.TWTShellRelease + "." + BRIDENIAShell.TWTShellRevision);
+					_pack.WriteText("\r\n-- TWT Shell Release: " + BRIDENIAShell.BRIDENIAShellRelease + "." + BRIDENIAShell.BRIDENIAShellRevision);
 					_pack.WriteText("\r\n-- Start at: " + Date);
 					_pack.WriteText("\r\n-- Module: " + module + " - '" + caption + "'");
 					_pack.WriteText("\r\n-- Lobo source: " + _sourceName);
@@ -590,8 +590,8 @@ namespace VelriRen {
 				WriteStringToReport(_sourceName, "twtreport$/source_name", BRIDENIAReport.WriteToReport_flags.throw_exceptions);
 				WriteStringToReport(Caption, "twtreport$/caption", BRIDENIAReport.WriteToReport_flags.throw_exceptions);
 				WriteStringToReport(Module, "twtreport$/module", BRIDENIAReport.WriteToReport_flags.throw_exceptions);
-				WriteStringToReport(BRIDENIAShell.TWTShellRelease.ToString(), "twtreport$/twtshell_release", BRIDENIAReport.WriteToReport_flags.throw_exceptions);
-				WriteStringToReport(BRIDENIAShell.TWTShellRevision.ToString(), "twtreport$/twtshell_revision", BRIDENIAReport.WriteToReport_flags.throw_exceptions);
+				WriteStringToReport(BRIDENIAShell.BRIDENIAShellRelease.ToString(), "twtreport$/twtshell_release", BRIDENIAReport.WriteToReport_flags.throw_exceptions);
+				WriteStringToReport(BRIDENIAShell.BRIDENIAShellRevision.ToString(), "twtreport$/twtshell_revision", BRIDENIAReport.WriteToReport_flags.throw_exceptions);
 				WriteStringToReport(Date.ToString(CultureInfo.InvariantCulture), "twtreport$/date", BRIDENIAReport.WriteToReport_flags.throw_exceptions);
 
 				// The index template is required. It is compressed, no URL is needed, and a
@@ -724,7 +724,7 @@ namespace VelriRen {
 		internal static string GetAutosaveTWTReportFolder() {
 			string r = Private.BRIDENIAShellMinObject.GetSetting("TWTShell/Reg", "AutosaveTWTReportFolder", String.Empty);
 			if (r.Length == 0) {
-				VelriRen.Private.BRIDENIAShellMinObject.SaveSetting("TWTShell/Reg", "$AutosaveTWTReportFolder", Properties.Resources.DB_AutosaveTWTReportFolder_inimsg);
+				VelriRen.Private.BRIDENIAShellMinObject.SaveSetting("TWTShell/Reg", "$AutosaveTWTReportFolder", Properties.Resources.DB_AutosaveBRIDENIAReportFolder_inimsg);
 			}
 			return r;
 		} //GetAutosaveTWTReportFolder
@@ -774,7 +774,7 @@ namespace VelriRen {
 							throw new IOException("SavePackToFile(\"" + delFile + "\", ...) error.");
 						}
 					} catch (Exception exp) {
-						LogManager.LogException(exp, LogManager.LogExceptionFlags.critical);
+						LogManager.LogException(exp, LogManager.LogExceptionFlags.Critical);
 						LogManager.VelriRenLog.Error("REPORT_ProcessAutosaveTWTReportFolder_ERROR", exp.Message, path, fname, fromDone);
 					}
 				} finally {
@@ -817,7 +817,7 @@ namespace VelriRen {
 			} catch (Exception exp) {
 				//We are kling ourself... since we are in an error'ed state
 				KillReport();
-				LogManager.LogException(exp, LogManager.LogExceptionFlags.critical);
+				LogManager.LogException(exp, LogManager.LogExceptionFlags.Critical);
 				LogManager.VelriRenLog.CriticalError("REPORT_DoneErr", exp.Message, _tempPackFileName);
 				return false;
 			}
@@ -972,7 +972,7 @@ namespace VelriRen {
 				if ((flags & BRIDENIAReport.WriteToReport_flags.ordinal) == BRIDENIAReport.WriteToReport_flags.ordinal)
 					lpflags |= Private.BRIDENIALoboPack.FileProps_t.ordinal;
 				if ((flags & BRIDENIAReport.WriteToReport_flags.no_error_if_exists) == BRIDENIAReport.WriteToReport_flags.no_error_if_exists)
-					lpflags |= Private.BRIDENIALoboPack.FileProps_t.no_error_already_exists;
+					lpflags |= Private.BRIDENIALoboPack.FileProps_t.no_error_if_exists;
 
 				// A COM stream has its content copied into the pack. A managed stream is passed
 				// directly to the pack.
@@ -994,7 +994,7 @@ namespace VelriRen {
 				return String.Format("twtch://local/{0}/{1}", _sourceName, path);
 			} catch (Exception exp) {
 				KillReport();
-				LogManager.LogException(exp, LogManager.LogExceptionFlags.critical);
+				LogManager.LogException(exp, LogManager.LogExceptionFlags.Critical);
 				LogManager.VelriRenLog.CriticalError("REPORT_WriteERR", exp.Message, _tempPackFileName, path, flags.ToString());
 				if ((flags & BRIDENIAReport.WriteToReport_flags.throw_exceptions) == BRIDENIAReport.WriteToReport_flags.throw_exceptions)
 					throw new IOException(String.Format("WriteStreamToReport([STREAM], {0}, {1}); packFileName = {2};", path, flags.ToString(), _tempPackFileName), exp);
@@ -1035,16 +1035,16 @@ namespace VelriRen {
 
 			int lastIdx = 0;
 			while (true) {
+				// The nearest link of the four kinds is taken, so none is passed over.
 				char quote = '\"';
-				int twtsIdx = html.IndexOf("\"twts:", lastIdx, StringComparison.InvariantCultureIgnoreCase);
-				if (twtsIdx < 0)
-					twtsIdx = html.IndexOf("\"twtch:", lastIdx, StringComparison.InvariantCultureIgnoreCase);
-				if (twtsIdx < 0) {
-					quote = '\'';
-					twtsIdx = html.IndexOf("'twts:", lastIdx, StringComparison.InvariantCultureIgnoreCase);
+				int twtsIdx = -1;
+				foreach (string start in new string[] { "\"twts:", "\"twtch:", "'twts:", "'twtch:" }) {
+					int idx = html.IndexOf(start, lastIdx, StringComparison.InvariantCultureIgnoreCase);
+					if (idx >= 0 && (twtsIdx < 0 || idx < twtsIdx)) {
+						twtsIdx = idx;
+						quote = start[0];
+					}
 				}
-				if (twtsIdx < 0)
-					twtsIdx = html.IndexOf("'twtch:", lastIdx, StringComparison.InvariantCultureIgnoreCase);
 
 				if (twtsIdx < 0)
 					break;	//twts-- (no more found)
@@ -1094,7 +1094,7 @@ namespace VelriRen {
 				try {
 					uri = new Uri(url);
 				} catch (Exception exp) {
-					LogManager.LogException(exp, LogManager.LogExceptionFlags.critical);
+					LogManager.LogException(exp, LogManager.LogExceptionFlags.Critical);
 					LogManager.VelriRenLog.Error("REPORT_GetSrcStream_err", url);
 					if ((flags & BRIDENIAReport.SaveBRIDENIAUrl_flags.throw_exceptions) == BRIDENIAReport.SaveBRIDENIAUrl_flags.throw_exceptions)
 						throw;
@@ -1165,7 +1165,7 @@ namespace VelriRen {
 		internal void UploadToWebATSReport(bool force) {
 
 			//To fix build 4960: Double upload to WebATS on some cases... (There's maybe a difference with 'show' and 'none' report mode.
-			if (!VelriRen.Private.WebATS.WebReport.UploadTWTReports)
+			if (!VelriRen.Private.WebATS.WebReport.UploadBRIDENIAReports)
 				return;
 			if (!_reportShown && !force)
 				return;

@@ -161,7 +161,7 @@ namespace VelriRen
 		void ClearTWTShellObjects()
 		{
 			if (this.WebWndX != null ) {
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(WebWndX);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(WebWndX)) System.Runtime.InteropServices.Marshal.ReleaseComObject(WebWndX);
 				WebWndX = null;
 			}
 
@@ -872,7 +872,11 @@ namespace VelriRen
 			/// <summary>
 			/// Navigate without writing to the cache.
 			/// </summary>
-			TWTSWW_NavNoWriteToCache= 0x0008
+			TWTSWW_NavNoWriteToCache= 0x0008,
+			/// <summary>
+			/// Navigate reading and writing the cache as usual (no cache flag set).
+			/// </summary>
+			TWTSWW_NavRespectCache = 0
 		}
 
 

@@ -56,7 +56,7 @@ namespace VelriRen
         {
             if (m_Zoom != null)
             {
-                Marshal.FinalReleaseComObject(m_Zoom);
+                if (Marshal.IsComObject(m_Zoom)) Marshal.FinalReleaseComObject(m_Zoom);
                 m_Zoom = null;
             }
         }

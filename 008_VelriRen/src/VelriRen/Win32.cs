@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -88,8 +89,19 @@ namespace VelriRen
 
         public static class User32
         {
-            [DllImport("user32.dll")]
-            public static extern int SendMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
+            /// <summary>
+            /// Hands the message to the window procedure of this program's control with that
+            /// handle and returns its result; 0 when no such control exists.
+            /// </summary>
+            public static int SendMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam)
+            {
+                Control control = Control.FromHandle(hWnd);
+                if (control == null)
+                    return 0;
+                object[] args = { Message.Create(hWnd, msg, wParam, lParam) };
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, args);
+                return ((Message)args[0]).Result.ToInt32();
+            }
 
             /// <summary>
             /// Takes the mouse capture from whichever control of this program holds it.

@@ -10,5 +10,6 @@ namespace WelvoVan
     [Guid("496223F5-6389-4C71-B747-BFE53C9A4950")]
     public interface ICortona3DOptions
     {
+        void ApplySettigsToControl([MarshalAs(UnmanagedType.IDispatch)] object control);
     }
 }

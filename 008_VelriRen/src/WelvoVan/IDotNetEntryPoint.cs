@@ -11,6 +11,35 @@ namespace WelvoVan
     [Guid("3968E2FD-60A8-4AB5-BF1E-1BD0A95925E3")]
     public interface IDotNetEntryPoint
     {
+        /// <summary>
+        /// Hands the shell the callbacks; null takes them back.
+        /// </summary>
+        void SetEvents(IDotNetEntryPoint_Events events);
+        /// <summary>
+        /// The main form and its display root, display and controls host panels.
+        /// </summary>
+        void SetMainFormHWnd(long hWndMainForm, long hWndDisplayRoot, long hWndDisplay, long hWndControlsHost);
+        /// <summary>
+        /// Returns the shell's idle procedure (int __stdcall (void)), 0 when it cannot run; null
+        /// takes it back.
+        /// </summary>
+        long SetEPIdle(TWTShel3ForDotNet._DotNetEntryPoint entryPoint);
+        ITWTShellObject GetBRIDENIAShellObject();
+        void OnDisplayPanelResize();
+        /// <summary>
+        /// The user closes the main form; true keeps it open.
+        /// </summary>
+        bool MainFormClose();
+        /// <summary>
+        /// Loads an assembly into the domain from a file (with its pdb when given) or from a
+        /// packed assembly; the Assembly comes back in result.
+        /// </summary>
+        bool LoadAssembly(AppDomain domain, [MarshalAs(UnmanagedType.BStr)] string file, [MarshalAs(UnmanagedType.BStr)] string pdbFile, [MarshalAs(UnmanagedType.BStr)] string twtasm, ref object result);
+        double GetTime();
+        void SetTime(double newTime);
+        void LockTime();
+        void UnlockTime();
+        bool TimeLocked();
     }
 
     /// <summary>
@@ -74,5 +103,13 @@ namespace WelvoVan
     [Guid("3F942D6A-73FE-42E2-98E1-C1995C526C01")]
     public interface ViewStuffer
     {
+        bool AddAnchor([MarshalAs(UnmanagedType.BStr)] string anchor);
+        void AddControl([MarshalAs(UnmanagedType.BStr)] string control_string);
+        void AddPage([MarshalAs(UnmanagedType.BStr)] string page, int pageId);
+        bool AddView([MarshalAs(UnmanagedType.BStr)] string name, bool withoutParams);
+        int GetPageName(int idx, [MarshalAs(UnmanagedType.BStr)] out string name);
+        int Level { get; set; }
+        int PagesInView { get; }
+        void marker([MarshalAs(UnmanagedType.BStr)] string name, [MarshalAs(UnmanagedType.BStr)] string value);
     }
 }

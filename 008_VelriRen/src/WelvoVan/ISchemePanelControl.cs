@@ -282,18 +282,16 @@ namespace WelvoVan
 		}
 
 		/// <summary>
-		/// These are declared as two methods rather than one property because the getter returns
-		/// short and the setter takes int. A C# property cannot have two types. SpecialName keeps
-		/// the get_/set_ accessor naming. Their slots also sit between ClientBackColor and
-		/// Scrollable, so keep them in place.
+		/// Its slots sit between ClientBackColor and Scrollable, so keep it in place.
 		/// </summary>
-		[SpecialName]
-		[DispId(49)]
-		short get_ClientTransparency();
-
-		[SpecialName]
-		[DispId(49)]
-		void set_ClientTransparency([In] int val);
+		short ClientTransparency
+		{
+			[DispId(49)]
+			get;
+			[DispId(49)]
+			[param: In]
+			set;
+		}
 
 		bool Scrollable
 		{

@@ -44,5 +44,9 @@ namespace WelvoVan
     [Guid("5D7D611A-03E1-4D5A-AF06-FC75516CDC08")]
     public interface IVB6RunHostCallback
     {
+        /// <summary>
+        /// Hands the client the host that runs its module.
+        /// </summary>
+        void IVB6RunHostCallback_Callback(IVB6RunHost host);
     }
 }

@@ -9,6 +9,7 @@ namespace WelvoVan
     /// </summary>
     [ComImport]
     [Guid("07AD9C5E-2586-43A3-B34C-DE5BDFC5CDB4")]
+    [CoClass(typeof(CRealCompilerClass))]
     public interface CRealCompiler
     {
         void InitCompiler(int outputWindow, int srcFileWindow, int include_x_Window, int flags);
@@ -29,6 +30,7 @@ namespace WelvoVan
     /// </summary>
     [ComImport]
     [Guid("6F0466A5-64C3-44B3-B2BB-BD8358CE89DA")]
+    [CoClass(typeof(CVirtualCompilerClass))]
     public interface CVirtualCompiler
     {
         bool InitCompiler([MarshalAs(UnmanagedType.BStr)] string root_path, int flags);

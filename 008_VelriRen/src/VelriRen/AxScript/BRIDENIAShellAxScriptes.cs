@@ -37,10 +37,8 @@ namespace VelriRen.AxScript
     }
     public AxScript()
     {
-      // Creates the script engine through its COM class id and hooks its events before any use.
-      Guid clsid = new Guid("AA30B602-20DC-11D4-8659-006097D866DD");
-      Type type = Type.GetTypeFromCLSID(clsid);
-      m_script = (WelvoVan.AXScriptObject)Activator.CreateInstance(type);
+      // Creates the script engine and hooks its events before any use.
+      m_script = new WelvoVan.AXScriptObject();
       m_eventHandler = new AxScriptEventHandler(this);
       m_script.InitEvents(m_eventHandler);
     }
@@ -62,7 +60,7 @@ namespace VelriRen.AxScript
       if (m_script != null)
       {
         m_script.Clear();
-        Marshal.ReleaseComObject(m_script);
+        if (Marshal.IsComObject(m_script)) Marshal.ReleaseComObject(m_script);
         m_script = null;
         m_eventHandler = null;
         GC.SuppressFinalize(this);

@@ -545,7 +545,7 @@ namespace VelriRen.Cortona
         {
             if (this.dn != null)
             {
-                this.dn(this, new VRMLEventOutArgs((string) e.value, (string) e.nodeName, (string) e.eventOutName, (double) e.timeStamp));
+                this.dn(this, new VRMLEventOutArgs(e.value, (string) e.nodeName, (string) e.eventOutName, (double) e.timeStamp));
             }
         }
 
@@ -632,7 +632,7 @@ namespace VelriRen.Cortona
         }
 
         /// <summary>
-        /// The options object is created once from its COM class id and shared by all instances;
+        /// The options object is created once and shared by all instances;
         /// each call applies it to the given control. Does nothing without the shell library.
         /// </summary>
         public static void CortonaSetOptions(object cortona)
@@ -640,7 +640,7 @@ namespace VelriRen.Cortona
             if (!WelvoVanraryInitializer.Initialized)
                 return;
             if (_options == null)
-                _options = (WelvoVan.ICortona3DOptions)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("D21F926B-8CB9-4F39-8E8C-B753CE785963")));
+                _options = new WelvoVan.Cortona3DOptions();
             _options.ApplySettigsToControl(cortona);
         }
 
@@ -777,6 +777,7 @@ namespace VelriRen.Cortona
             set
             {
                 this.m_colliderMode = value;
+                this.OCX_UpdateColliderMode();
             }
         }
 
@@ -992,6 +993,7 @@ namespace VelriRen.Cortona
             set
             {
                 this.m_NavigationStyle = value;
+                this.OCX_UpdateNavigationStyle();
             }
         }
 

@@ -34,9 +34,7 @@ namespace VelriRen.HtmlRun
 			BRIDENIAShell.BeginPage += BRIDENIAShell_BeginPage;
 
 
-			// Created through COM by CLSID. The cast throws InvalidCastException if the created
-			// object does not support CHtmlRunImpl.
-			m_HtmlRunImp = (CHtmlRunImpl)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("8B9AC0B9-40F4-442D-8CA6-B54D25F2826F")));
+			m_HtmlRunImp = new CHtmlRunImpl();
 			m_HtmlRunImp.Init_HTML_Run();
 			return true;
 		}
@@ -75,8 +73,8 @@ namespace VelriRen.HtmlRun
 
 		void GoHome()
 		{
-			this.WebWnd.Navigate(m_HtmlRunImp.HomeURL, TWTShellWebWindow.TWTSWW_NavFlags.TWTSWW_NAV_NoHistory
-				| TWTShellWebWindow.TWTSWW_NavFlags.TWTSWW_NAV_RespectCache, null);
+			this.WebWnd.Navigate(m_HtmlRunImp.HomeURL, TWTShellWebWindow.TWTSWW_NavFlags.TWTSWW_NavNoHistory
+				| TWTShellWebWindow.TWTSWW_NavFlags.TWTSWW_NavRespectCache, null);
 		}
 
 		private void tbHome_Click(object sender, EventArgs e)

@@ -648,7 +648,7 @@ namespace VelriRen.Private {
           {
             if(node.Value.m_AxReg != null) {
               try {
-                Marshal.FinalReleaseComObject(node.Value.m_AxReg);
+                if (Marshal.IsComObject(node.Value.m_AxReg)) Marshal.FinalReleaseComObject(node.Value.m_AxReg);
                 node.Value.m_AxReg = null;
               }
               catch(Exception exc) {

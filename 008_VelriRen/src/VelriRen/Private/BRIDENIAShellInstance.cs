@@ -133,7 +133,7 @@ namespace VelriRen.Private
 
 				m_VB6Run = vb6run;
 
-				VelriRenLog.Advanced.AddMsg("InitEngine", BRIDENIALogMsgTypes.TLMT_INFO, BRIDENIALogMsgFlags.TLMF_TIMESTAMP, Assembly.GetExecutingAssembly().ToString(), Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName, m_VB6Run);
+				VelriRenLog.Advanced.AddMsg("InitEngine", BRIDENIALogMsgTypes.LOG_MESSAGE, BRIDENIALogMsgFlags.LOG_MSG_NOFLAGS, Assembly.GetExecutingAssembly().ToString(), Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName, m_VB6Run);
 
 
 				CLegacyUI.InitInstance();
@@ -289,7 +289,7 @@ namespace VelriRen.Private
 						{
 							// The header COM object is released even when reading fails, so the
 							// module file is not held by an unreleased reference.
-							Marshal.FinalReleaseComObject(tsfInfoHeader);
+							if (Marshal.IsComObject(tsfInfoHeader)) Marshal.FinalReleaseComObject(tsfInfoHeader);
 						}
 						// The value in the ".d-ASSEMBLY" ini takes precedence; the ".d" ini is its
 						// fallback, and "no" is the default when both lack the key.
@@ -388,14 +388,14 @@ namespace VelriRen.Private
 					if (preReleaseFileInfo.Exists)
 					{
 						VelriRenLog.Advanced.Activate();
-						VelriRenLog.Advanced.AddMsg("<strong style=\"background-color: Red; font-size: 20pt;'\">%1</strong>", BRIDENIALogMsgTypes.TLMT_INFO, BRIDENIALogMsgFlags.TLMF_TIMESTAMP | BRIDENIALogMsgFlags.TLMF_LEVEL, preReleaseFile);
+						VelriRenLog.Advanced.AddMsg("<strong style=\"background-color: Red; font-size: 20pt;'\">%1</strong>", BRIDENIALogMsgTypes.LOG_MESSAGE, BRIDENIALogMsgFlags.LOG_MSG_DIRECTHTML_FLAG, preReleaseFile);
 					}
 
 					if (!m_VB6Run)
 					{
 						m_extSetup = new ExtSetup();
-						// Any result other than DialogResult.None stops startup.
-						if (m_extSetup.Run(runParams.ATSModule) != DialogResult.None)
+						// Any result other than Run_Ok stops startup.
+						if (m_extSetup.Run(runParams.ATSModule) != ExtSetup.RunResults.Run_Ok)
 						{
 							return false;
 						}
@@ -880,7 +880,7 @@ namespace VelriRen.Private
                     {
                         MainForm.DeactivatePageControl(MainForm.ActivePageControl);
                     }
-                    MainForm.DisplayErrorCtrl();
+                    MainForm.DisplayErrorCtrl(e.Message);
                 }
                 catch (Exception e2)
                 {
@@ -1197,7 +1197,7 @@ namespace VelriRen.Private
             {
                 // The stuffer COM object is released after the handlers return, so they must not
                 // keep a reference to it.
-                Marshal.FinalReleaseComObject(stuffer);
+                if (stuffer != null && Marshal.IsComObject(stuffer)) Marshal.FinalReleaseComObject(stuffer);
             }
         }
 
@@ -1214,7 +1214,7 @@ namespace VelriRen.Private
 
         object IDotNetEntryPoint_Events.LegacyReportDispatchObj(int actionId, int l1, int l2, int l3, string s1, string s2, string s3)
         {
-            return TWTReportImpl.LegacyReportDispatchStr(actionId, l1, l2, l3, s1, s2, s3);
+            return TWTReportImpl.LegacyReportDispatchObj(actionId, l1, l2, l3, s1, s2, s3);
         }
 
 

@@ -75,7 +75,7 @@ namespace VelriRen.Private
                 // Release failures are swallowed so the finally block never masks the result.
                 try
                 {
-                    Marshal.ReleaseComObject(callback);
+                    if (callback != null && Marshal.IsComObject(callback)) Marshal.ReleaseComObject(callback);
                 }
                 catch
                 {

@@ -283,8 +283,8 @@ namespace VelriRen.Private
 			// 
 			// saveBRIDENIAReportDialog
 			// 
-			this.saveBRIDENIAReportDialog.DefaultExt = "BRIDENIAReport";
-			this.saveBRIDENIAReportDialog.Filter = "Отчеты BRIDENIA Shell (*.BRIDENIAReport)|*.BRIDENIAReport|Все файлы (*.*)|*.*";
+			this.saveBRIDENIAReportDialog.DefaultExt = "TWTReport";
+			this.saveBRIDENIAReportDialog.Filter = "Отчеты BRIDENIA Shell (*.TWTReport)|*.TWTReport|Все файлы (*.*)|*.*";
 			this.saveBRIDENIAReportDialog.Title = "Сохранить отчет в файле BRIDENIAReport";
 			// 
 			// panelLoadData

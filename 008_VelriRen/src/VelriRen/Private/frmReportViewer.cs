@@ -77,7 +77,7 @@ namespace VelriRen.Private
 			this.tsMenu.Renderer = new BRIDENIAToolStripRenderer();
 
 			reportBrowser.GetExternal += new TWTShellWebWindow.GetExternalDelegate(reportBrowser_GetExternal);
-			reportBrowser.Navigate(reader.GetIndexUrl(nestedReport), TWTShellWebWindow.TWTSWW_NavFlags.TWTSWW_NoHistory | TWTShellWebWindow.TWTSWW_NavFlags.TWTSWW_NoWriteToActivityJournal, null);
+			reportBrowser.Navigate(reader.GetIndexUrl(nestedReport), TWTShellWebWindow.TWTSWW_NavFlags.TWTSWW_NavNoHistory, null);
 
 			FormClosing += new FormClosingEventHandler(frmReportViewer_FormClosing);
 
@@ -589,7 +589,7 @@ namespace VelriRen.Private
 		private void tbHome_Click(object sender, EventArgs e)
 		{
 			User32.ReleaseCapture();
-			reportBrowser.Navigate(_reader.GetIndexUrl(_nestedReport), TWTShellWebWindow.TWTSWW_NavFlags.TWTSWW_NoHistory | TWTShellWebWindow.TWTSWW_NavFlags.TWTSWW_NoWriteToActivityJournal, null);
+			reportBrowser.Navigate(_reader.GetIndexUrl(_nestedReport), TWTShellWebWindow.TWTSWW_NavFlags.TWTSWW_NavNoHistory, null);
 		}
 
 		private void mnuAbout_Click(object sender, EventArgs e)

@@ -107,33 +107,33 @@ namespace VelriRen.XML
                     return true;
 
                 case ErrHandlingModes.ErrMsg:
-                    msgtype = BRIDENIALogMsgTypes.TWTLM_ERR;
+                    msgtype = BRIDENIALogMsgTypes.LOG_ERROR;
                     break;
 
                 case ErrHandlingModes.ErrMsgInSpyMode:
                     // In spy mode the failure is logged as an error, otherwise only as a warning.
-                    msgtype = (VelriRen.Private.BRIDENIAShellMinObject.SpyMode) ? BRIDENIALogMsgTypes.TWTLM_ERR : BRIDENIALogMsgTypes.TWTLM_WARNING;
+                    msgtype = (VelriRen.Private.BRIDENIAShellMinObject.SpyMode) ? BRIDENIALogMsgTypes.LOG_ERROR : BRIDENIALogMsgTypes.LOG_WARNING;
                     break;
 
                 case ErrHandlingModes.WarningThrowException:
-                    msgtype = BRIDENIALogMsgTypes.TWTLM_WARNING;
+                    msgtype = BRIDENIALogMsgTypes.LOG_WARNING;
                     throw_exception = true;
                     break;
 
                 case ErrHandlingModes.ErrMsgInSpyModeThrowException:
-                    msgtype = (VelriRen.Private.BRIDENIAShellMinObject.SpyMode) ? BRIDENIALogMsgTypes.TWTLM_ERR : BRIDENIALogMsgTypes.TWTLM_WARNING;
+                    msgtype = (VelriRen.Private.BRIDENIAShellMinObject.SpyMode) ? BRIDENIALogMsgTypes.LOG_ERROR : BRIDENIALogMsgTypes.LOG_WARNING;
                     throw_exception = true;
                     break;
 
                 case ErrHandlingModes.ErrMsgThrowException:
-                    msgtype = BRIDENIALogMsgTypes.TWTLM_ERR;
+                    msgtype = BRIDENIALogMsgTypes.LOG_ERROR;
                     throw_exception = true;
                     break;
 
                 case ErrHandlingModes.Warning:
                 // Unknown mode values fall back to Warning behaviour without rethrowing.
                 default:
-                    msgtype = BRIDENIALogMsgTypes.TWTLM_WARNING;
+                    msgtype = BRIDENIALogMsgTypes.LOG_WARNING;
                     break;
             }
 
@@ -150,13 +150,13 @@ namespace VelriRen.XML
                 if (ex is XMLSourceNotFoundExceptioion)
                 {
                     LogManager.VelriRenLog.Advanced.SetParam(s);
-                    LogManager.VelriRenLog.Advanced.Msg("TWTXMLParser_OpenSourceError", BRIDENIALogMsgFlags.none);
+                    LogManager.VelriRenLog.Advanced.Msg("TWTXMLParser_OpenSourceError", BRIDENIALogMsgFlags.LOG_MSG_NOFLAGS);
                 }
                 else
                 {
                     LogManager.VelriRenLog.Advanced.SetParam(ex.Message);
                     LogManager.VelriRenLog.Advanced.SetParam(s);
-                    LogManager.VelriRenLog.Advanced.Msg("TWTXMLParser_Error", BRIDENIALogMsgFlags.none);
+                    LogManager.VelriRenLog.Advanced.Msg("TWTXMLParser_Error", BRIDENIALogMsgFlags.LOG_MSG_NOFLAGS);
                 }
             }
 

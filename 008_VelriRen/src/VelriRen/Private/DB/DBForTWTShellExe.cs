@@ -17,7 +17,7 @@ namespace VelriRen.Private.DB
         {
             // Run_Done runs in finally only when this init call returned true. That holds on early
             // return and on exception alike.
-            bool mustStop = BRIDENIAShellInstance.InitDBForTWTShellExe();
+            bool mustStop = BRIDENIAShellInstance.InitDBForBRIDENIAShellExe();
             try
             {
                 // Without askPassword the explorer opens in exclusive mode. The password prompt
@@ -62,7 +62,7 @@ namespace VelriRen.Private.DB
         /// <param name="callback">Интерфейс Вызова для Загрузки Данных из Отчета</param>
         public static void LoadAppData(string caption, ModulesTreeModulesMap modulesMap, string selectionInfo, IWin32Window owner, VelriRen.Private.AppData.ITWTReportAppDataLoaderCallback callback)
         {
-            bool mustStop = BRIDENIAShellInstance.InitDBForTWTShellExe();
+            bool mustStop = BRIDENIAShellInstance.InitDBForBRIDENIAShellExe();
             try
             {
                 // Narrows the map to the one module owning the selection. The loader then takes

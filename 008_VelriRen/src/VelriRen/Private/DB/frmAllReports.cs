@@ -252,7 +252,8 @@ namespace VelriRen.Private.DB
                     if (recs != null)
                     {
                         recs.Close();
-                        Marshal.FinalReleaseComObject(recs);
+                        if (Marshal.IsComObject(recs))
+                            Marshal.FinalReleaseComObject(recs);
                     }
                     // The database is closed before the dialog is shown. From here on the list
                     // works from memory only.
@@ -263,7 +264,7 @@ namespace VelriRen.Private.DB
             {
                 // Items added before a failure are dropped, and the dialog is not shown.
                 _reports.Clear();
-                VelriRenLog.LogException(ex);
+                LogManager.LogException(ex);
                 return DialogResult.Cancel;
             }
             return ShowDialog(owner);

@@ -35,7 +35,7 @@ namespace VelriRen.Private.Phoenix_ns
   {
    get
    {
-    return (Phoenix)PhoenixManager.Instance;
+    return PhoenixManager.Instance as Phoenix;
    }
   }
  //------------------------------------------
@@ -352,7 +352,7 @@ namespace VelriRen.Private.Phoenix_ns
     PhoenixData phoenixData = PhoenixData.OpenPhoenixData(tsfName);
 
     // A failed open is logged as a warning and nothing is loaded.
-    if (phoenixData.State != PhoenixData.ReturnStatus_enum.OK)
+    if (phoenixData.State != PhoenixData.DataOpenState.Ok)
     {
         LogManager.VelriRenLog.Warning("Ph_AutoImport_War", tsfName, phoenixData.State.ToString());
 

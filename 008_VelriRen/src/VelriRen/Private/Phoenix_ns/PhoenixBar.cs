@@ -60,7 +60,7 @@ namespace VelriRen.Private.Phoenix_ns
 				m_HistoryForwardTT = null;
 			}
 
-			if (m_HistoryBacckTTText != null)
+			if (m_HistoryBackTT != null)
 			{
 				m_HistoryBackTT.Dispose();
 				m_HistoryBackTT = null;
@@ -276,7 +276,7 @@ namespace VelriRen.Private.Phoenix_ns
 		public void UpdateHistoryCtrls()
 		{
 			// Проверяем параметр, который указывает, нужно ли скрывать элементы истории страниц и ТТ
-			if (BRIDENIAShell.Utility.Convert.StringToBool(BRIDENIAShell.GetTextParam("BRIDENIAShell.Phoenix.HideHistoryControls"), false))
+			if (BRIDENIAShell.Utility.Convert.StringToBool(BRIDENIAShell.GetTextParam("TWTShell.Phoenix.HideHistoryControls"), false))
 			{
 				// Hiding history also hides the saved-page button, because UpdateTTBackCtrl reads
 				// the same parameter.
@@ -322,7 +322,7 @@ namespace VelriRen.Private.Phoenix_ns
         public void UpdateTTBackCtrl()
         {
             // Проверяем параметр, который указывает, нужно ли скрывать элементы истории страниц и ТТ
-            if (BRIDENIAShell.Utility.Convert.StringToBool(BRIDENIAShell.GetTextParam("BRIDENIAShell.Phoenix.HideHistoryControls"), false))
+            if (BRIDENIAShell.Utility.Convert.StringToBool(BRIDENIAShell.GetTextParam("TWTShell.Phoenix.HideHistoryControls"), false))
             {
                 tbTTBack.Enabled = false;
                 tbTTBack.Visible = false;

@@ -295,7 +295,8 @@ namespace VelriRen.Private.Phoenix_ns
             {
                 // Released in finally so the COM object is freed both on the early return and on
                 // exceptions.
-                Marshal.FinalReleaseComObject(TSFFile);
+                if (Marshal.IsComObject(TSFFile))
+                    Marshal.FinalReleaseComObject(TSFFile);
             }
 
             // If the resolved name is already loaded, it is reused instead of opening the archive
@@ -591,7 +592,7 @@ namespace VelriRen.Private.Phoenix_ns
                         if (IsTTPage)
                             return string.Format(VelriRen.Properties.Resources.Phoenix_TTPageWithIdx, Nest.Text, realIndex + 1);
                         else
-                            return string.Format(VelriRen.Properties.Resources.Phoenix_PageWithIdx, Nest.Text, realIndex + 1);
+                            return string.Format(VelriRen.Properties.Resources.Phoenix_PageWithIdx, Nest.Text, realIndex + 1, Nest.Pages.FindAll(item => item.Nest == Nest).Count);
                     }
                     else
                         return Nest.Text;

@@ -302,7 +302,10 @@ namespace VelriRen.Private.Phoenix_ns
 
 				//If we have more then 500 histroy items, drop the earlest one
 				if(m_Current.Count - m_Head.Count > 500)
+				{
 					m_Head=m_Head.Next;
+					m_Head.Prev=null;
+				}
 
 				//else, make a new item after m_Current and set m_Current to it
 				HistoryItem newCurrent=m_Current;

@@ -39,7 +39,7 @@ namespace VelriRen.Private.Phoenix_ns
 				if (licstate)
 				{
 					PhoenixData ph = PhoenixData.OpenMainModulePhoenixData(BRIDENIAShellObject.GetMainATSName());
-					if (ph.State != PhoenixState.PhoenixState_OK)
+					if (ph.State != PhoenixData.DataOpenState.Ok)
 					{
 						events = null;
 						return (-1);

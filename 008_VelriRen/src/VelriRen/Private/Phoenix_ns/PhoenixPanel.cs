@@ -389,7 +389,7 @@ namespace VelriRen.Private.Phoenix_ns
 					break;
 				case Keys.Next:
 				case Keys.Prior:
-					if ((FocusInPhoenixControl && PanelState == PanelStateEnum.Docked && args.Modifiers == Keys.Control))
+					if ((KeyDown && FocusInPhoenixControl && PanelState == PanelStateEnum.Docked && args.Modifiers == Keys.Control))
 					{
 						if (args.KeyCode == Keys.Prior)
 						{

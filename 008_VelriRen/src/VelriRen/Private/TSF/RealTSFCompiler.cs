@@ -38,11 +38,7 @@ namespace VelriRen.Private.TSF
             // Releases any previous instance, so at most one COM compiler is held.
             Dispose();
             
-            m_compiler = (CRealCompiler)Activator.CreateInstance(
-#pragma warning disable 0618
-                Type.GetTypeFromCLSID(new Guid("99F48593-DBFD-4B09-B485-887C67156589"))
-#pragma warning restore 0618
-            );
+            m_compiler = new CRealCompiler();
 
             // Window handles are passed as 32-bit values.
             m_compiler.InitCompiler((Int32)outputWindow, (Int32)srcFileWindow, (Int32)include_x_Window, 0);
@@ -89,7 +85,7 @@ namespace VelriRen.Private.TSF
                 // DoneCompiler runs before the COM object is released. m_compiler is nulled, so a
                 // second Dispose does nothing.
                 m_compiler.DoneCompiler();
-                Marshal.FinalReleaseComObject(m_compiler);
+                if (Marshal.IsComObject(m_compiler)) Marshal.FinalReleaseComObject(m_compiler);
                 m_compiler = null;
             }
         }

@@ -35,11 +35,7 @@ namespace VelriRen.Private.TSF
             // Releases any previous instance, so at most one COM compiler is held.
             Dispose();
            
-            m_compiler = (CVirtualCompiler)Activator.CreateInstance(
-#pragma warning disable 0618
-                Type.GetTypeFromCLSID(new Guid("72C6FE04-DA06-4E33-A944-D3538344BA8D"))
-#pragma warning restore 0618
-                );
+            m_compiler = new CVirtualCompiler();
            // The COM object is kept even when initialisation returns false, so Dispose is still
            // needed.
            return m_compiler.InitCompiler(root_path, 0);
@@ -103,7 +99,7 @@ namespace VelriRen.Private.TSF
                 // DoneCompiler runs before the COM object is released. m_compiler is nulled, so a
                 // second Dispose does nothing.
                 m_compiler.DoneCompiler();
-                Marshal.FinalReleaseComObject(m_compiler);
+                if (Marshal.IsComObject(m_compiler)) Marshal.FinalReleaseComObject(m_compiler);
                 m_compiler = null;
             }
         }

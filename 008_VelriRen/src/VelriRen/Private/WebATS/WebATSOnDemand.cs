@@ -62,12 +62,12 @@ namespace VelriRen.Private.WebATS
                     WebATSOnDemandManifest manifest = null;
                     try
                     {
-                        manifest = new WebATSOnDemandManifest(webatsFolder,frgInfoDataFrag);
+                        manifest = new WebATSOnDemandManifest(frgInfoDataFrag, webatsFolder);
                     }
                     catch (Exception ex)
                     {
                         //Ошибка при чтении манифеста сеанса:
-                        LogManager.LogException(ex, LogManager.LogExceptionFlags.HideException);
+                        LogManager.LogException(ex, LogManager.LogExceptionFlags.Silent);
                         WebATSProgram.Log.CriticalError("WebAtsOnDemand_WebAtsManifest_ParseError", frgInfoDataFrag, webatsFolder);
                         return false;
                     }

@@ -142,7 +142,7 @@ namespace VelriRen.Private.WebATS
 				return;
 			}
 
-			Double all = (_allPrevPiecesSize + (_currentUpPieceSize * 100.0 / currentPiecePercentage));
+			Double all = (_allPrevPiecesSize + (_currentUpPieceSize * currentPiecePercentage / 100.0));
 
 			int nPercentage = (int)(all / _fullUpSize * 100.0);
 			if (nPercentage > 100) nPercentage = 100;

@@ -122,17 +122,17 @@ namespace VelriRen.Private.WebATS
         {
             bool Updatenesesary = false;
 
-            if (m_manifest.m_BRIDENIAShellRelease > release)
+            if (m_manifest.m_TWTShellRelease > release)
             {
                 Updatenesesary = false;
             }
-            else if (m_manifest.m_BRIDENIAShellRelease < release)
+            else if (m_manifest.m_TWTShellRelease < release)
             {
                 Updatenesesary = true;
             }
             else
             {
-                if (m_manifest.m_BRIDENIAShellRevision >=0 && m_manifest.m_BRIDENIAShellRevision > revision)
+                if (m_manifest.m_TWTShellRevision >=0 && m_manifest.m_TWTShellRevision > revision)
                     Updatenesesary = false;
                 else
                     Updatenesesary = true;
@@ -141,15 +141,15 @@ namespace VelriRen.Private.WebATS
             if (Updatenesesary == true)
                 return true;
 
-            WebATSProgram.Log.Message("WebATS_BRIDENIAShell_UpdateRequired", release, revision, m_manifest.m_BRIDENIAShellRelease, m_manifest.m_BRIDENIAShellRevision, m_manifest.m_BRIDENIAShellUpdateUrl);
-            if (MessageBox.Show(this, String.Format(VelriRen.Properties.Resources.WebAts_UpdateShellQ, m_manifest.m_BRIDENIAShellRelease, m_manifest.m_BRIDENIAShellRevision),
+            WebATSProgram.Log.Message("WebATS_BRIDENIAShell_UpdateRequired", release, revision, m_manifest.m_TWTShellRelease, m_manifest.m_TWTShellRevision, m_manifest.m_TWTShellUpdateUrl);
+            if (MessageBox.Show(this, String.Format(VelriRen.Properties.Resources.WebAts_UpdateShellQ, m_manifest.m_TWTShellRelease, m_manifest.m_TWTShellRevision),
                 this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
                 return true;
 
               MessageBox.Show(this, VelriRen.Properties.Resources.WebAts_UpdateShellSecurityMsg,
                 this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            WebATSProgram.Log.Message("WebATS_BRIDENIAShell_UpdateExitAndGoToDownload", m_manifest.m_BRIDENIAShellUpdateUrl);
-            OpenUpdateUrl(m_manifest.m_BRIDENIAShellUpdateUrl);
+            WebATSProgram.Log.Message("WebATS_BRIDENIAShell_UpdateExitAndGoToDownload", m_manifest.m_TWTShellUpdateUrl);
+            OpenUpdateUrl(m_manifest.m_TWTShellUpdateUrl);
             return false;
         }
 
@@ -169,7 +169,7 @@ namespace VelriRen.Private.WebATS
 
             WebATSProgram.LegacyUI.GetBRIDENIAShellVerson(out release, out revision);
             
-            if (url.BRIDENIAShellRelease == 0 && url.BRIDENIAShellRevision == 0)
+            if (url.TWTShellRelease == 0 && url.TWTShellRevision == 0)
             {
                 // Случай особого взаимодействия с url, где нет версии
                 return CheckBRIDENIAShellVersonBefore5911_1(release, revision);
@@ -177,17 +177,17 @@ namespace VelriRen.Private.WebATS
 
             bool Updatenesesary = false;
 
-            if (url.BRIDENIAShellRelease > release)
+            if (url.TWTShellRelease > release)
             {
                 Updatenesesary = false;
             }
-            else if (url.BRIDENIAShellRelease < release)
+            else if (url.TWTShellRelease < release)
             {
                 Updatenesesary = true;
             }
             else
             {
-                if (url.BRIDENIAShellRevision >= 0 && url.BRIDENIAShellRevision > revision)
+                if (url.TWTShellRevision >= 0 && url.TWTShellRevision > revision)
                     Updatenesesary = false;
                 else
                     Updatenesesary = true;
@@ -196,8 +196,8 @@ namespace VelriRen.Private.WebATS
             if (Updatenesesary == true)
                 return true;
 
-            WebATSProgram.Log.Message("WebATS_BRIDENIAShell_UpdateRequired_InRunUrl", url.BRIDENIAShellRelease, url.BRIDENIAShellRevision, release, revision,
-                m_manifest.m_BRIDENIAShellRelease, m_manifest.m_BRIDENIAShellRevision, m_manifest.m_BRIDENIAShellUpdateUrl);
+            WebATSProgram.Log.Message("WebATS_BRIDENIAShell_UpdateRequired_InRunUrl", url.TWTShellRelease, url.TWTShellRevision, release, revision,
+                m_manifest.m_TWTShellRelease, m_manifest.m_TWTShellRevision, m_manifest.m_TWTShellUpdateUrl);
 
             using (frmWabATSInstallNewShell dlg = new frmWabATSInstallNewShell(url))
             {
@@ -208,8 +208,8 @@ namespace VelriRen.Private.WebATS
             MessageBox.Show(this, VelriRen.Properties.Resources.WebAts_UpdateShellSecurityMsg,
               this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
-            WebATSProgram.Log.Message("WebATS_BRIDENIAShell_UpdateExitAndGoToDownload", m_manifest.m_BRIDENIAShellUpdateUrl);
-            OpenUpdateUrl(m_manifest.m_BRIDENIAShellUpdateUrl);
+            WebATSProgram.Log.Message("WebATS_BRIDENIAShell_UpdateExitAndGoToDownload", m_manifest.m_TWTShellUpdateUrl);
+            OpenUpdateUrl(m_manifest.m_TWTShellUpdateUrl);
             return false;
         }
 
@@ -277,7 +277,7 @@ namespace VelriRen.Private.WebATS
                     //
                     //ОСОБЫЙ СЛУЧАЙ - WebAtsTOC - просто показываем страницу
                     //
-                    m_url.OverrideBRIDENIAShellReleaseAndRevision(m_manifest.TOC.Release, m_manifest.TOC.Revision);
+                    m_url.OverrideTWTShellReleaseAndRevision(m_manifest.TOC.Release, m_manifest.TOC.Revision);
                     if (!CheckBRIDENIAShellVerson(m_url))
                         return;
                     WebATSInternetExplorerStop(m_url.m_uuid);
@@ -383,7 +383,7 @@ namespace VelriRen.Private.WebATS
                     if (okCheck)
                     {
                         if (isStartAll)
-                            WebATSProgram.Log.Advanced.AddMsg("WebAts_all_download_ok", VelriRen.Properties.Resources.WebAts_All_dowload_End, BRIDENIALogMsgTypes.WebATS_FastDownload, 0, sessionFolder);
+                            WebATSProgram.Log.Advanced.AddMsg("WebAts_all_download_ok", VelriRen.Properties.Resources.WebAts_All_dowload_End, BRIDENIALogMsgTypes.LOG_MESSAGE, 0, sessionFolder);
                         else
                         {
                             using (WebATSSession session = new WebATSSession())
@@ -487,10 +487,10 @@ namespace VelriRen.Private.WebATS
             // сообщить в главный процесс, чтобы вшел в WebATS-mode
             string startup = string.Empty;
 
-            int processId = BRIDENIAShellInstance.LegacyUI.ExecuteLegacyUI((int)BRIDENIAShell_ENUMS.LEGACYUI.FUNC_WEBATS_SETMODE, 0, 0, moduleInStorage, string.Empty, ref startup);
+            int processId = BRIDENIAShellInstance.LegacyUI.ExecuteLegacyUI((int)TWTSHELDefs.TWTSHELLEGACYUI_Commands.FUNC_WEBATS_SETMODE, 0, 0, moduleInStorage, string.Empty, ref startup);
 
             // распарсить ATS модуль
-            if (BRIDENIAShellInstance.LegacyUI.ExecuteLegacyUI((int)BRIDENIAShell_ENUMS.LEGACYUI.FUNC_WEBATS_PARSEMODULE, processId,
+            if (BRIDENIAShellInstance.LegacyUI.ExecuteLegacyUI((int)TWTSHELDefs.TWTSHELLEGACYUI_Commands.FUNC_WEBATS_PARSEMODULE, processId,
                 hWnd.ToInt32(), startup, ExtCfg ? "-1" : string.Empty) <= 0)
             {
                 return false;
@@ -499,7 +499,7 @@ namespace VelriRen.Private.WebATS
             // определить, какие запускались параметры в зависимости от Run/Cfg
             if (ExtCfg)
             {
-                bool res = ! (BRIDENIAShellInstance.LegacyUI.ExecuteLegacyUI((int)BRIDENIAShell_ENUMS.LEGACYUI.FUNC_WEBATS_DETECT_RUNPARAM_IS_CFG, 0, 0, string.Empty, string.Empty) == 0);
+                bool res = ! (BRIDENIAShellInstance.LegacyUI.ExecuteLegacyUI((int)TWTSHELDefs.TWTSHELLEGACYUI_Commands.FUNC_WEBATS_DETECT_RUNPARAM_IS_CFG, 0, 0, string.Empty, string.Empty) == 0);
                 if (!res) // если не todo_Cfg на создание, то кто-то решил что-то попутать =) 
                     return true;
 
@@ -507,13 +507,13 @@ namespace VelriRen.Private.WebATS
             }
 
             // заполнить runParams
-            BRIDENIAShellInstance.LegacyUI.ExecuteLegacyUI((int)BRIDENIAShell_ENUMS.LEGACYUI.FUNC_MODULERUN_ATSMODULE, 0, 0, string.Empty, string.Empty, ref runParams.ATSModule);
-            BRIDENIAShellInstance.LegacyUI.ExecuteLegacyUI((int)BRIDENIAShell_ENUMS.LEGACYUI.FUNC_MODULERUN_RDRPARAM,  0, 0, string.Empty, string.Empty, ref runParams.RDRParam);
-            BRIDENIAShellInstance.LegacyUI.ExecuteLegacyUI((int)BRIDENIAShell_ENUMS.LEGACYUI.FUNC_MODULERUN_RDRCAPTION, 0, 0, string.Empty, string.Empty, ref runParams.RDRCaption);
+            BRIDENIAShellInstance.LegacyUI.ExecuteLegacyUI((int)TWTSHELDefs.TWTSHELLEGACYUI_Commands.FUNC_MODULERUN_ATSMODULE, 0, 0, string.Empty, string.Empty, ref runParams.ATSModule);
+            BRIDENIAShellInstance.LegacyUI.ExecuteLegacyUI((int)TWTSHELDefs.TWTSHELLEGACYUI_Commands.FUNC_MODULERUN_RDRPARAM,  0, 0, string.Empty, string.Empty, ref runParams.RDRParam);
+            BRIDENIAShellInstance.LegacyUI.ExecuteLegacyUI((int)TWTSHELDefs.TWTSHELLEGACYUI_Commands.FUNC_MODULERUN_RDRCAPTION, 0, 0, string.Empty, string.Empty, ref runParams.RDRCaption);
 
-            runParams.moduleId = BRIDENIAShellInstance.LegacyUI.ExecuteLegacyUI((int)BRIDENIAShell_ENUMS.LEGACYUI.FUNC_MODULERUN_MODULEID, 0, 0, string.Empty, string.Empty);
+            runParams.moduleId = BRIDENIAShellInstance.LegacyUI.ExecuteLegacyUI((int)TWTSHELDefs.TWTSHELLEGACYUI_Commands.FUNC_MODULERUN_MODULEID, 0, 0, string.Empty, string.Empty);
             // резет функции через чтение выходных...
-            BRIDENIAShellInstance.LegacyUI.ExecuteLegacyUI((int)BRIDENIAShell_ENUMS.LEGACYUI.FUNC_WEBATS_RESETMODE, 0, 0, string.Empty, string.Empty);
+            BRIDENIAShellInstance.LegacyUI.ExecuteLegacyUI((int)TWTSHELDefs.TWTSHELLEGACYUI_Commands.FUNC_WEBATS_RESETMODE, 0, 0, string.Empty, string.Empty);
 
             return true;
         }

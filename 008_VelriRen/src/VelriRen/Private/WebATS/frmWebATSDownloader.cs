@@ -391,7 +391,7 @@ namespace VelriRen.Private.WebATS
 
             public void Log()
             {
-                WebATSProgram.Log.Advanced.AddMsg("WebAts_DownloadErrorInfo", VelriRen.BRIDENIALogMsgTypes.INFO, VelriRen.BRIDENIALogMsgFlags.DATEANDTIME, new object[] { m_Uri.ToString(), LogManager.AdvancedLogManager.ExceptionMessageWithInnerMsgs(m_Exception), LogManager.AdvancedLogManager.FormatExceptionHashCode(m_Exception) });
+                WebATSProgram.Log.Advanced.AddMsg("WebAts_DownloadErrorInfo", VelriRen.BRIDENIALogMsgTypes.LOG_MESSAGE, VelriRen.BRIDENIALogMsgFlags.LOG_MSG_NOFLAGS, new object[] { m_Uri.ToString(), LogManager.AdvancedLogManager.ExceptionMessageWithInnerMsgs(m_Exception), LogManager.AdvancedLogManager.FormatExceptionHashCode(m_Exception) });
                 using (LogLevel jmp = new LogLevel())
                 {
                     LogManager.LogException(m_Exception, LogManager.LogExceptionFlags.NOT_WRITEMSG_AGAIN);
@@ -498,20 +498,20 @@ namespace VelriRen.Private.WebATS
                     m_FileErr.Log();
                 }
                 BRIDENIALogMsgTypes logtype;
-                if ((flags & LogManager.LogExceptionFlags.PERMIT_TERMINATEONERROR) != 0)
+                if ((flags & LogManager.LogExceptionFlags.Critical) != 0)
                 {
-                    logtype = BRIDENIALogMsgTypes.CRASH;
+                    logtype = BRIDENIALogMsgTypes.LOG_CRITICAL_ERROR;
                 }
                 else
                 {
-                    logtype = BRIDENIALogMsgTypes.ERROR;
+                    logtype = BRIDENIALogMsgTypes.LOG_ERROR;
                 }
 
 
 
                 WebATSProgram.Log.Advanced.AddMsg(logId,
                    logtype,
-                  BRIDENIALogMsgFlags.DATEANDTIME,
+                  BRIDENIALogMsgFlags.LOG_MSG_NOFLAGS,
                   new object[] { this.m_File.m_name, this.m_Manifest.NameForLog, GZURI, GZMsg, GZHash, NOURI, NOMsg, NOHash });
 
                 return false;
@@ -532,7 +532,7 @@ namespace VelriRen.Private.WebATS
         public frmWebAtsLocalStorageLock()
         {
             InitializeComponent();
-            html.Navigate("twtch://local/BRIDENIAShell/SYSTEM/TWTSHELL_EXE/WebATS/TryLock.htm");
+            html.Navigate("twtch://local/TWTSHELL/SYSTEM/TWTSHELL_EXE/WebATS/TryLock.htm");
         }
 
         public bool TryLock(IWin32Window parent, WebATSLocalStorage.LockD doLock)

@@ -10,7 +10,7 @@ namespace VelriRen.Private.WebATS
         {
             InitializeComponent();
             this.txtUrl.Text = url;
-            this.html.Navigate("twtch://local/BRIDENIAShell/SYSTEM/TWTSHELL_EXE/WebATS/SecurityAlert.htm");
+            this.html.Navigate("twtch://local/TWTSHELL/SYSTEM/TWTSHELL_EXE/WebATS/SecurityAlert.htm");
         }
 
         private void chkYesCheck_CheckedChanged(object sender, EventArgs e)

@@ -1,0 +1,34 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using static VelriRen.BRIDENIAShell;
+namespace VelriRen.Private.MainForm
+{
+	/// <summary>
+	/// Shown in place of a .NET page that no handler took or whose handler failed; it shows the
+	/// error text. Nobody else owns it, so it removes itself when the page ends.
+	/// </summary>
+	[System.ComponentModel.ToolboxItem(false)]
+	internal class BadBeginDotNetPage : BRIDENIAPageControlBase
+	{
+		Label m_ErrorLabel;
+
+		public BadBeginDotNetPage(string errorText)
+		{
+			m_ErrorLabel = new Label();
+			m_ErrorLabel.Dock = DockStyle.Fill;
+			m_ErrorLabel.TextAlign = ContentAlignment.MiddleCenter;
+			m_ErrorLabel.ForeColor = Color.DarkRed;
+			m_ErrorLabel.Text = errorText;
+
+			this.BackColor = SystemColors.Window;
+			this.Controls.Add(m_ErrorLabel);
+		}
+
+		public override void BRIDENIAEndPage(EndPageArgs args)
+		{
+			// Dispose takes the control out of the host; the main form then drops it as active page.
+			this.Dispose();
+		}
+	}
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Windows.Forms;
+
+namespace VelriRen.Private.WebATS
+{
+    /// <summary>
+    /// Asks for the login a WebATS server wants (HTTP 401).
+    /// </summary>
+    partial class frmUserAuthentication : Form
+    {
+        public frmUserAuthentication(Uri url)
+        {
+            InitializeComponent();
+            this.lblUrl.Text = url.ToString();
+        }
+
+        public string UserName
+        {
+            get { return txtUserName.Text; }
+            set { txtUserName.Text = value; }
+        }
+
+        public string Password
+        {
+            get { return txtPassword.Text; }
+            set { txtPassword.Text = value; }
+        }
+
+        public bool SavePwd
+        {
+            get { return chkSavePwd.Checked; }
+            set { chkSavePwd.Checked = value; }
+        }
+    }
+}

@@ -1,0 +1,283 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using VelriRen.Private.WebATS;
+using VelriRen.XML;
+using Xunit;
+
+namespace VelriRen.Tests
+{
+    public class WebATSTests
+    {
+        // The WebATS classes are internal: they are reached by name.
+        const BindingFlags Members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        static object New(string type, params object[] args)
+        {
+            Type t = typeof(SimpleMSXMLParser).Assembly.GetType("VelriRen.Private.WebATS." + type, true);
+            return Activator.CreateInstance(t, Members, null, args, null);
+        }
+
+        static object Get(object obj, string member)
+        {
+            return obj.GetType().InvokeMember(member, Members | BindingFlags.GetField | BindingFlags.GetProperty, null, obj, null);
+        }
+
+        static object Call(object obj, string method, params object[] args)
+        {
+            return obj.GetType().InvokeMember(method, Members | BindingFlags.InvokeMethod, null, obj, args);
+        }
+
+        /// <summary>
+        /// Serves the files of a folder on 127.0.0.1; a missing file gives 404.
+        /// </summary>
+        sealed class StaticServer : IDisposable
+        {
+            readonly HttpListener m_listener = new HttpListener();
+            public readonly string Root = NewFolder();
+            public readonly string Url;
+
+            public StaticServer()
+            {
+                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+                Url = "http://127.0.0.1:" + port + "/";
+                m_listener.Prefixes.Add(Url);
+                m_listener.Start();
+                new Thread(Serve) { IsBackground = true }.Start();
+            }
+
+            void Serve()
+            {
+                while (true)
+                {
+                    HttpListenerContext c;
+                    try { c = m_listener.GetContext(); } catch { return; }
+                    string file = Path.Combine(Root, Uri.UnescapeDataString(c.Request.Url.AbsolutePath).TrimStart('/'));
+                    if (File.Exists(file))
+                    {
+                        byte[] data = File.ReadAllBytes(file);
+                        c.Response.ContentLength64 = data.Length;
+                        c.Response.OutputStream.Write(data, 0, data.Length);
+                    }
+                    else
+                    {
+                        c.Response.StatusCode = 404;
+                    }
+                    c.Response.Close();
+                }
+            }
+
+            public void Put(string path, string text)
+            {
+                string file = Path.Combine(Root, path);
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                File.WriteAllText(file, text);
+            }
+
+            public void Dispose()
+            {
+                m_listener.Close();
+            }
+        }
+
+        static string NewFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "webatstests_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        static object LoadManifest(string runUrl)
+        {
+            return New("WebAtsManifest", New("WebAtsURL", runUrl), New("WebATSSession+ConnectionData"));
+        }
+
+        const string Version = "<twtshell_version><release>5</release><revision>9123</revision></twtshell_version>";
+
+        [Theory]
+        [InlineData("twtshell-webats-url://cmd.manifest.group/run/http://127.0.0.1:8080/site/mod/grp", "Run", "http://127.0.0.1:8080/site/mod.xml", "grp", 0, 0, "")]
+        [InlineData("twtshell-webats-url2://cmd.manifest.group.ver.rev.uuid/cfg/http://127.0.0.1:8080/site/mod/grp/5/9123/u-1", "Cfg", "http://127.0.0.1:8080/site/mod.xml", "grp", 5, 9123, "u-1")]
+        [InlineData("twtshell-webats-url://cmd.manifest.group/TWTSHELL_Run/http://127.0.0.1:8080/site/x/grp", "TWTSHELL_Run", "http://127.0.0.1:8080/site/webats/toc.xml", "grp", 0, 0, "")]
+        public void RunUrlGivesCommandManifestAndGroup(string runUrl, string cmd, string manifest, string group, int release, int revision, string uuid)
+        {
+            object url = New("WebAtsURL", runUrl);
+
+            Assert.Equal(cmd, Get(url, "m_cmd").ToString());
+            Assert.Equal(manifest, Get(url, "m_manifest"));
+            Assert.Equal(group, Get(url, "m_group"));
+            Assert.Equal(release, Get(url, "TWTShellRelease"));
+            Assert.Equal(revision, Get(url, "TWTShellRevision"));
+            Assert.Equal(uuid, Get(url, "m_uuid"));
+        }
+
+        [Fact]
+        public void ManifestAndShellVersionAreReadFromTheServer()
+        {
+            using (StaticServer server = new StaticServer())
+            {
+                server.Put("site/mod.xml",
+                    "<webats><resource_id>TestModule</resource_id><resource_caption>Test module</resource_caption><start>main.tsf</start>" +
+                    "<folders_on_demand><folder><name>video</name></folder></folders_on_demand>" +
+                    "<folders><folder><name>sub/deep</name></folder><folder><name>sub</name></folder></folders>" +
+                    "<files><file><name>main.tsf</name><timestamp>2024-01-02T03:04:05Z</timestamp><size>11</size></file>" +
+                    "<file><name>sub/data.txt</name><timestamp>2024-01-02T03:04:06Z</timestamp><size>7</size></file></files></webats>");
+                server.Put("site/_twtshell/twtshell_version.xml", Version);
+
+                object manifest = LoadManifest("twtshell-webats-url://cmd.manifest.group/run/" + server.Url + "site/mod/grp");
+
+                Assert.Equal("TestModule", Get(manifest, "m_resourceId"));
+                Assert.Equal("Test module", Get(manifest, "m_resourceCaption"));
+                Assert.Equal("main.tsf", Get(manifest, "m_start"));
+                Assert.Equal(server.Url + "site/", ((Uri)Get(manifest, "m_rootUrl")).AbsoluteUri);
+                Assert.Equal(server.Url + "site/_modules/", ((Uri)Get(manifest, "m_modulesUrl")).AbsoluteUri);
+                Assert.Equal(new[] { "video" }, (List<string>)Get(manifest, "m_foldersOnDemand"));
+                Assert.Equal(new[] { "sub", "sub/deep" }, (List<string>)Get(manifest, "m_folders"));
+                IList files = (IList)Get(manifest, "m_files");
+                Assert.Equal(2, files.Count);
+                Assert.Equal("sub/data.txt", Get(files[1], "m_name"));
+                Assert.Equal("2024-01-02T03:04:06Z", Get(files[1], "m_timestamp"));
+                Assert.Equal(7L, Get(files[1], "m_size"));
+                Assert.Equal(5, Get(manifest, "m_TWTShellRelease"));
+                Assert.Equal(9123, Get(manifest, "m_TWTShellRevision"));
+            }
+        }
+
+        [Fact]
+        public void SeparateModsTakeTheVersionFromTheParentFolderThroughARedirect()
+        {
+            using (StaticServer server = new StaticServer())
+            {
+                server.Put("site/mods/mod.xml", "<webats><separate_mods>yes</separate_mods></webats>");
+                server.Put("site/_twtshell/twtshell_version.xml", "<twtshell_version redirect=\"../versions/current.xml\"/>");
+                server.Put("site/versions/current.xml", Version);
+
+                object manifest = LoadManifest("twtshell-webats-url://cmd.manifest.group/run/" + server.Url + "site/mods/mod/grp");
+
+                Assert.Equal(server.Url + "site/", ((Uri)Get(manifest, "m_rootUrl")).AbsoluteUri);
+                Assert.Equal("Default", Get(manifest, "m_resourceId"));
+                Assert.Equal(9123, Get(manifest, "m_TWTShellRevision"));
+            }
+        }
+
+        /// <summary>
+        /// Serves mod.xml for the files of source (gzip'd by the on-demand folder processor into
+        /// _modules); the timestamp of the file named stale is replaced.
+        /// </summary>
+        static void PublishModule(StaticServer server, string source, string stale)
+        {
+            string modules = Path.Combine(server.Root, "site", "_modules");
+            Assert.True(new WebATSOnDemandFolderProcessor().ProcessFolder("MOD", source, modules));
+            TWTXMLParser index = new TWTXMLParser();
+            Assert.True(index.OpenXMLFromFile(Path.Combine(modules, "~BRIDENIAShell-WebATS-OnDemand", "webats-ondemand.xml")));
+
+            string files = string.Empty;
+            foreach (TWTXMLElement f in index.GetElements("f"))
+            {
+                string timestamp = f.GetAttribute("n") == stale ? "2001-01-01T00:00:00Z" : f.GetAttribute("t");
+                files += string.Format("<file><name>{0}</name><timestamp>{1}</timestamp><size>{2}</size></file>", f.GetAttribute("n"), timestamp, f.GetAttribute("s"));
+            }
+            server.Put("site/mod.xml", "<webats><resource_id>TestModule</resource_id><start>main.tsf</start><files>" + files + "</files></webats>");
+            server.Put("site/_twtshell/twtshell_version.xml", Version);
+        }
+
+        /// <summary>
+        /// Checks the storage folder against the manifest and, as the downloader does, fetches
+        /// each new file gzip'd, unpacks it into the storage and publishes it. Returns how many
+        /// files were new.
+        /// </summary>
+        static int CheckAndDownload(object manifest, string folder)
+        {
+            object storage = New("WebATSLocalStorage", manifest, folder);
+            try
+            {
+                Assert.True((bool)Call(storage, "Lock", new object[] { null }));
+                if ((bool)Call(storage, "PrepareFoldersAndCheckFiles"))
+                    return 0;
+
+                using (WebClient client = (WebClient)New("Http10WebClient"))
+                using (Component unGZip = (Component)New("WebAtsUnGZip", new Container()))
+                {
+                    Call(client, "Initialize", manifest);
+                    foreach (object file in (IList)Get(manifest, "m_files"))
+                    {
+                        if (!(bool)Get(file, "IsNewFile"))
+                            continue;
+                        Uri url = new Uri((Uri)Get(manifest, "m_modulesUrl"), Get(file, "m_name") + ".$webats.gz");
+                        client.DownloadFile(url, (string)Call(unGZip, "CreateGZIPFile"));
+                        object[] args = { Call(storage, "GetModuleFilePath", file), 0L };
+                        Call(unGZip, "UnGZIP", args);
+                        Assert.Equal(Get(file, "m_size"), args[1]);
+                        Call(storage, "PublishModuleFile", file);
+                    }
+                }
+                return (int)Get(storage, "NewFilesCount");
+            }
+            finally
+            {
+                ((IDisposable)storage).Dispose();
+            }
+        }
+
+        [Fact]
+        public void LocalStorageKeepsDownloadedModuleFilesAndFindsThemCurrent()
+        {
+            string source = NewFolder();
+            File.WriteAllText(Path.Combine(source, "main.tsf"), "main module");
+            File.WriteAllText(Path.Combine(source, "data.txt"), "data file, somewhat longer");
+            string storage = NewFolder();
+            using (StaticServer server = new StaticServer())
+            {
+                PublishModule(server, source, null);
+                string runUrl = "twtshell-webats-url://cmd.manifest.group/run/" + server.Url + "site/mod/grp";
+
+                Assert.Equal(2, CheckAndDownload(LoadManifest(runUrl), storage));
+                Assert.Equal("main module", File.ReadAllText(Path.Combine(storage, "main.tsf")));
+                Assert.Equal("data file, somewhat longer", File.ReadAllText(Path.Combine(storage, "data.txt")));
+
+                Assert.Equal(0, CheckAndDownload(LoadManifest(runUrl), storage));
+            }
+        }
+
+        [Fact]
+        public void FileWithAnotherTimestampOnTheServerIsNewAgain()
+        {
+            string source = NewFolder();
+            File.WriteAllText(Path.Combine(source, "main.tsf"), "main module");
+            File.WriteAllText(Path.Combine(source, "data.txt"), "data");
+            string storage = NewFolder();
+            using (StaticServer server = new StaticServer())
+            {
+                string runUrl = "twtshell-webats-url://cmd.manifest.group/run/" + server.Url + "site/mod/grp";
+                PublishModule(server, source, null);
+                Assert.Equal(2, CheckAndDownload(LoadManifest(runUrl), storage));
+
+                PublishModule(server, source, "data.txt");
+                Assert.Equal(1, CheckAndDownload(LoadManifest(runUrl), storage));
+            }
+        }
+
+        [Fact]
+        public void HttpStatusOfAFailedLoadGoesToTheCallback()
+        {
+            using (StaticServer server = new StaticServer())
+            using (SimpleMSXMLParser parser = new SimpleMSXMLParser())
+            {
+                parser.ErrorHandlingMode = SimpleMSXMLParserErrHandling.TWTXMLEH_SILENT;
+                int status = 0;
+
+                Assert.False(parser.LoadFromInternetUrl(server.Url + "missing.xml", string.Empty, (sender, code) => { status = code; return true; }));
+                Assert.Equal(404, status);
+                Assert.Equal("none", parser.GetSetting("a", "none"));
+            }
+        }
+    }
+}
