@@ -48,8 +48,8 @@ namespace BRIDENIAShell
                     p.AlwaysDemo = true;
                 else if (string.Equals(arg, "/config+", StringComparison.OrdinalIgnoreCase))
                     p.config = true;
-                else if (arg.StartsWith("/"))
-                    continue; // read by the host itself (/localini:, /admin)
+                else if (arg.StartsWith("/localini:", StringComparison.OrdinalIgnoreCase) || string.Equals(arg, "/admin", StringComparison.OrdinalIgnoreCase) || arg.StartsWith("/_webatsStopIE:", StringComparison.OrdinalIgnoreCase))
+                    continue; // read by the host itself
                 else if (arg.StartsWith("twtshell-webats-url:", StringComparison.OrdinalIgnoreCase))
                     p.WebATS = arg;
                 else if (p.ATSModule.Length == 0)

@@ -3,11 +3,12 @@ using System;
 using System.Xml.XPath;
 using System.Windows.Forms;
 using VelriRen;
+using TWTShell = VelriRen.BRIDENIAShell;
 using System.Net.Security;
 
 namespace TWTShell_Navigator
 {
-    partial class NavigatorRoot : TWTPageControlBase
+    partial class NavigatorRoot : BRIDENIAPageControlBase
     {
         private Contents m_Contents;
 
@@ -51,7 +52,7 @@ namespace TWTShell_Navigator
             }
         }
 
-        public override bool TWTReloadPage()
+        public override bool BRIDENIAReloadPage()
         {
             // There is nothing to reload here; always returns true.
             return true;

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using VelriRen;
+using TWTShell = VelriRen.BRIDENIAShell;
 
 namespace TWTShell_Navigator
 {
@@ -261,12 +262,14 @@ namespace TWTShell_Navigator
         {
             TWTWave.PlayStockWave(TWTWave.StockWaves.PageForwardTap);
             PlayBookAnimation(false);
+            TWTShell.LegacyATSNavigator.PrevPage();
         }
 
         private void btnNextPage_Click(object sender, EventArgs e)
         {
             TWTWave.PlayStockWave(TWTWave.StockWaves.PageForwardTap);
             PlayBookAnimation(true);
+            TWTShell.LegacyATSNavigator.NextPage();
         }
 
         private TWTWave m_BeavisWave;
@@ -281,22 +284,22 @@ namespace TWTShell_Navigator
             }
 
             TWTWave.PlayStockWave(TWTWave.StockWaves.PageForwardTap);
-            TWTShell.Spy.RunSpyUtility(TWTShell.Spy.RunSpyUtility_Ids.SPY);
+            TWTShell.Spy.RunSpyUtility(TWTShell.Spy.RunSpyUtility_Ids.Spy);
         }
 
         private void btnZoom_Click(object sender, EventArgs e)
         {
-            TWTShell.Spy.RunSpyUtility(TWTShell.Spy.RunSpyUtility_Ids.ZOOM);
+            TWTShell.Spy.RunSpyUtility(TWTShell.Spy.RunSpyUtility_Ids.Zoom);
         }
 
         private void btnReload_Click(object sender, EventArgs e)
         {
-            TWTShell.Spy.RunSpyUtility(TWTShell.Spy.RunSpyUtility_Ids.RELOAD);
+            TWTShell.Spy.RunSpyUtility(TWTShell.Spy.RunSpyUtility_Ids.PageReload);
         }
 
         private void btnLog_Click(object sender, EventArgs e)
         {
-            TWTShell.Spy.RunSpyUtility(TWTShell.Spy.RunSpyUtility_Ids.LOG);
+            TWTShell.Spy.RunSpyUtility(TWTShell.Spy.RunSpyUtility_Ids.Log);
         }
     }
 }

@@ -229,9 +229,9 @@ namespace VelriRen
             base.WndProc(ref m);
         }
 
-        internal void DisplayErrorCtrl(string errorText)
+        internal void DisplayErrorCtrl()
         {
-            var ctl = new Private.MainForm.BadBeginDotNetPage(errorText);
+            var ctl = new Private.MainForm.BadBeginDotNetPage();
             AddPageControl(ctl);
             ActivatePageControl(ctl);
         }

@@ -880,7 +880,7 @@ namespace VelriRen.Private
                     {
                         MainForm.DeactivatePageControl(MainForm.ActivePageControl);
                     }
-                    MainForm.DisplayErrorCtrl(e.Message);
+                    MainForm.DisplayErrorCtrl();
                 }
                 catch (Exception e2)
                 {

@@ -5,21 +5,22 @@ using static VelriRen.BRIDENIAShell;
 namespace VelriRen.Private.MainForm
 {
 	/// <summary>
-	/// Shown in place of a .NET page that no handler took or whose handler failed; it shows the
-	/// error text. Nobody else owns it, so it removes itself when the page ends.
+	/// Shown in place of a .NET page that no handler took or whose handler failed (the error itself
+	/// is in the log); it shows the log's text for this page. Nobody else owns it, so it removes
+	/// itself when the page ends.
 	/// </summary>
 	[System.ComponentModel.ToolboxItem(false)]
 	internal class BadBeginDotNetPage : BRIDENIAPageControlBase
 	{
 		Label m_ErrorLabel;
 
-		public BadBeginDotNetPage(string errorText)
+		public BadBeginDotNetPage()
 		{
 			m_ErrorLabel = new Label();
 			m_ErrorLabel.Dock = DockStyle.Fill;
 			m_ErrorLabel.TextAlign = ContentAlignment.MiddleCenter;
 			m_ErrorLabel.ForeColor = Color.DarkRed;
-			m_ErrorLabel.Text = errorText;
+			m_ErrorLabel.Text = LogManager.VelriRenLog.Advanced.GetMsgText("BadBeginDotNetPage");
 
 			this.BackColor = SystemColors.Window;
 			this.Controls.Add(m_ErrorLabel);
