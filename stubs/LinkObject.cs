@@ -1,8 +1,9 @@
 // Stand-in for the shell's link object (LinkObject, made by the TWTX object's CreateLinkObject).
 // DoLink moves the running module to a page: ToPageInView when set, else Destination, else
-// If_ToPageInView_Fail_LinkToPage when the first is not found; SkipPages pages further on. With
-// killStack the back history is cleared, with replaceCurrentView the left page is not put on it.
-// LinkInfo becomes the shell's link information.
+// If_ToPageInView_Fail_LinkToPage when the first is not found (pages are found by their
+// normalized TSF names, NormalizeTSFName); SkipPages pages further on. With killStack the back
+// history is cleared, with replaceCurrentView the left page is not put on it. LinkInfo becomes
+// the shell's link information.
 using System;
 
 namespace WelvoVan

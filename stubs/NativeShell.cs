@@ -15,6 +15,8 @@
 //   start=<name>           optional start page (default page1); InitializeAssemblies may change it
 //   report=yes             optional; report messages are enabled
 //   std_ui=yes             optional; the standard UI (navigation bar) is enabled and visible
+//   phoenix=<ini>          optional; runs the navigation bar (Phoenix) with this INI file,
+//                          relative to the module's folder
 //   [page:<name>]          optional markers of a page: <marker>=<value>
 //   [tsf:<name>]           optional TSF messages: caption=, text=
 //   [properties]           optional D-file properties: <name>=<value>
@@ -23,10 +25,15 @@
 // Run_BRIDENIAShell_Navigator, InitializeAssemblies, ShowMainForm, BeginDotNetPage of the start
 // page; EndDotNetPage/BeginDotNetPage on each move; Timer and AfterTimer from the idle
 // procedure; Final when the module ends; EndDotNetPage, DestroyPage and DisposeAssemblies in
-// StopModule. The idle procedure answers 1 until the module is ended or the main form is closed,
-// then 0. Time runs from the start of the run, scaled by the product of the time scales, and
-// stops while locked. Text parameters, report messages and the demo state are kept in memory; no
-// licence is held, so the module runs as a demo.
+// StopModule. With phoenix= it starts the bar with RunPhoenix after InitializeAssemblies, with the
+// shell's licence state (none is held: the bar's unlicensed banner runs) and a Phoenix_Support,
+// and calls the IPhoenix_Events it gets back: Ph_OnNewPage and Ph_OnPageLoaded after each
+// BeginDotNetPage, Ph_OnKillPageBeforeEndShell before the last page ends and Ph_OnDone after it.
+// Pages are .NET pages, never browser pages, so Ph_OnNewPage is told htmlPage false and
+// Ph_WBDocumentComplete is not called. The idle procedure answers 1 until the module is ended or
+// the main form is closed, then 0. Time runs from the start of the run, scaled by the product of
+// the time scales, and stops while locked. Text parameters, report messages and the demo state
+// are kept in memory; no licence is held, so the module runs as a demo.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -69,6 +76,7 @@ namespace WelvoVan
         internal ShellModule Module { get; private set; }
         int m_page = -1;
         readonly Stack<int> m_history = new Stack<int>();
+        IPhoenix_Events m_phoenix;
         internal string LinkInfo = string.Empty;
 
         public CDotNetEntryPoint()
@@ -238,6 +246,9 @@ namespace WelvoVan
                 m_events.ShowMainForm(true);
             }
 
+            if (module.Phoenix.Length > 0)
+                m_events.RunPhoenix(m_shell.GetATSRegState(), module.Phoenix, new PhoenixSupportClass(), ref m_phoenix);
+
             if (m_shell.BeginLinkObject != null && m_shell.BeginLinkObject.DoLink())
                 return true;
             int start = module.FindPage(startView);
@@ -263,8 +274,7 @@ namespace WelvoVan
                     m_history.Push(m_page);
             }
             m_page = index;
-            ShellPage page = Module.Pages[index];
-            return m_events.BeginDotNetPage(0, page.Name, page.Tag, null);
+            return BeginPage(0);
         }
 
         internal bool ReloadPage()
@@ -272,7 +282,21 @@ namespace WelvoVan
             if (CurrentPage == null || !m_events.ReloadPage())
                 return false;
             m_events.EndDotNetPage(DotNetPageControlFlags_t.DotNetPage_Reload);
-            return m_events.BeginDotNetPage(DotNetPageControlFlags_t.DotNetPage_Reload, CurrentPage.Name, CurrentPage.Tag, null);
+            return BeginPage(DotNetPageControlFlags_t.DotNetPage_Reload);
+        }
+
+        /// <summary>
+        /// Begins the current page and tells the navigation bar about it.
+        /// </summary>
+        bool BeginPage(DotNetPageControlFlags_t flags)
+        {
+            bool result = m_events.BeginDotNetPage(flags, CurrentPage.Name, CurrentPage.Tag, null);
+            if (m_phoenix != null)
+            {
+                m_phoenix.Ph_OnNewPage(false, (int)PhoenixFlags.PHF_NONE);
+                m_phoenix.Ph_OnPageLoaded();
+            }
+            return result;
         }
 
         internal ShellPage CurrentPage
@@ -324,9 +348,16 @@ namespace WelvoVan
             Application.RemoveMessageFilter(this);
             if (m_page >= 0)
             {
+                if (m_phoenix != null)
+                    m_phoenix.Ph_OnKillPageBeforeEndShell();
                 m_events.EndDotNetPage(DotNetPageControlFlags_t.DotNetPage_KillPage);
                 m_events.DestroyPage();
                 m_page = -1;
+            }
+            if (m_phoenix != null)
+            {
+                m_phoenix.Ph_OnDone();
+                m_phoenix = null;
             }
             m_history.Clear();
             m_events.DisposeAssemblies();
@@ -585,6 +616,7 @@ namespace WelvoVan
         public readonly List<string> AssemblyFolders = new List<string>();
         public readonly List<ShellPage> Pages = new List<ShellPage>();
         public string Start = string.Empty;
+        public string Phoenix = string.Empty;
         public bool Navigator;
         public bool Report;
         public bool StdUI;
@@ -609,6 +641,8 @@ namespace WelvoVan
                     m.Report = BRIDENIAShellMinObject.StringToBool(kv.Value, false);
                 else if (key == "std_ui")
                     m.StdUI = BRIDENIAShellMinObject.StringToBool(kv.Value, false);
+                else if (key == "phoenix" && kv.Value.Length > 0)
+                    m.Phoenix = BRIDENIAShellMinObject.GoUpPath(Path.GetDirectoryName(m.File), kv.Value);
                 else if (key.StartsWith("assembly") && kv.Value.Length > 0)
                     m.AssemblyFolders.Add(kv.Value);
                 else if (key.StartsWith("page") && kv.Value.Length > 0)
@@ -622,9 +656,16 @@ namespace WelvoVan
             return m;
         }
 
+        /// <summary>
+        /// Page names are compared as the shell normalizes TSF names, without regard to case.
+        /// </summary>
         public int FindPage(string name)
         {
-            return Pages.FindIndex(p => string.Equals(p.Name, name, StringComparison.OrdinalIgnoreCase));
+            BRIDENIAShellMinObjClass twtx = BRIDENIAShellMinObject.TWTX;
+            string normalized = twtx.NormalizeTSFName(name);
+            if (normalized.Length == 0)
+                return -1;
+            return Pages.FindIndex(p => string.Equals(twtx.NormalizeTSFName(p.Name), normalized, StringComparison.OrdinalIgnoreCase));
         }
 
         public string Property(string name, string def)
@@ -793,8 +834,7 @@ namespace WelvoVan
     {
         readonly CDotNetEntryPoint m_ep;
         readonly Dictionary<string, string> m_textParams = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        readonly HashSet<string> m_schemes = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-        readonly HashSet<string> m_toolTips = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        readonly SchemeEngine m_schemes = new SchemeEngine();
         readonly List<string> m_report = new List<string>();
         int m_drawLocks;
         int m_uiLocks;
@@ -1048,31 +1088,31 @@ namespace WelvoVan
         }
 
         /// <summary>
-        /// The shell keeps the names of the schemes; it has no scheme engine to draw them.
+        /// Schemes and global tooltips are kept by the scheme engine (SchemeEngine.cs).
         /// </summary>
         public void AddScheme(string name)
         {
-            m_schemes.Add(name ?? string.Empty);
+            m_schemes.AddScheme(name);
         }
 
         public object GetScheme(string name)
         {
-            return null;
+            return m_schemes.GetScheme(name);
         }
 
         public bool KillScheme(string name)
         {
-            return m_schemes.Remove(name ?? string.Empty);
+            return m_schemes.KillScheme(name);
         }
 
         public void CreateToolTip(string name)
         {
-            m_toolTips.Add(name ?? string.Empty);
+            m_schemes.CreateToolTip(name);
         }
 
         public object GetToolTip(string name)
         {
-            return null;
+            return m_schemes.GetToolTip(name);
         }
 
         public void DrawLock()
@@ -1096,6 +1136,7 @@ namespace WelvoVan
 
         public void ReleaseCapture()
         {
+            m_schemes.ReleaseCapture();
             Form f = m_ep.MainForm;
             if (f != null)
                 ReleaseCapture(f);

@@ -234,25 +234,11 @@ namespace VelriRen.Private
         }
 
         /// <summary>
-        /// yes/true/on/1 and no/false/off/0, without regard to case; anything else gives def.
+        /// As BRIDENIAShell.Utility.Convert.StringToBool; null reads as an empty text.
         /// </summary>
         public static bool StringToBool(string value, bool def)
         {
-            switch ((value ?? string.Empty).Trim().ToLowerInvariant())
-            {
-                case "yes":
-                case "true":
-                case "on":
-                case "1":
-                    return true;
-                case "no":
-                case "false":
-                case "off":
-                case "0":
-                    return false;
-                default:
-                    return def;
-            }
+            return VelriRen.BRIDENIAShell.Utility.Convert.StringToBool(value ?? string.Empty, def);
         }
 
         /// <summary>
@@ -429,7 +415,7 @@ namespace WelvoVan
 
     public class BRIDENIAShellMinObjClass : BRIDENIAShellMinObj, IMessageFilter
     {
-        const string WebATSSuffix = ":A28DEDDD_BRIDENIAWebATS";
+        internal const string WebATSSuffix = ":A28DEDDD_BRIDENIAWebATS";
 
         bool m_invisibleMainFrame;
         bool m_firstKeyDown;
@@ -539,17 +525,29 @@ namespace WelvoVan
             return IniFile.Read(file, section, key, def);
         }
 
+        /// <summary>
+        /// The file given with /localini: on the shell program's command line, else local.ini in
+        /// the settings folder.
+        /// </summary>
         public string GetBRIDENIAShellLocalIniPath()
         {
-            return Path.Combine(BRIDENIAShellMinObject.SettingsFolder, "local.ini");
+            string file = LocalIniArgument();
+            return file != null ? Path.GetFullPath(BRIDENIAShellMinObject.LocalPath(file)) : Path.Combine(BRIDENIAShellMinObject.SettingsFolder, "local.ini");
         }
 
-        /// <summary>
-        /// No local INI is given on a command line here.
-        /// </summary>
         public bool GetBRIDENIAShellLocalIniIsPredef()
         {
-            return false;
+            return LocalIniArgument() != null;
+        }
+
+        static string LocalIniArgument()
+        {
+            foreach (string arg in Environment.GetCommandLineArgs())
+            {
+                if (arg.StartsWith("/localini:", StringComparison.OrdinalIgnoreCase) && arg.Length > "/localini:".Length)
+                    return arg.Substring("/localini:".Length).Trim('"');
+            }
+            return null;
         }
 
         public string NormalizePath(string path)
@@ -560,7 +558,9 @@ namespace WelvoVan
         }
 
         /// <summary>
-        /// 'name' (file empty: global scope), 'file:new.twts@name' or 'twts://C:/bin/new.twts/name'.
+        /// 'name' (file empty: global scope), 'tsf.page' (file is the module name before the first
+        /// dot, name the rest: 'tsf.tsf.page' gives 'tsf' and 'tsf.page'), 'file:new.twts@name' or
+        /// 'twts://C:/bin/new.twts/name'.
         /// </summary>
         public bool SplitFileTSFName(string fullTsfName, ref string file, ref string name)
         {
@@ -581,6 +581,12 @@ namespace WelvoVan
                 file = s.Substring(7, slash - 7);
                 name = s.Substring(slash + 1);
             }
+            else if (s.IndexOf('.') > 0)
+            {
+                int dot = s.IndexOf('.');
+                file = s.Substring(0, dot);
+                name = s.Substring(dot + 1);
+            }
             else
             {
                 file = string.Empty;
@@ -589,24 +595,35 @@ namespace WelvoVan
             return name.Length > 0;
         }
 
+        /// <summary>
+        /// 'name' and 'tsf.page' stay as they are; a page of a file becomes 'twts://' with the full
+        /// path of the file, '/' and the name.
+        /// </summary>
         public string NormalizeTSFName(string tsfName)
         {
             string file = null, name = null;
             if (!SplitFileTSFName(tsfName, ref file, ref name))
                 return string.Empty;
-            if (file.Length == 0)
-                return name;
+            string s = tsfName.Trim();
+            if (!s.StartsWith("file:", StringComparison.OrdinalIgnoreCase) && !s.StartsWith("twts://", StringComparison.OrdinalIgnoreCase))
+                return s;
             return "twts://" + NormalizePath(file).Replace('\\', '/') + "/" + name;
         }
 
         /// <summary>
-        /// A file: URL or a plain path; twts: pages cannot be read here and give null.
+        /// A file: URL, a twtch: URL (read from the Lobo store) or a plain path; twts: pages cannot
+        /// be read here and give null.
         /// </summary>
         public object GetStreamFromTwtsOrFileUrl(string url)
         {
             string path = url ?? string.Empty;
             if (path.StartsWith("twts:", StringComparison.OrdinalIgnoreCase))
                 return null;
+            if (path.StartsWith("twtch:", StringComparison.OrdinalIgnoreCase))
+            {
+                byte[] data = LantaTor.LoboStore.ReadUrl(path);
+                return data == null ? null : new ManagedIStream(new MemoryStream(data));
+            }
             if (path.StartsWith("file:", StringComparison.OrdinalIgnoreCase))
             {
                 Uri uri;

@@ -1,7 +1,8 @@
 // Stand-in for the shell's module file readers: the header reader (TSFInfoHeader, made by the
 // TWTX object's CreateTSFInfoHeader) and the content file (ITSFFile, CreateTSFFile). A module
 // file here is the module description INI of NativeShell.cs: its header is the [module] section
-// and its shell name the "shell" key. A content file is opened when <path>/<name>.<ext> exists.
+// and its shell name the "shell" key. A content file is opened when <path>/<name>.<ext> exists;
+// its name is then the module name, without folder and extension.
 using System;
 using System.IO;
 using VelriRen.Private;
@@ -41,7 +42,7 @@ namespace WelvoVan
             if (!File.Exists(file))
                 return false;
             this.path = Path.GetDirectoryName(Path.GetFullPath(file));
-            name = Path.GetFileName(file);
+            name = Path.GetFileName(BRIDENIAShellMinObject.LocalPath(fname));
             return true;
         }
     }

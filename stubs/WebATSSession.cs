@@ -1,9 +1,10 @@
 // Stand-in for the shell's session store (WelvoVan.CWebATSSession): a session is a file that
 // another shell process reads by the session's name. Link sessions live in
-// <temp>/BRIDENIAShell/sessions, WebATS sessions in <temp>/BRIDENIAShell/webats-sessions. A
-// link session outlives the object that made it and is removed once it has been read; a WebATS
-// session is read by any number of processes and is removed when the object that made it is
-// collected.
+// <temp>/BRIDENIAShell/sessions and are named by a GUID; a link session outlives the object that
+// made it and is removed once it has been read. WebATS sessions live in
+// <temp>/BRIDENIAShell/webats-sessions and are named "<file>:A28DEDDD_BRIDENIAWebATS", the form
+// the shell takes with /webats: and the TWTX object's GetWebATSModeInfo reads; a WebATS session
+// is kept for any number of readers (the running module and the processes it starts).
 using System;
 using System.IO;
 using System.Text;
@@ -13,17 +14,9 @@ namespace WelvoVan
 {
     public class CWebATSSession
     {
-        string m_createdFile;
-
         public CWebATSSession()
         {
             name = string.Empty;
-        }
-
-        ~CWebATSSession()
-        {
-            if (m_createdFile != null && File.Exists(m_createdFile))
-                File.Delete(m_createdFile);
         }
 
         public bool IsWebATSSession { get; set; }
@@ -41,11 +34,9 @@ namespace WelvoVan
         public void CreateSession(string data)
         {
             Directory.CreateDirectory(Folder);
-            name = BRIDENIAShellMinObject.CreateGUID();
-            string file = Path.Combine(Folder, name + ".xml");
+            string file = Path.Combine(Folder, BRIDENIAShellMinObject.CreateGUID() + (IsWebATSSession ? ".ini" : ".xml"));
             File.WriteAllText(file, data ?? string.Empty, Encoding.UTF8);
-            if (IsWebATSSession)
-                m_createdFile = file;
+            name = IsWebATSSession ? file + BRIDENIAShellMinObjClass.WebATSSuffix : Path.GetFileNameWithoutExtension(file);
         }
 
         /// <summary>
@@ -53,9 +44,21 @@ namespace WelvoVan
         /// </summary>
         public string TryGetSessionData(string sessionName)
         {
-            if (string.IsNullOrEmpty(sessionName) || sessionName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
+            if (string.IsNullOrEmpty(sessionName))
                 return null;
-            string file = Path.Combine(Folder, sessionName + ".xml");
+            string file;
+            if (IsWebATSSession)
+            {
+                if (!sessionName.EndsWith(BRIDENIAShellMinObjClass.WebATSSuffix))
+                    return null;
+                file = sessionName.Substring(0, sessionName.Length - BRIDENIAShellMinObjClass.WebATSSuffix.Length);
+            }
+            else
+            {
+                if (sessionName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
+                    return null;
+                file = Path.Combine(Folder, sessionName + ".xml");
+            }
             if (!File.Exists(file))
                 return null;
             string data = File.ReadAllText(file, Encoding.UTF8);

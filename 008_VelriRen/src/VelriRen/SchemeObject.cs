@@ -37,17 +37,17 @@ namespace VelriRen
         /// 成功后返回嵌板对象。<br />
         /// BRIDENIAShell框架用通的元素，一般用户不需要关心。<br />
         /// </summary>
-        internal SchemePanel CreatePanel(string name, TWTControlResidenceEnum residence, Type objType, object[] list)
+        internal SchemePanelBase CreatePanel(string name, TWTControlResidenceEnum residence, Type objType, object[] list)
         {
             // Panels pass the literal -2 as the style argument, where the other control types pass
             // a value from BRIDENIAControlStyleEnum. Keep it as it is unless the native panel call
             // is known to accept another value.
-            return (SchemePanel)WrapObject(
+            return (SchemePanelBase)WrapObject(
                 NativeObject.CreatePanelControl(
                     name, -2,
                     (int)residence,
                     c_CREATECONTROLFLAGS_RETURNEXISTING),
-                objType, typeof(SchemePanel), list);
+                objType, typeof(SchemePanelBase), list);
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace VelriRen
         {
             // Public overloads always pass a null list. Only internal callers can supply
             // constructor arguments for the wrapper.
-            return CreatePanel(name, residence, objType, null);
+            return (SchemePanel)CreatePanel(name, residence, objType, null);
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace VelriRen
         /// </summary>
         public SchemePanel CreatePanel(string name, TWTControlResidenceEnum residence)
         {
-            return CreatePanel(name, residence, typeof(SchemePanel), null);
+            return (SchemePanel)CreatePanel(name, residence, typeof(SchemePanel), null);
         }
 
         /// <summary>
@@ -77,7 +77,7 @@ namespace VelriRen
         public new SchemePanel CreatePanel(string name, Type objType)
         {
             // Overloads without a residence always place the control in RESIDENCE_CLIENT.
-            return CreatePanel(name, TWTControlResidenceEnum.RESIDENCE_CLIENT, objType, null);
+            return (SchemePanel)CreatePanel(name, TWTControlResidenceEnum.RESIDENCE_CLIENT, objType, null);
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace VelriRen
         /// </summary>
         public new SchemePanel CreatePanel(string name)
         {
-            return CreatePanel(name, TWTControlResidenceEnum.RESIDENCE_CLIENT, typeof(SchemePanel), null);
+            return (SchemePanel)CreatePanel(name, TWTControlResidenceEnum.RESIDENCE_CLIENT, typeof(SchemePanel), null);
         }
 
         /// <summary>

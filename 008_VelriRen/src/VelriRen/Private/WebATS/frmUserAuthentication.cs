@@ -11,7 +11,14 @@ namespace VelriRen.Private.WebATS
         public frmUserAuthentication(Uri url)
         {
             InitializeComponent();
-            this.lblUrl.Text = url.ToString();
+            if (url != null)
+                this.lblUrl.Text = url.ToString();
+        }
+
+        protected frmUserAuthentication(Uri url, string info)
+            : this(url)
+        {
+            this.lblInfo.Text = info;
         }
 
         public string UserName

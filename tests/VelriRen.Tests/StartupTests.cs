@@ -1,0 +1,224 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using VelriRen.Private;
+using VelriRen.Private.MainForm;
+using VelriRen.Private.Phoenix_ns;
+using Xunit;
+
+namespace VelriRen.Tests
+{
+    /// <summary>
+    /// The shell runs a module on the host stand-in as the program starts it.
+    /// </summary>
+    public class StartupTests
+    {
+        const string NavigatorTag = "TWTSHELL_NAVIGATOR-ROOT-PAGE-919D2FCB4028";
+
+        static string WriteModule(string text)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "StartupTests_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string file = Path.Combine(folder, "module.ini");
+            File.WriteAllText(file, text);
+            return file;
+        }
+
+        /// <summary>
+        /// Runs a shell instance; step runs once from the shell's timer, then the main form is
+        /// closed as a user closes it (the module agrees). Nothing may throw inside the run: outside
+        /// the VB6 host an error there ends the process, so the step's error is handed back.
+        /// </summary>
+        static Exception Run(BRIDENIAShellInstanceBase.RunParams_t p, Action step)
+        {
+            Exception error = null;
+            bool closing = false;
+            BRIDENIAShell.Time.AfterTimerDelegate onTimer = () =>
+            {
+                if (closing)
+                    return;
+                closing = true;
+                try
+                {
+                    step();
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+                BRIDENIAShell.MainForm.Close();
+            };
+            BRIDENIAShell.QueryCloseShellD onQueryClose = e => e.Handled = true;
+
+            // One shell runs per process, which keeps the host's shell object once asked for it;
+            // each run here starts without it.
+            typeof(BRIDENIAShellInstance).GetField("m_CachedBRIDENIAShellObject", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            BRIDENIAShell.Time.AfterTimer += onTimer;
+            BRIDENIAShell.QueryCloseShell += onQueryClose;
+            try
+            {
+                BRIDENIAShellInstanceBase.CreateInstance().Run(p);
+            }
+            finally
+            {
+                BRIDENIAShell.Time.AfterTimer -= onTimer;
+                BRIDENIAShell.QueryCloseShell -= onQueryClose;
+            }
+            return error;
+        }
+
+        [Fact]
+        public void ModuleStartsOnTheNavigatorPageMovesOnAndEndsCleanly()
+        {
+            // The shell loads the navigator from the folder of VelriRen.dll (not a shadow copy).
+            string navigator = Path.Combine(Path.GetDirectoryName(typeof(BRIDENIAShell).Assembly.Location), "BRIDENIAShell_Navigator.dll");
+            Assert.True(File.Exists(navigator), navigator + " is missing");
+            string module = WriteModule("[module]\nnavigator=yes\nphoenix=phoenix.ini\n" +
+                "page1=Start," + NavigatorTag + "\npage2=Second,NO-SUCH-PAGE\nstart=Start\n");
+            string startPage = null, secondPage = null, backPage = null;
+            bool bannerRan = false;
+            int finals = 0;
+            BRIDENIAShell.FinalDelegate onFinal = (ref BRIDENIAShell.FinalFlags_t flags, ref object statistics) => finals++;
+            BRIDENIAShell.Final += onFinal;
+            try
+            {
+                Exception error = Run(new BRIDENIAShellInstanceBase.RunParams_t { ATSModule = module }, () =>
+                {
+                    startPage = BRIDENIAShell.MainForm.ActivePageControl.GetType().FullName;
+                    bannerRan = PhoenixManager.Instance is PhoenixBannerCtl;
+                    Assert.True(BRIDENIAShell.LegacyATSNavigator.NextPage());
+                    secondPage = BRIDENIAShell.MainForm.ActivePageControl.GetType().FullName;
+                    Assert.True(BRIDENIAShell.LegacyATSNavigator.PrevPage());
+                    backPage = BRIDENIAShell.MainForm.ActivePageControl.GetType().FullName;
+                });
+                Assert.Null(error);
+            }
+            finally
+            {
+                BRIDENIAShell.Final -= onFinal;
+            }
+
+            Assert.Equal("TWTShell_Navigator.NavigatorRoot", startPage);
+            Assert.True(bannerRan);
+            // The page no handler takes shows the error page; the run goes on.
+            Assert.Equal(typeof(BadBeginDotNetPage).FullName, secondPage);
+            Assert.Equal(startPage, backPage);
+            Assert.Equal(1, finals);
+            Assert.Null(BRIDENIAShellInstance.Instance);
+            Assert.True(BRIDENIAShell.MainForm.IsDisposed);
+            Assert.Null(PhoenixManager.Instance);
+        }
+
+        /// <summary>
+        /// Handles the pages tagged TEST-PAGE and keeps the names of the pages begun.
+        /// </summary>
+        static Exception RunWithTestPages(BRIDENIAShellInstanceBase.RunParams_t p, List<string> begun, Action step)
+        {
+            BRIDENIAShell.BeginPageDelegate onBeginPage = e =>
+            {
+                if (e.page_tag != "TEST-PAGE")
+                    return;
+                begun.Add(e.page_name);
+                e.Handled = true;
+            };
+            BRIDENIAShell.BeginPage += onBeginPage;
+            try
+            {
+                return Run(p, step);
+            }
+            finally
+            {
+                BRIDENIAShell.BeginPage -= onBeginPage;
+            }
+        }
+
+        [Fact]
+        public void LinkSessionStartsTheModuleOnTheLinkedPage()
+        {
+            string module = WriteModule("[module]\npage1=Start,TEST-PAGE\npage2=Second,TEST-PAGE\n");
+            // The session as LinkObject.DoLinkInNewProcess leaves it for the shell it starts.
+            WelvoVan.CWebATSSession sessions = new WelvoVan.CWebATSSession();
+            sessions.CreateSession("<?xml version=\"1.0\"?><bridenia_link_object Destination=\"Second\" ToPage=\"yes\">" +
+                "<LinkInfo>from the first shell</LinkInfo><TextParam Name=\"LINKED\">yes</TextParam></bridenia_link_object>");
+            List<string> begun = new List<string>();
+            string page = null, linkInfo = null, textParam = null;
+
+            Exception error = RunWithTestPages(new BRIDENIAShellInstanceBase.RunParams_t { ATSModule = module, linkobj = sessions.name }, begun, () =>
+            {
+                page = BRIDENIAShell.LegacyATSNavigator.CurrentTSFPage;
+                linkInfo = BRIDENIAShell.LegacyATSNavigator.CurrentLinkInfo;
+                textParam = BRIDENIAShell.GetTextParam("LINKED");
+            });
+
+            Assert.Null(error);
+            Assert.Equal(new[] { "Second" }, begun);
+            Assert.Equal("Second", page);
+            Assert.Equal("from the first shell", linkInfo);
+            Assert.Equal("yes", textParam);
+            Assert.Null(BRIDENIAShellInstance.Instance);
+        }
+
+        [Fact]
+        public void AppDataStartHandsTheReportToTheModule()
+        {
+            string module = WriteModule("[module]\npage1=Start,TEST-PAGE\n");
+            string folder = Path.GetDirectoryName(module);
+            string reportFile = Path.Combine(folder, "work.TWTReport");
+
+            // A report with app data, saved as the report viewer saves it. Its template comes from
+            // the shell's own source TWTSHELL, which the shell's installation holds: a folder
+            // with the template stands in for it.
+            string shellSource = Path.Combine(folder, "TWTSHELL");
+            Directory.CreateDirectory(Path.Combine(shellSource, "Report", "v1"));
+            File.WriteAllText(Path.Combine(shellSource, "Report", "v1", "index.htm.twtls"), "<html></html>");
+            using (BRIDENIALoboManager lobo = new BRIDENIALoboManager("TWTSHELL"))
+            {
+                Assert.True(lobo.OpenSource("TWTSHELL", shellSource));
+                try
+                {
+                    TWTReportImpl report = new TWTReportImpl("Saved work", "MODULE1", DateTime.Now);
+                    using (new TWTReportImpl.DsiposeHolder(report))
+                    using (BRIDENIAReportReader writer = new BRIDENIAReportReader(BRIDENIAReport.ShowReportFlags.None, report, null))
+                    {
+                        report.SetLogin(new BRIDENIAReport.LoginInfo("Group 1", "User 1"));
+                        report.SetAppDataFlag(true);
+                        Assert.True(writer.SaveToFile(reportFile));
+                    }
+                }
+                finally
+                {
+                    lobo.CloseSource("TWTSHELL");
+                }
+            }
+
+            string loadedModule = null, loadedUser = null, caption = null;
+            BRIDENIAShell.AppData.LoadAppDataD onLoad = e =>
+            {
+                loadedModule = BRIDENIAShell.AppData.Reader.ModuleName;
+                loadedUser = BRIDENIAShell.AppData.Reader.Login.UserName;
+                e.Handled = true;
+            };
+            BRIDENIAShell.AppData.LoadAppData += onLoad;
+            Exception error;
+            try
+            {
+                error = RunWithTestPages(new BRIDENIAShellInstanceBase.RunParams_t { ATSModule = module, appdata = reportFile }, new List<string>(), () => caption = BRIDENIAShell.MainForm.Text);
+            }
+            finally
+            {
+                BRIDENIAShell.AppData.LoadAppData -= onLoad;
+                // App-data mode lasts for the process; the other tests run without it.
+                typeof(BRIDENIAShell.AppData).GetProperty("AppDataMode").SetValue(null, false);
+                TWTReportImpl.SetLinkobjLogin(null);
+            }
+
+            Assert.Null(error);
+            Assert.Equal("MODULE1", loadedModule);
+            Assert.Equal("User 1", loadedUser);
+            // The report's caption becomes the shell's caption.
+            Assert.Equal("Saved work", caption);
+            Assert.Null(BRIDENIAShell.AppData.Reader);
+        }
+    }
+}
