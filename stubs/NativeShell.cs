@@ -32,8 +32,9 @@
 // Pages are .NET pages, never browser pages, so Ph_OnNewPage is told htmlPage false and
 // Ph_WBDocumentComplete is not called. The idle procedure answers 1 until the module is ended or
 // the main form is closed, then 0. Time runs from the start of the run, scaled by the product of
-// the time scales, and stops while locked. Text parameters, report messages and the demo state
-// are kept in memory; no licence is held, so the module runs as a demo.
+// the time scales, and stops while locked. Report messages go to the report through
+// LegacyReportDispatch; text parameters and the demo state are kept in memory; no licence is
+// held, so the module runs as a demo.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -835,7 +836,6 @@ namespace WelvoVan
         readonly CDotNetEntryPoint m_ep;
         readonly Dictionary<string, string> m_textParams = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         readonly SchemeEngine m_schemes = new SchemeEngine();
-        readonly List<string> m_report = new List<string>();
         int m_drawLocks;
         int m_uiLocks;
         bool m_debugMode;
@@ -848,14 +848,6 @@ namespace WelvoVan
 
         internal LinkObject BeginLinkObject { get; private set; }
         internal bool BeginAppData { get; private set; }
-
-        /// <summary>
-        /// The report messages the shell has taken, as "type|caption|more info".
-        /// </summary>
-        internal IList<string> Report
-        {
-            get { return m_report; }
-        }
 
         ShellModule Module
         {
@@ -1184,14 +1176,19 @@ namespace WelvoVan
             return (short)ShowMessage(text ?? tsfname, caption ?? BRIDENIAShellMinObject.ShellName, type);
         }
 
+        /// <summary>
+        /// A message the handlers let through goes to the report as the host adds it: through
+        /// LegacyReportDispatch (AddMsgToReport: type, flags, caption, more info).
+        /// </summary>
         void AddReportMsg(string caption, string moreinfo, short msgType, int flags, bool always)
         {
             bool enabled = ReportMsgsIsEnabled();
             bool cancel = false;
-            if (m_ep.Events != null)
-                m_ep.Events.PreviewReportMsg(enabled, msgType, caption, moreinfo, flags, ref cancel);
+            if (m_ep.Events == null)
+                return;
+            m_ep.Events.PreviewReportMsg(enabled, msgType, caption, moreinfo, flags, ref cancel);
             if (!cancel && (enabled || always))
-                m_report.Add(msgType + "|" + caption + "|" + moreinfo);
+                m_ep.Events.LegacyReportDispatch(4, msgType, flags, 0, caption, moreinfo ?? string.Empty, null);
         }
 
         public void MsgToReport(string caption, string moreinfo, short msgType, int flags)

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using VelriRen.FullTextSearch.Version1;
+using VelriRen.Private.Phoenix_ns;
 using WelvoVan;
 using Xunit;
 
@@ -13,44 +14,16 @@ namespace VelriRen.Tests
 {
     public class PhoenixTests
     {
-        // The Phoenix classes are internal: they are reached by name.
-        const BindingFlags Members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        const BindingFlags Members = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
-        static Type Type(string name)
+        static void SetPhoenixInstance(PhoenixBase phoenix)
         {
-            return typeof(LogManager).Assembly.GetType(name, true);
-        }
-
-        static Type Phoenix_ns(string name)
-        {
-            return Type("VelriRen.Private.Phoenix_ns." + name);
-        }
-
-        static object Get(object obj, string member)
-        {
-            return obj.GetType().InvokeMember(member, Members | BindingFlags.GetField | BindingFlags.GetProperty, null, obj, null);
-        }
-
-        static object Call(object obj, string method, params object[] args)
-        {
-            return obj.GetType().InvokeMember(method, Members | BindingFlags.InvokeMethod, null, obj, args);
-        }
-
-        static object CallStatic(Type type, string method, params object[] args)
-        {
-            return type.InvokeMember(method, Members | BindingFlags.InvokeMethod, null, null, args);
-        }
-
-        static void SetStatic(Type type, string field, object value)
-        {
-            type.GetField(field, Members).SetValue(null, value);
+            typeof(PhoenixManager).GetField("m_Instance", Members).SetValue(null, phoenix);
         }
 
         static string NewFolder()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "PhoenixTests_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            return folder;
+            return TestShell.NewFolder("PhoenixTests");
         }
 
         /// <summary>
@@ -62,8 +35,8 @@ namespace VelriRen.Tests
         {
             public readonly string Folder = NewFolder();
             public readonly string DataFolder;
-            readonly CDotNetEntryPoint m_shell = new CDotNetEntryPoint();
-            Control m_phoenix;
+            readonly CDotNetEntryPoint m_shell;
+            Phoenix m_phoenix;
 
             public Library(string name, string phoenixXml, params string[] pages)
             {
@@ -81,10 +54,8 @@ namespace VelriRen.Tests
                 using (StreamWriter writer = new StreamWriter(zip.CreateEntry("Phoenix.xml").Open(), Encoding.UTF8))
                     writer.Write(phoenixXml);
 
-                object shellModule = CallStatic(Type("WelvoVan.ShellModule"), "Read", moduleFile);
-                typeof(CDotNetEntryPoint).GetProperty("Module", Members).SetValue(m_shell, shellModule);
-                SetStatic(Type("VelriRen.Private.BRIDENIAShellInstance"), "m_BRIDENIAShelXEntryPoint", m_shell);
-                SetStatic(Type("VelriRen.Private.BRIDENIAShellInstance"), "m_CachedBRIDENIAShellObject", null);
+                m_shell = TestShell.StartHost();
+                typeof(CDotNetEntryPoint).GetProperty("Module", Members).SetValue(m_shell, ShellModule.Read(moduleFile));
             }
 
             public void AddIndexPage(string pageName, string html)
@@ -93,18 +64,13 @@ namespace VelriRen.Tests
                 File.WriteAllText(Path.Combine(Path.Combine(DataFolder, "Index"), pageName + ".htm"), html);
             }
 
-            public object Open(string name)
-            {
-                return CallStatic(Phoenix_ns("PhoenixData"), "OpenPhoenixData", name);
-            }
-
             /// <summary>
             /// Phoenix made as the running instance, without the main form.
             /// </summary>
-            public object StartPhoenix()
+            public Phoenix StartPhoenix()
             {
-                m_phoenix = (Control)Activator.CreateInstance(Phoenix_ns("Phoenix"), true);
-                SetStatic(Phoenix_ns("PhoenixManager"), "m_Instance", m_phoenix);
+                m_phoenix = new Phoenix();
+                SetPhoenixInstance(m_phoenix);
                 return m_phoenix;
             }
 
@@ -115,10 +81,10 @@ namespace VelriRen.Tests
 
             public void Dispose()
             {
-                SetStatic(Phoenix_ns("PhoenixManager"), "m_Instance", null);
+                SetPhoenixInstance(null);
                 if (m_phoenix != null)
                     m_phoenix.Dispose();
-                CallStatic(Phoenix_ns("PhoenixData"), "DisposeAll");
+                PhoenixData.DisposeAll();
                 try { Directory.Delete(Folder, true); } catch (IOException) { }
             }
         }
@@ -140,30 +106,30 @@ namespace VelriRen.Tests
                 lib.AddIndexPage("PHA.pump2", "<p>The feed pump starts the feed water flow.</p>");
                 lib.AddIndexPage("PHA.valve", "<p>The valve</p>");
 
-                object data = lib.Open("PHA");
-                Assert.Equal("Ok", Get(data, "State").ToString());
+                PhoenixData data = PhoenixData.OpenPhoenixData("PHA");
+                Assert.Equal(PhoenixData.DataOpenState.Ok, data.State);
 
-                using (Control contents = (Control)Activator.CreateInstance(Phoenix_ns("PhoenixContents"), Members, null, new object[] { null }, null))
+                using (PhoenixContents contents = new PhoenixContents(null))
                 {
-                    Call(contents, "LoadContents", data);
+                    contents.LoadContents(data);
 
                     // A single page is its item's node; the pages of a longer item get numbered nodes.
-                    TreeNode intro = (TreeNode)Get(Call(data, "GetPage", "PHA.intro"), "ContentTreeViewLink");
+                    TreeNode intro = (TreeNode)data.GetPage("PHA.intro").ContentTreeViewLink;
                     Assert.Equal("Library", intro.Text);
                     Assert.Null(intro.Parent);
-                    TreeNode pump2 = (TreeNode)Get(Call(data, "GetPage", "PHA.pump2"), "ContentTreeViewLink");
+                    TreeNode pump2 = (TreeNode)data.GetPage("PHA.pump2").ContentTreeViewLink;
                     Assert.Equal("Pumps (2 of 2)", pump2.Text);
                     Assert.Equal("Pumps", pump2.Parent.Text);
-                    TreeNode valve = (TreeNode)Get(Call(data, "GetPage", "PHA.valve"), "ContentTreeViewLink");
+                    TreeNode valve = (TreeNode)data.GetPage("PHA.valve").ContentTreeViewLink;
                     Assert.Equal("Valves", valve.Text);
                     Assert.Same(intro, valve.Parent);
                 }
 
-                CallStatic(Phoenix_ns("PhoenixData"), "BeginSearch");
-                Finder finder = (Finder)Get(data, "Finder");
+                PhoenixData.BeginSearch();
+                Finder finder = data.Finder;
                 List<string> found = finder.Find("feed pum");
                 Assert.Equal(new[] { "PHA.pump2" }, found);
-                Assert.NotNull(Call(data, "GetPage", found[0]));
+                Assert.NotNull(data.GetPage(found[0]));
             }
         }
 
@@ -199,35 +165,35 @@ namespace VelriRen.Tests
         {
             using (Library lib = new Library("PHH", HistoryXml, "file:PHH@one", "file:PHH@two", "file:PHH@three", "file:PHH@four"))
             {
-                Assert.Equal("Ok", Get(lib.Open("PHH"), "State").ToString());
-                object history = Get(lib.StartPhoenix(), "PhoenixHistory");
+                Assert.Equal(PhoenixData.DataOpenState.Ok, PhoenixData.OpenPhoenixData("PHH").State);
+                PhoenixHistory history = lib.StartPhoenix().PhoenixHistory;
 
                 for (int page = 0; page < 3; page++)
                 {
                     lib.Show(page);
-                    Call(history, "NewPage", true);
+                    history.NewPage(true);
                 }
-                Assert.Equal("Two", Get(history, "BackPageText"));
-                Assert.False((bool)Get(history, "CanForward"));
+                Assert.Equal("Two", history.BackPageText);
+                Assert.False(history.CanForward);
 
-                Assert.True((bool)Call(history, "UIDoBack", new object[] { null }));
+                Assert.True(history.UIDoBack(null));
                 lib.Show(1);
-                Call(history, "NewPage", true);
-                Assert.Equal("One", Get(history, "BackPageText"));
-                Assert.Equal("Three", Get(history, "ForwardPageText"));
+                history.NewPage(true);
+                Assert.Equal("One", history.BackPageText);
+                Assert.Equal("Three", history.ForwardPageText);
 
-                Assert.True((bool)Call(history, "UIDoBack", new object[] { null }));
-                Assert.False((bool)Get(history, "CanBack"));
-                Assert.False((bool)Call(history, "UIDoBack", new object[] { null }));
+                Assert.True(history.UIDoBack(null));
+                Assert.False(history.CanBack);
+                Assert.False(history.UIDoBack(null));
 
-                Assert.True((bool)Call(history, "UIDoForward", new object[] { null }));
-                Assert.Equal("Three", Get(history, "ForwardPageText"));
+                Assert.True(history.UIDoForward(null));
+                Assert.Equal("Three", history.ForwardPageText);
 
                 // A new page after going back drops the pages ahead.
                 lib.Show(3);
-                Call(history, "NewPage", true);
-                Assert.Equal("Two", Get(history, "BackPageText"));
-                Assert.False((bool)Get(history, "CanForward"));
+                history.NewPage(true);
+                Assert.Equal("Two", history.BackPageText);
+                Assert.False(history.CanForward);
             }
         }
 
@@ -236,18 +202,18 @@ namespace VelriRen.Tests
         {
             using (Library lib = new Library("PHT", HistoryXml.Replace("PHH", "PHT"), "file:PHT@one", "file:PHT@two", "file:PHT@three"))
             {
-                lib.Open("PHT");
-                object history = Get(lib.StartPhoenix(), "PhoenixHistory");
+                PhoenixData.OpenPhoenixData("PHT");
+                PhoenixHistory history = lib.StartPhoenix().PhoenixHistory;
 
                 for (int i = 0; i < 600; i++)
                 {
                     lib.Show(i % 3);
-                    Call(history, "NewPage", true);
+                    history.NewPage(true);
                 }
 
                 // The list keeps the newest page and 501 before it.
                 int backs = 0;
-                while (backs < 1000 && (bool)Call(history, "UIDoBack", new object[] { null }))
+                while (backs < 1000 && history.UIDoBack(null))
                     backs++;
                 Assert.Equal(501, backs);
             }
@@ -256,16 +222,16 @@ namespace VelriRen.Tests
         [Fact]
         public void PhoenixInstanceIsNullWhileTheBannerRuns()
         {
-            using (Control banner = (Control)Activator.CreateInstance(Phoenix_ns("PhoenixBannerCtl"), true))
+            using (PhoenixBannerCtl banner = new PhoenixBannerCtl())
             {
-                SetStatic(Phoenix_ns("PhoenixManager"), "m_Instance", banner);
+                SetPhoenixInstance(banner);
                 try
                 {
-                    Assert.Null(Phoenix_ns("Phoenix").GetProperty("Instance").GetValue(null));
+                    Assert.Null(Phoenix.Instance);
                 }
                 finally
                 {
-                    SetStatic(Phoenix_ns("PhoenixManager"), "m_Instance", null);
+                    SetPhoenixInstance(null);
                 }
             }
         }

@@ -41,7 +41,7 @@ namespace VelriRen.Tests
 
         static BRIDENIAReport.LoginInfo Login(string groupName, string userName)
         {
-            return (BRIDENIAReport.LoginInfo)Activator.CreateInstance(typeof(BRIDENIAReport.LoginInfo), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { groupName, userName }, null);
+            return new BRIDENIAReport.LoginInfo(groupName, userName);
         }
 
         /// <summary>

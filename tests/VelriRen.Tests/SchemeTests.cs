@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Reflection;
 using VelriRen.Private;
-using WelvoVan;
 using Xunit;
 
 namespace VelriRen.Tests
@@ -10,16 +9,6 @@ namespace VelriRen.Tests
     public class SchemeTests
     {
         const BindingFlags Members = BindingFlags.NonPublic | BindingFlags.Static;
-
-        /// <summary>
-        /// The shell stand-in as the host of the running instance: the scheme API needs no more
-        /// than its shell object.
-        /// </summary>
-        static void StartShell()
-        {
-            typeof(BRIDENIAShellInstance).GetField("m_BRIDENIAShelXEntryPoint", Members).SetValue(null, new CDotNetEntryPoint());
-            typeof(BRIDENIAShellInstance).GetField("m_CachedBRIDENIAShellObject", Members).SetValue(null, null);
-        }
 
         class Gauge : SchemePicture
         {
@@ -46,7 +35,7 @@ namespace VelriRen.Tests
         [Fact]
         public void SchemeKeepsItsControlsAndGivesBackTheirWrappers()
         {
-            StartShell();
+            TestShell.StartHost();
             SchemeObject scheme = BRIDENIAShell.AddScheme("Plant");
             scheme.AddLayers(3);
 
@@ -101,7 +90,7 @@ namespace VelriRen.Tests
         [Fact]
         public void ControlOfOwnTypeIsMadeOnceWithItsListAndFoundAgain()
         {
-            StartShell();
+            TestShell.StartHost();
             SchemeObject scheme = BRIDENIAShell.AddScheme("Plant");
 
             Gauge gauge = scheme.CreateControl<Gauge>("Pressure", TWTControlResidenceEnum.RESIDENCE_CLIENT, 7, "bar");
@@ -118,7 +107,7 @@ namespace VelriRen.Tests
         [Fact]
         public void DestroyedControlIsReleasedAndNoLongerFound()
         {
-            StartShell();
+            TestShell.StartHost();
             SchemeObject scheme = BRIDENIAShell.AddScheme("Plant");
             Gauge gauge = scheme.CreateControl<Gauge>("Pressure");
             SchemeText text = scheme.CreateText("Level");
@@ -136,7 +125,7 @@ namespace VelriRen.Tests
         [Fact]
         public void GlobalAndLocalTooltipsAreFoundRenamedAndDestroyed()
         {
-            StartShell();
+            TestShell.StartHost();
             SchemeTooltip global = BRIDENIAShell.CreateGlobalTooltip("Hint");
             global.Text = "Open the valve";
             SchemeText text = BRIDENIAShell.AddScheme("Plant").CreateText("Level");
@@ -163,7 +152,7 @@ namespace VelriRen.Tests
         [Fact]
         public void PanelExWrapsItsInteriorSchemeWithTheGivenType()
         {
-            StartShell();
+            TestShell.StartHost();
             Room plant;
             BRIDENIAShell.AddScheme(out plant, "Plant", new object[] { "root" });
 
@@ -183,7 +172,7 @@ namespace VelriRen.Tests
         [Fact]
         public void ViewerGivesBackTheWrapperOfTheSchemeItIsAttachedTo()
         {
-            StartShell();
+            TestShell.StartHost();
             SchemeObject scheme = BRIDENIAShell.AddScheme("Plant");
             // The viewer makes its scheme window only inside a running instance.
             FieldInfo instance = typeof(BRIDENIAShellInstance).GetField("m_Instance", Members);
@@ -195,6 +184,9 @@ namespace VelriRen.Tests
                     Assert.Null(viewer.AttachedScheme);
                     Assert.True(viewer.AttachToScheme("Plant", false));
                     Assert.Same(scheme, viewer.AttachedScheme);
+                    // The scheme is drawn through a device context, a pointer here.
+                    using (Bitmap bitmap = new Bitmap(40, 30))
+                        viewer.RenderToBitmap(bitmap);
                     viewer.DetachFromScheme();
                     Assert.Null(viewer.AttachedScheme);
                 }
@@ -209,7 +201,7 @@ namespace VelriRen.Tests
         [Fact]
         public void CaptureIsReleasedOnlyForItsOwner()
         {
-            StartShell();
+            TestShell.StartHost();
             SchemeObject scheme = BRIDENIAShell.AddScheme("Plant");
             SchemePicture valve = scheme.CreatePicture("Valve");
             SchemeText level = scheme.CreateText("Level");

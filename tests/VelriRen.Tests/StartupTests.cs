@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using VelriRen.Private;
 using VelriRen.Private.MainForm;
 using VelriRen.Private.Phoenix_ns;
@@ -16,65 +15,13 @@ namespace VelriRen.Tests
     {
         const string NavigatorTag = "TWTSHELL_NAVIGATOR-ROOT-PAGE-919D2FCB4028";
 
-        static string WriteModule(string text)
-        {
-            string folder = Path.Combine(Path.GetTempPath(), "StartupTests_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            string file = Path.Combine(folder, "module.ini");
-            File.WriteAllText(file, text);
-            return file;
-        }
-
-        /// <summary>
-        /// Runs a shell instance; step runs once from the shell's timer, then the main form is
-        /// closed as a user closes it (the module agrees). Nothing may throw inside the run: outside
-        /// the VB6 host an error there ends the process, so the step's error is handed back.
-        /// </summary>
-        static Exception Run(BRIDENIAShellInstanceBase.RunParams_t p, Action step)
-        {
-            Exception error = null;
-            bool closing = false;
-            BRIDENIAShell.Time.AfterTimerDelegate onTimer = () =>
-            {
-                if (closing)
-                    return;
-                closing = true;
-                try
-                {
-                    step();
-                }
-                catch (Exception e)
-                {
-                    error = e;
-                }
-                BRIDENIAShell.MainForm.Close();
-            };
-            BRIDENIAShell.QueryCloseShellD onQueryClose = e => e.Handled = true;
-
-            // One shell runs per process, which keeps the host's shell object once asked for it;
-            // each run here starts without it.
-            typeof(BRIDENIAShellInstance).GetField("m_CachedBRIDENIAShellObject", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            BRIDENIAShell.Time.AfterTimer += onTimer;
-            BRIDENIAShell.QueryCloseShell += onQueryClose;
-            try
-            {
-                BRIDENIAShellInstanceBase.CreateInstance().Run(p);
-            }
-            finally
-            {
-                BRIDENIAShell.Time.AfterTimer -= onTimer;
-                BRIDENIAShell.QueryCloseShell -= onQueryClose;
-            }
-            return error;
-        }
-
         [Fact]
         public void ModuleStartsOnTheNavigatorPageMovesOnAndEndsCleanly()
         {
             // The shell loads the navigator from the folder of VelriRen.dll (not a shadow copy).
             string navigator = Path.Combine(Path.GetDirectoryName(typeof(BRIDENIAShell).Assembly.Location), "BRIDENIAShell_Navigator.dll");
             Assert.True(File.Exists(navigator), navigator + " is missing");
-            string module = WriteModule("[module]\nnavigator=yes\nphoenix=phoenix.ini\n" +
+            string module = TestShell.WriteModule("[module]\nnavigator=yes\nphoenix=phoenix.ini\n" +
                 "page1=Start," + NavigatorTag + "\npage2=Second,NO-SUCH-PAGE\nstart=Start\n");
             string startPage = null, secondPage = null, backPage = null;
             bool bannerRan = false;
@@ -83,7 +30,7 @@ namespace VelriRen.Tests
             BRIDENIAShell.Final += onFinal;
             try
             {
-                Exception error = Run(new BRIDENIAShellInstanceBase.RunParams_t { ATSModule = module }, () =>
+                Exception error = TestShell.Run(new BRIDENIAShellInstanceBase.RunParams_t { ATSModule = module }, () =>
                 {
                     startPage = BRIDENIAShell.MainForm.ActivePageControl.GetType().FullName;
                     bannerRan = PhoenixManager.Instance is PhoenixBannerCtl;
@@ -125,7 +72,7 @@ namespace VelriRen.Tests
             BRIDENIAShell.BeginPage += onBeginPage;
             try
             {
-                return Run(p, step);
+                return TestShell.Run(p, step);
             }
             finally
             {
@@ -136,7 +83,7 @@ namespace VelriRen.Tests
         [Fact]
         public void LinkSessionStartsTheModuleOnTheLinkedPage()
         {
-            string module = WriteModule("[module]\npage1=Start,TEST-PAGE\npage2=Second,TEST-PAGE\n");
+            string module = TestShell.WriteModule("[module]\npage1=Start,TEST-PAGE\npage2=Second,TEST-PAGE\n");
             // The session as LinkObject.DoLinkInNewProcess leaves it for the shell it starts.
             WelvoVan.CWebATSSession sessions = new WelvoVan.CWebATSSession();
             sessions.CreateSession("<?xml version=\"1.0\"?><bridenia_link_object Destination=\"Second\" ToPage=\"yes\">" +
@@ -162,35 +109,22 @@ namespace VelriRen.Tests
         [Fact]
         public void AppDataStartHandsTheReportToTheModule()
         {
-            string module = WriteModule("[module]\npage1=Start,TEST-PAGE\n");
+            string module = TestShell.WriteModule("[module]\npage1=Start,TEST-PAGE\n");
             string folder = Path.GetDirectoryName(module);
             string reportFile = Path.Combine(folder, "work.TWTReport");
 
-            // A report with app data, saved as the report viewer saves it. Its template comes from
-            // the shell's own source TWTSHELL, which the shell's installation holds: a folder
-            // with the template stands in for it.
-            string shellSource = Path.Combine(folder, "TWTSHELL");
-            Directory.CreateDirectory(Path.Combine(shellSource, "Report", "v1"));
-            File.WriteAllText(Path.Combine(shellSource, "Report", "v1", "index.htm.twtls"), "<html></html>");
-            using (BRIDENIALoboManager lobo = new BRIDENIALoboManager("TWTSHELL"))
+            // A report with app data, saved as the report viewer saves it.
+            TestShell.WithShellSource(folder, () =>
             {
-                Assert.True(lobo.OpenSource("TWTSHELL", shellSource));
-                try
+                TWTReportImpl report = new TWTReportImpl("Saved work", "MODULE1", DateTime.Now);
+                using (new TWTReportImpl.DsiposeHolder(report))
+                using (BRIDENIAReportReader writer = new BRIDENIAReportReader(BRIDENIAReport.ShowReportFlags.None, report, null))
                 {
-                    TWTReportImpl report = new TWTReportImpl("Saved work", "MODULE1", DateTime.Now);
-                    using (new TWTReportImpl.DsiposeHolder(report))
-                    using (BRIDENIAReportReader writer = new BRIDENIAReportReader(BRIDENIAReport.ShowReportFlags.None, report, null))
-                    {
-                        report.SetLogin(new BRIDENIAReport.LoginInfo("Group 1", "User 1"));
-                        report.SetAppDataFlag(true);
-                        Assert.True(writer.SaveToFile(reportFile));
-                    }
+                    report.SetLogin(new BRIDENIAReport.LoginInfo("Group 1", "User 1"));
+                    report.SetAppDataFlag(true);
+                    Assert.True(writer.SaveToFile(reportFile));
                 }
-                finally
-                {
-                    lobo.CloseSource("TWTSHELL");
-                }
-            }
+            });
 
             string loadedModule = null, loadedUser = null, caption = null;
             BRIDENIAShell.AppData.LoadAppDataD onLoad = e =>

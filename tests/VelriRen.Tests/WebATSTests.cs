@@ -1,11 +1,9 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using VelriRen.Private.WebATS;
 using VelriRen.XML;
@@ -15,25 +13,6 @@ namespace VelriRen.Tests
 {
     public class WebATSTests
     {
-        // The WebATS classes are internal: they are reached by name.
-        const BindingFlags Members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-
-        static object New(string type, params object[] args)
-        {
-            Type t = typeof(SimpleMSXMLParser).Assembly.GetType("VelriRen.Private.WebATS." + type, true);
-            return Activator.CreateInstance(t, Members, null, args, null);
-        }
-
-        static object Get(object obj, string member)
-        {
-            return obj.GetType().InvokeMember(member, Members | BindingFlags.GetField | BindingFlags.GetProperty, null, obj, null);
-        }
-
-        static object Call(object obj, string method, params object[] args)
-        {
-            return obj.GetType().InvokeMember(method, Members | BindingFlags.InvokeMethod, null, obj, args);
-        }
-
         /// <summary>
         /// Serves the files of a folder on 127.0.0.1; a missing file gives 404.
         /// </summary>
@@ -91,14 +70,12 @@ namespace VelriRen.Tests
 
         static string NewFolder()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "webatstests_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            return folder;
+            return TestShell.NewFolder("webatstests");
         }
 
-        static object LoadManifest(string runUrl)
+        static WebAtsManifest LoadManifest(string runUrl)
         {
-            return New("WebAtsManifest", New("WebAtsURL", runUrl), New("WebATSSession+ConnectionData"));
+            return new WebAtsManifest(new WebAtsURL(runUrl), new WebATSSession.ConnectionData());
         }
 
         const string Version = "<twtshell_version><release>5</release><revision>9123</revision></twtshell_version>";
@@ -109,14 +86,14 @@ namespace VelriRen.Tests
         [InlineData("twtshell-webats-url://cmd.manifest.group/TWTSHELL_Run/http://127.0.0.1:8080/site/x/grp", "TWTSHELL_Run", "http://127.0.0.1:8080/site/webats/toc.xml", "grp", 0, 0, "")]
         public void RunUrlGivesCommandManifestAndGroup(string runUrl, string cmd, string manifest, string group, int release, int revision, string uuid)
         {
-            object url = New("WebAtsURL", runUrl);
+            WebAtsURL url = new WebAtsURL(runUrl);
 
-            Assert.Equal(cmd, Get(url, "m_cmd").ToString());
-            Assert.Equal(manifest, Get(url, "m_manifest"));
-            Assert.Equal(group, Get(url, "m_group"));
-            Assert.Equal(release, Get(url, "TWTShellRelease"));
-            Assert.Equal(revision, Get(url, "TWTShellRevision"));
-            Assert.Equal(uuid, Get(url, "m_uuid"));
+            Assert.Equal(cmd, url.m_cmd.ToString());
+            Assert.Equal(manifest, url.m_manifest);
+            Assert.Equal(group, url.m_group);
+            Assert.Equal(release, url.TWTShellRelease);
+            Assert.Equal(revision, url.TWTShellRevision);
+            Assert.Equal(uuid, url.m_uuid);
         }
 
         [Fact]
@@ -132,22 +109,22 @@ namespace VelriRen.Tests
                     "<file><name>sub/data.txt</name><timestamp>2024-01-02T03:04:06Z</timestamp><size>7</size></file></files></webats>");
                 server.Put("site/_twtshell/twtshell_version.xml", Version);
 
-                object manifest = LoadManifest("twtshell-webats-url://cmd.manifest.group/run/" + server.Url + "site/mod/grp");
+                WebAtsManifest manifest = LoadManifest("twtshell-webats-url://cmd.manifest.group/run/" + server.Url + "site/mod/grp");
 
-                Assert.Equal("TestModule", Get(manifest, "m_resourceId"));
-                Assert.Equal("Test module", Get(manifest, "m_resourceCaption"));
-                Assert.Equal("main.tsf", Get(manifest, "m_start"));
-                Assert.Equal(server.Url + "site/", ((Uri)Get(manifest, "m_rootUrl")).AbsoluteUri);
-                Assert.Equal(server.Url + "site/_modules/", ((Uri)Get(manifest, "m_modulesUrl")).AbsoluteUri);
-                Assert.Equal(new[] { "video" }, (List<string>)Get(manifest, "m_foldersOnDemand"));
-                Assert.Equal(new[] { "sub", "sub/deep" }, (List<string>)Get(manifest, "m_folders"));
-                IList files = (IList)Get(manifest, "m_files");
+                Assert.Equal("TestModule", manifest.m_resourceId);
+                Assert.Equal("Test module", manifest.m_resourceCaption);
+                Assert.Equal("main.tsf", manifest.m_start);
+                Assert.Equal(server.Url + "site/", manifest.m_rootUrl.AbsoluteUri);
+                Assert.Equal(server.Url + "site/_modules/", manifest.m_modulesUrl.AbsoluteUri);
+                Assert.Equal(new[] { "video" }, manifest.m_foldersOnDemand);
+                Assert.Equal(new[] { "sub", "sub/deep" }, manifest.m_folders);
+                List<WebAtsFileInManifest> files = manifest.m_files;
                 Assert.Equal(2, files.Count);
-                Assert.Equal("sub/data.txt", Get(files[1], "m_name"));
-                Assert.Equal("2024-01-02T03:04:06Z", Get(files[1], "m_timestamp"));
-                Assert.Equal(7L, Get(files[1], "m_size"));
-                Assert.Equal(5, Get(manifest, "m_TWTShellRelease"));
-                Assert.Equal(9123, Get(manifest, "m_TWTShellRevision"));
+                Assert.Equal("sub/data.txt", files[1].m_name);
+                Assert.Equal("2024-01-02T03:04:06Z", files[1].m_timestamp);
+                Assert.Equal(7L, files[1].m_size);
+                Assert.Equal(5, manifest.m_TWTShellRelease);
+                Assert.Equal(9123, manifest.m_TWTShellRevision);
             }
         }
 
@@ -160,11 +137,11 @@ namespace VelriRen.Tests
                 server.Put("site/_twtshell/twtshell_version.xml", "<twtshell_version redirect=\"../versions/current.xml\"/>");
                 server.Put("site/versions/current.xml", Version);
 
-                object manifest = LoadManifest("twtshell-webats-url://cmd.manifest.group/run/" + server.Url + "site/mods/mod/grp");
+                WebAtsManifest manifest = LoadManifest("twtshell-webats-url://cmd.manifest.group/run/" + server.Url + "site/mods/mod/grp");
 
-                Assert.Equal(server.Url + "site/", ((Uri)Get(manifest, "m_rootUrl")).AbsoluteUri);
-                Assert.Equal("Default", Get(manifest, "m_resourceId"));
-                Assert.Equal(9123, Get(manifest, "m_TWTShellRevision"));
+                Assert.Equal(server.Url + "site/", manifest.m_rootUrl.AbsoluteUri);
+                Assert.Equal("Default", manifest.m_resourceId);
+                Assert.Equal(9123, manifest.m_TWTShellRevision);
             }
         }
 
@@ -194,36 +171,31 @@ namespace VelriRen.Tests
         /// each new file gzip'd, unpacks it into the storage and publishes it. Returns how many
         /// files were new.
         /// </summary>
-        static int CheckAndDownload(object manifest, string folder)
+        static int CheckAndDownload(WebAtsManifest manifest, string folder)
         {
-            object storage = New("WebATSLocalStorage", manifest, folder);
-            try
+            using (WebATSLocalStorage storage = new WebATSLocalStorage(manifest, folder))
             {
-                Assert.True((bool)Call(storage, "Lock", new object[] { null }));
-                if ((bool)Call(storage, "PrepareFoldersAndCheckFiles"))
+                Assert.True(storage.Lock(null));
+                if (storage.PrepareFoldersAndCheckFiles())
                     return 0;
 
-                using (WebClient client = (WebClient)New("Http10WebClient"))
-                using (Component unGZip = (Component)New("WebAtsUnGZip", new Container()))
+                using (Http10WebClient client = new Http10WebClient())
+                using (WebAtsUnGZip unGZip = new WebAtsUnGZip(new Container()))
                 {
-                    Call(client, "Initialize", manifest);
-                    foreach (object file in (IList)Get(manifest, "m_files"))
+                    client.Initialize(manifest);
+                    foreach (WebAtsFileInManifest file in manifest.m_files)
                     {
-                        if (!(bool)Get(file, "IsNewFile"))
+                        if (!file.IsNewFile)
                             continue;
-                        Uri url = new Uri((Uri)Get(manifest, "m_modulesUrl"), Get(file, "m_name") + ".$webats.gz");
-                        client.DownloadFile(url, (string)Call(unGZip, "CreateGZIPFile"));
-                        object[] args = { Call(storage, "GetModuleFilePath", file), 0L };
-                        Call(unGZip, "UnGZIP", args);
-                        Assert.Equal(Get(file, "m_size"), args[1]);
-                        Call(storage, "PublishModuleFile", file);
+                        Uri url = new Uri(manifest.m_modulesUrl, file.m_name + ".$webats.gz");
+                        client.DownloadFile(url, unGZip.CreateGZIPFile());
+                        long size = 0;
+                        unGZip.UnGZIP(storage.GetModuleFilePath(file), ref size);
+                        Assert.Equal(file.m_size, size);
+                        storage.PublishModuleFile(file);
                     }
                 }
-                return (int)Get(storage, "NewFilesCount");
-            }
-            finally
-            {
-                ((IDisposable)storage).Dispose();
+                return storage.NewFilesCount;
             }
         }
 

@@ -964,7 +964,7 @@ namespace VelriRen
 				{
 					// ToInt32 truncates the HDC to 32 bits, because the native method takes an
 					// int.
-					SchX.RenderToDC(hdc.ToInt32(), left, top, width, height);
+					SchX.RenderToDC(hdc.ToInt64(), left, top, width, height);
 				}
 				finally
 				{

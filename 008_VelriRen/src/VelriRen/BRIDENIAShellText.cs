@@ -262,7 +262,7 @@ namespace VelriRen
                     // The HDC must be released before the Graphics is used again. The finally
                     // block releases it only if GetHdc succeeded.
                     hdc = g.GetHdc();
-                    m_BRIDENIAText.CopyToDC(hdc.ToInt32(), x, y);
+                    m_BRIDENIAText.CopyToDC(hdc.ToInt64(), x, y);
                 }
                 finally
                 {

@@ -191,11 +191,10 @@ namespace WelvoVan
         void TranslateScreenPtToWindowClientPt([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.Out()] ref int x, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.Out()] ref int y);
 
         /// <summary>
-        /// The device context handle is narrowed to an int like the window handles, so it shares
-        /// the same 32-bit limit.
+        /// The device context handle is a pointer, so it crosses as a 64-bit value.
         /// </summary>
         [System.Runtime.InteropServices.DispId(68)]
-        void RenderToDC([System.Runtime.InteropServices.In()] int hDC, [System.Runtime.InteropServices.In()] int Left, [System.Runtime.InteropServices.In()] int Top, [System.Runtime.InteropServices.In()] int width, [System.Runtime.InteropServices.In()] int height);
+        void RenderToDC([System.Runtime.InteropServices.In()] long hDC, [System.Runtime.InteropServices.In()] int Left, [System.Runtime.InteropServices.In()] int Top, [System.Runtime.InteropServices.In()] int width, [System.Runtime.InteropServices.In()] int height);
     }
 
 #pragma warning restore 108

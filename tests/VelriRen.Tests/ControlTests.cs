@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using AxBRIDENIAShel3ForDotNet;
+using VelriRen.Private;
+using WelvoVan;
+using Xunit;
+
+namespace VelriRen.Tests
+{
+    /// <summary>
+    /// The shell's controls for modules over the host's own controls: web window, button, text,
+    /// popup helper and script host.
+    /// </summary>
+    public class ControlTests
+    {
+        [Fact]
+        public void NavigateRaisesTheWindowsNavigationEventsUnlessCancelled()
+        {
+            TestShell.StartHost();
+            using (TWTShellWebWindow window = new TWTShellWebWindow())
+            {
+                List<string> events = new List<string>();
+                bool cancel = false;
+                window.WBBeforeNavigate2 += (object sender, object pDisp, ref object url, ref object flags, ref object frame, ref object postData, ref object headers, ref bool c) =>
+                {
+                    events.Add("before " + url);
+                    c = cancel;
+                };
+                window.WBNavigateComplete2 += (object sender, object pDisp, ref object url) => events.Add("complete " + url);
+                window.WBTitleChange += (sender, text) => events.Add("title " + text);
+                window.WBDocumentComplete += (object sender, object pDisp, ref object url) => events.Add("document " + url);
+
+                window.Navigate("twtch://local/MOD/one.htm");
+                cancel = true;
+                window.Navigate("twtch://local/MOD/two.htm");
+
+                Assert.Equal(new[] { "before twtch://local/MOD/one.htm", "complete twtch://local/MOD/one.htm", "title twtch://local/MOD/one.htm",
+                    "document twtch://local/MOD/one.htm", "before twtch://local/MOD/two.htm" }, events);
+            }
+        }
+
+        [Fact]
+        public void ButtonRaisesItsClickWhenTheHostsButtonReportsOne()
+        {
+            TestShell.StartHost();
+            using (BRIDENIAShellButton button = new BRIDENIAShellButton())
+            {
+                List<object> clicks = new List<object>();
+                button.BtnClick += (sender, e) => clicks.Add(sender);
+
+                // The host's button calls OnClick on the handler it was given. Its event interface is
+                // an embedded interop type of VelriRen, so the call is made late-bound here.
+                TWTButtonCtrl native = (TWTButtonCtrl)TestShell.Find<Axinternal_Btn>(button).GetTWTSHELXObject();
+                object events = typeof(TWTButtonCtrl).GetField("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(native);
+                events.GetType().GetInterface("ITWTButtonCtrl_events").GetMethod("OnClick").Invoke(events, null);
+
+                Assert.Equal(new object[] { button }, clicks);
+            }
+        }
+
+        static int DarkPixels(Control control)
+        {
+            int dark = 0;
+            using (Bitmap bitmap = new Bitmap(control.Width, control.Height))
+            {
+                control.DrawToBitmap(bitmap, new Rectangle(Point.Empty, control.Size));
+                for (int x = 0; x < bitmap.Width; x++)
+                    for (int y = 0; y < bitmap.Height; y++)
+                        if (bitmap.GetPixel(x, y).GetBrightness() < 0.5)
+                            dark++;
+            }
+            return dark;
+        }
+
+        [Fact]
+        public void TextShowsItsText()
+        {
+            string module = TestShell.WriteModule("[module]\n");
+            int withText = 0, withoutText = -1;
+
+            Exception error = TestShell.Run(new BRIDENIAShellInstanceBase.RunParams_t { ATSModule = module }, () =>
+            {
+                using (BRIDENIAShellText text = new BRIDENIAShellText { Size = new Size(200, 40), BackColor = Color.White })
+                {
+                    text.Text = "Pump 1 running";
+                    withText = DarkPixels(text);
+                    text.Text = string.Empty;
+                    withoutText = DarkPixels(text);
+                }
+            });
+
+            Assert.Null(error);
+            Assert.True(withText > 0);
+            Assert.Equal(0, withoutText);
+        }
+
+        [Fact]
+        public void PopupHearsOfAClickOutsideItOnly()
+        {
+            using (Form popup = new Form())
+            using (Control outside = new Control())
+            using (BRIDENIAPopupDialogOutsideMouseHandler handler = new BRIDENIAPopupDialogOutsideMouseHandler())
+            {
+                int clicks = 0;
+                handler.OutsideClick += (sender, e) => clicks++;
+                handler.Register(popup);
+
+                // The host's handler watches the message loop; here it is shown a press of the
+                // left button in each window.
+                IMessageFilter host = (IMessageFilter)typeof(BRIDENIAPopupDialogOutsideMouseHandler).GetField("_handler", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(handler);
+                Message inside = Message.Create(popup.Handle, 0x0201, IntPtr.Zero, IntPtr.Zero);
+                host.PreFilterMessage(ref inside);
+                Assert.Equal(0, clicks);
+                Message outsidePress = Message.Create(outside.Handle, 0x0201, IntPtr.Zero, IntPtr.Zero);
+                host.PreFilterMessage(ref outsidePress);
+                Assert.Equal(1, clicks);
+            }
+        }
+
+        [Fact]
+        public void ScriptErrorReachesTheModuleAlsoInSilentMode()
+        {
+            using (AxScript.AxScript script = new AxScript.AxScript())
+            {
+                List<string> errors = new List<string>();
+                script.AxScriptErr += (sender, e) => errors.Add(e.description);
+                script.ErrorHandlingMode = AxScript.AXScriptErrHandling.TWTAXSEH_SILENT;
+
+                Assert.True(script.Load("x = 1", AxScript.AXScriptLang.LANG_VBScript));
+                Assert.False(script.Run());
+
+                Assert.Single(errors);
+                Assert.False(string.IsNullOrEmpty(errors[0]));
+            }
+        }
+    }
+}

@@ -1,0 +1,253 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using AxTWTShel3ForDotNet;
+using TWTShel3ForDotNet;
+using VelriRen.HtmlRun;
+using VelriRen.Private;
+using WelvoVan;
+using Xunit;
+
+namespace VelriRen.Tests
+{
+    /// <summary>
+    /// Jobs the host drives in a running shell: the report, the module's assemblies, the HTML run
+    /// page, time, and the legacy client's run host.
+    /// </summary>
+    public class ModuleRunTests
+    {
+        static BRIDENIAShellInstanceBase.RunParams_t Params(string module)
+        {
+            return new BRIDENIAShellInstanceBase.RunParams_t { ATSModule = module };
+        }
+
+        [Fact]
+        public void ReportMadeByTheHostTakesTheModulesMessagesAndReadsBackFinished()
+        {
+            string module = TestShell.WriteModule("[module]\nreport=yes\n");
+            string reportFile = Path.Combine(Path.GetDirectoryName(module), "run.TWTReport");
+            bool available = false, availableAfterKill = true;
+            Exception error = null;
+
+            // The host's report actions: 1 create, 3 is available, 5 done, 6 kill.
+            TestShell.WithShellSource(Path.GetDirectoryName(module), () => error = TestShell.Run(Params(module), () =>
+            {
+                IDotNetEntryPoint_Events host = BRIDENIAShellInstance.Instance;
+                try
+                {
+                    Assert.Equal(1, host.LegacyReportDispatch(1, 0, 0, 0, "Pump test", "MODULE1", null));
+                    available = host.LegacyReportDispatch(3, 0, 0, 0, null, null, null) == -1;
+                    BRIDENIAReport.MsgToReport(BRIDENIAReport.BRIDENIAMsgToReportTypeEnum.TWTRM_ERR, "Valve", "left open");
+                    BRIDENIAReport.MsgToReport(BRIDENIAReport.BRIDENIAMsgToReportTypeEnum.TWTRM_MSG, "Pump started", string.Empty);
+                    host.LegacyReportDispatch(5, 0, 0, 0, "2 of 3", null, null);
+                    using (BRIDENIAReportReader reader = new BRIDENIAReportReader(BRIDENIAReport.ShowReportFlags.None, TWTReportImpl.ActiveReport, null))
+                        Assert.True(reader.SaveToFile(reportFile));
+                }
+                finally
+                {
+                    host.LegacyReportDispatch(6, 0, 0, 0, null, null, null);
+                }
+                availableAfterKill = host.LegacyReportDispatch(3, 0, 0, 0, null, null, null) == -1;
+            }));
+            Assert.Null(error);
+            Assert.True(available);
+            Assert.False(availableAfterKill);
+
+            // Read as the report viewer's page reads it.
+            List<string> messages = new List<string>();
+            using (BRIDENIAReportReader reader = new BRIDENIAReportReader(BRIDENIAReport.ShowReportFlags.None, reportFile, null, false))
+            {
+                BRIDENIAReportReader_LoboApp page = new BRIDENIAReportReader_LoboApp(reader);
+                page.InitializeReader();
+                while (page.ReadNextStdMessage())
+                    messages.Add(page.MsgType + " " + page.Caption + ": " + page.MoreInfo);
+                Assert.Equal("Pump test", page.ModuleCaption);
+                Assert.True(page.IsDone);
+                Assert.Equal("2 of 3", page.FinalStat);
+            }
+            Assert.Equal(new[] { "2 Valve: left open", "4 Pump started: " }, messages);
+        }
+
+        /// <summary>
+        /// A module's assembly class, named by the run key of its assemblies ini.
+        /// </summary>
+        public class ModuleAssembly : ITWTAssemblyClass
+        {
+            internal static readonly List<string> Calls = new List<string>();
+
+            public bool Init()
+            {
+                Calls.Add("Init, main form " + (BRIDENIAShell.MainForm != null));
+                return true;
+            }
+
+            public bool PostInit()
+            {
+                Calls.Add("PostInit");
+                return true;
+            }
+
+            public void Spy()
+            {
+            }
+
+            public void Dispose()
+            {
+                Calls.Add("Dispose");
+            }
+        }
+
+        /// <summary>
+        /// A module whose assembly folder asm holds a twtshell.assembly.ext naming the assembly of
+        /// run and its class.
+        /// </summary>
+        static string WriteModuleWithAssembly(string pages, string signature, Type run)
+        {
+            string module = TestShell.WriteModule("[module]\nassembly1=asm\n" + pages);
+            string folder = Path.Combine(Path.GetDirectoryName(module), "asm");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "twtshell.assembly.ext"), "[TWTSHELL.ASSEMBLY]\nSIGNATURE=" + signature +
+                "\nFile=" + run.Assembly.Location + "\nrun=" + run.FullName + "\n");
+            return module;
+        }
+
+        [Fact]
+        public void AssemblyOfTheModuleIsLoadedInitializedAndDisposed()
+        {
+            ModuleAssembly.Calls.Clear();
+            string module = WriteModuleWithAssembly(string.Empty, "TWTSHELL.ASSEMBLY", typeof(ModuleAssembly));
+            List<string> running = null;
+
+            Exception error = TestShell.Run(Params(module), () => running = new List<string>(ModuleAssembly.Calls));
+
+            Assert.Null(error);
+            Assert.Equal(new[] { "Init, main form True", "PostInit" }, running);
+            Assert.Equal(new[] { "Init, main form True", "PostInit", "Dispose" }, ModuleAssembly.Calls);
+        }
+
+        [Fact]
+        public void AssemblyIniWithoutTheShellsSignatureStopsTheStart()
+        {
+            ModuleAssembly.Calls.Clear();
+            string module = WriteModuleWithAssembly(string.Empty, "OTHER.ASSEMBLY", typeof(ModuleAssembly));
+            bool ran = false;
+
+            Exception error = TestShell.Run(Params(module), () => ran = true);
+
+            Assert.Null(error);
+            Assert.False(ran);
+            Assert.Empty(ModuleAssembly.Calls);
+            Assert.Null(BRIDENIAShellInstance.Instance);
+        }
+
+        [Fact]
+        public void HtmlRunPageTakesItsTagAndOpensTheHomePage()
+        {
+            string module = WriteModuleWithAssembly("page1=Home,BRIDENIA.HRUN.31AF48EA1509\n", "TWTSHELL.ASSEMBLY", typeof(HtmlRunExt));
+            CHtmlRunImpl htmlRun = new CHtmlRunImpl();
+            htmlRun.Init_HTML_Run();
+            Control page = null;
+            string url = null;
+
+            Exception error = TestShell.Run(Params(module), () =>
+            {
+                page = BRIDENIAShell.MainForm.ActivePageControl;
+                url = ((TWTWebWindow)TestShell.Find<Axinternal_WebWnd>(page).GetTWTSHELXObject()).Url;
+            });
+
+            Assert.Null(error);
+            Assert.IsType<HtmlRunExt>(page);
+            Assert.NotEmpty(htmlRun.HomeURL);
+            Assert.Equal(htmlRun.HomeURL, url);
+        }
+
+        [Fact]
+        public void LockedTimeStandsStillAndTheTimerReportsIt()
+        {
+            string module = TestShell.WriteModule("[module]\n");
+            List<bool> lockChanges = new List<bool>();
+            List<double> forcedTimes = new List<double>();
+            BRIDENIAShell.Time.TimeLockChangedDelegate onLock = locked => lockChanges.Add(locked);
+            BRIDENIAShell.Time.TimerDelegate onTimer = (time, internalTime, flags) =>
+            {
+                if ((flags & BRIDENIAShell.Time.TimerFlags.Force) != 0)
+                    forcedTimes.Add(time);
+            };
+            bool lockedWhile = false, lockedAfter = true;
+            double timeAfter = 0;
+            BRIDENIAShell.Time.TimeLockChanged += onLock;
+            BRIDENIAShell.Time.Timer += onTimer;
+            Exception error;
+            try
+            {
+                error = TestShell.Run(Params(module), () =>
+                {
+                    BRIDENIAShell.Time.LockTime();
+                    BRIDENIAShell.Time.SetTime(100);
+                    Thread.Sleep(50);
+                    BRIDENIAShell.Time.TimerIdle();
+                    lockedWhile = BRIDENIAShell.Time.TimeLocked;
+                    BRIDENIAShell.Time.UnlockTime();
+                    Thread.Sleep(50);
+                    timeAfter = BRIDENIAShell.Time.GetTime();
+                    lockedAfter = BRIDENIAShell.Time.TimeLocked;
+                });
+            }
+            finally
+            {
+                BRIDENIAShell.Time.TimeLockChanged -= onLock;
+                BRIDENIAShell.Time.Timer -= onTimer;
+            }
+
+            Assert.Null(error);
+            Assert.Equal(new[] { true, false }, lockChanges);
+            Assert.Equal(new[] { 100.0 }, forcedTimes);
+            Assert.True(lockedWhile);
+            Assert.False(lockedAfter);
+            Assert.True(timeAfter > 100);
+        }
+
+        /// <summary>
+        /// The legacy client: it is handed the run host when the owner has made the shell's domain.
+        /// </summary>
+        class LegacyClient : MarshalByRefObject, IVB6RunHostCallback
+        {
+            public IVB6RunHost Host;
+
+            public void IVB6RunHostCallback_Callback(IVB6RunHost host)
+            {
+                Host = host;
+            }
+        }
+
+        [Fact]
+        public void LegacyClientRunsTheModuleInTheShellsOwnDomain()
+        {
+            // The shell's folder holds the shell's .NET assemblies in DotNetRealms, from where its
+            // domain takes what it does not find itself.
+            string shellFolder = TestShell.NewFolder("VB6Run");
+            string realms = Path.Combine(shellFolder, "DotNetRealms");
+            Directory.CreateDirectory(realms);
+            foreach (string dll in Directory.GetFiles(Path.GetDirectoryName(typeof(BRIDENIAShell).Assembly.Location), "*.dll"))
+                File.Copy(dll, Path.Combine(realms, Path.GetFileName(dll)));
+            string module = TestShell.WriteModule("[module]\npage1=Start,TEST-PAGE\n");
+            IVB6RunHostOwner owner = new BRIDENIAShellVB6Run();
+            LegacyClient client = new LegacyClient();
+
+            Assert.True(owner.IVB6RunHostOwner_Init(shellFolder, client));
+            try
+            {
+                Assert.True(client.Host.Run(null, module));
+                Assert.True(client.Host.Idle());
+                Assert.Null(BRIDENIAShellInstance.Instance);
+                client.Host.Done();
+            }
+            finally
+            {
+                owner.IVB6RunHostOwner_Done();
+            }
+        }
+    }
+}
