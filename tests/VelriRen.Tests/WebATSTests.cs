@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using VelriRen.MSHTML;
 using VelriRen.Private.WebATS;
 using VelriRen.XML;
 using Xunit;
@@ -167,40 +167,35 @@ namespace VelriRen.Tests
         }
 
         /// <summary>
-        /// Checks the storage folder against the manifest and, as the downloader does, fetches
-        /// each new file gzip'd, unpacks it into the storage and publishes it. Returns how many
-        /// files were new.
+        /// Checks the storage folder against the manifest and, as the WebATS run does, has the
+        /// download dialog fetch the new files; the dialog closes itself when it is done. Returns
+        /// how many files were new.
         /// </summary>
         static int CheckAndDownload(WebAtsManifest manifest, string folder)
         {
+            TestShell.StartHost();
             using (WebATSLocalStorage storage = new WebATSLocalStorage(manifest, folder))
             {
                 Assert.True(storage.Lock(null));
                 if (storage.PrepareFoldersAndCheckFiles())
                     return 0;
 
-                using (Http10WebClient client = new Http10WebClient())
-                using (WebAtsUnGZip unGZip = new WebAtsUnGZip(new Container()))
+                List<WebAtsFileInManifest> newFiles = manifest.m_files.FindAll(file => file.IsNewFile);
+                using (frmWebATSDownloader frm = new frmWebATSDownloader(storage, manifest))
                 {
-                    client.Initialize(manifest);
-                    foreach (WebAtsFileInManifest file in manifest.m_files)
-                    {
-                        if (!file.IsNewFile)
-                            continue;
-                        Uri url = new Uri(manifest.m_modulesUrl, file.m_name + ".$webats.gz");
-                        client.DownloadFile(url, unGZip.CreateGZIPFile());
-                        long size = 0;
-                        unGZip.UnGZIP(storage.GetModuleFilePath(file), ref size);
-                        Assert.Equal(file.m_size, size);
-                        storage.PublishModuleFile(file);
-                    }
+                    frm.BeginDownload(null);
+                    Assert.True(frm.Ok);
+                    // Each file it fetched has its line on the dialog's page.
+                    string page = ((IHTMLDocument2)TestShell.Find<TWTShellWebWindow>(frm).Document).body.innerText;
+                    foreach (WebAtsFileInManifest file in newFiles)
+                        Assert.Contains(file.m_name, page);
                 }
                 return storage.NewFilesCount;
             }
         }
 
         [Fact]
-        public void LocalStorageKeepsDownloadedModuleFilesAndFindsThemCurrent()
+        public void DownloadDialogStoresTheModuleFilesWhichAreThenCurrent()
         {
             string source = NewFolder();
             File.WriteAllText(Path.Combine(source, "main.tsf"), "main module");
