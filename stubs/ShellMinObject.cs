@@ -325,17 +325,10 @@ namespace VelriRen.Private
         {
             if (string.IsNullOrEmpty(file))
                 return def;
-            lock (s_lock)
+            foreach (KeyValuePair<string, string> kv in ReadSection(file, section))
             {
-                bool inSection = false;
-                foreach (string line in ReadLines(file))
-                {
-                    string name, k, v;
-                    if (IsSection(line, out name))
-                        inSection = string.Equals(name, section, StringComparison.OrdinalIgnoreCase);
-                    else if (inSection && IsKey(line, out k, out v) && string.Equals(k, key, StringComparison.OrdinalIgnoreCase))
-                        return v;
-                }
+                if (string.Equals(kv.Key, key, StringComparison.OrdinalIgnoreCase))
+                    return kv.Value;
             }
             return def;
         }
