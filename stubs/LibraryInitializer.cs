@@ -1,7 +1,10 @@
 // Stand-in for the shell's library initializer, which the native host creates for each domain
 // that runs the .NET half. While one exists for the domain, Initialized is true and controls
 // registered with AddDisposeBeforeEndDomain are disposed by its Dispose, before the domain ends.
-// The shell's entry point (CDotNetEntryPoint) creates the one of the main domain.
+// Creating it opens the shell's own Lobo source TWTSHELL (the folder TWTSHELL beside VelriRen.dll,
+// which the shell's installation holds) in the domain. The start (BRIDENIAShell.exe) creates the
+// one of the main domain before the shell runs; the shell's entry point (CDotNetEntryPoint)
+// creates one when none exists.
 using System;
 using System.Collections.Generic;
 
@@ -39,6 +42,7 @@ namespace WelvoVan
 
         static void Init()
         {
+            new LantaTor.CLoboManagerClass("TWTSHELL").OpenSource("TWTSHELL", System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(WelvoVanraryInitializer).Assembly.Location), "TWTSHELL"));
             s_initialized = true;
         }
 

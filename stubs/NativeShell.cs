@@ -84,7 +84,8 @@ namespace WelvoVan
         {
             m_shell = new TWTShellObject(this);
             Time = new ShellTime(this);
-            m_libraries = new WelvoVanraryInitializer(AppDomain.CurrentDomain);
+            if (!WelvoVanraryInitializer.Initialized)
+                m_libraries = new WelvoVanraryInitializer(AppDomain.CurrentDomain);
             Current = this;
         }
 
