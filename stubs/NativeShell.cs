@@ -13,7 +13,10 @@
 //   page1=<name>,<tag>     the pages in order; next and previous page move through them
 //   page2=<name>,<tag>
 //   start=<name>           optional start page (default page1); InitializeAssemblies may change it
-//   report=yes             optional; report messages are enabled
+//   report=yes             optional; the run makes a report (login, messages, final report)
+//   upload=<url>           optional; the WebATS address the report is uploaded to at the end
+//   upload_id=<id>         (a URL with a query string), the report's id and its file name there
+//   upload_name=<name>
 //   std_ui=yes             optional; the standard UI (navigation bar) is enabled and visible
 //   phoenix=<ini>          optional; runs the navigation bar (Phoenix) with this INI file,
 //                          relative to the module's folder
@@ -25,7 +28,14 @@
 // Run_BRIDENIAShell_Navigator, InitializeAssemblies, ShowMainForm, BeginDotNetPage of the start
 // page; EndDotNetPage/BeginDotNetPage on each move; Timer and AfterTimer from the idle
 // procedure; Final when the module ends; EndDotNetPage, DestroyPage and DisposeAssemblies in
-// StopModule. With phoenix= it starts the bar with RunPhoenix after InitializeAssemblies, with the
+// StopModule. A user's close of the main form ends the module and leaves the form to the end of
+// the run, as when the module ends itself. With report=yes the report goes through
+// LegacyReportDispatch: 2 (create, extensions, login) before the start page, where a cancelled
+// login (-1) ends the run; 4 for each message; when the module ends, Final with the report's
+// statistics, 5 (done), 8 (the final report, unless the handlers took FF_ReportIsAvailable
+// away) and 9 (the upload named by upload=, told first through WebATSReportDispath SetUpload);
+// 6 (kill) in StopModule. The module *TWTDLL$<folder>\TWTSHELX.DLL\TWTSHELL_EXE is the shell's
+// own, with no pages. With phoenix= it starts the bar with RunPhoenix after InitializeAssemblies, with the
 // shell's licence state (none is held: the bar's unlicensed banner runs) and a Phoenix_Support,
 // and calls the IPhoenix_Events it gets back: Ph_OnNewPage and Ph_OnPageLoaded after each
 // BeginDotNetPage, Ph_OnKillPageBeforeEndShell before the last page ends and Ph_OnDone after it.
@@ -142,7 +152,7 @@ namespace WelvoVan
 
         /// <summary>
         /// Asks the module's handlers (and, unless they handle it, the user) whether the shell may
-        /// end; when it may, the module ends and the form closes.
+        /// end; when it may, the module ends and the form stays until the run ends.
         /// </summary>
         public bool MainFormClose()
         {
@@ -160,7 +170,7 @@ namespace WelvoVan
                 return true;
             }
             EndModule(true);
-            return false;
+            return true;
         }
 
         public bool LoadAssembly(AppDomain domain, string file, string pdbFile, string twtasm, ref object result)
@@ -251,6 +261,14 @@ namespace WelvoVan
             if (module.Phoenix.Length > 0)
                 m_events.RunPhoenix(m_shell.GetATSRegState(), module.Phoenix, new PhoenixSupportClass(), ref m_phoenix);
 
+            if (module.Upload.Length > 0)
+                m_events.WebATSReportDispath(1, 0, 0, 0, module.Upload, module.UploadId, module.UploadName);
+            if (module.Report && m_events.LegacyReportDispatch(2, 0, 0, (int)VelriRen.BRIDENIAReport.HeaderFlags.ReportStdFlags, ModuleCaption, m_shell.GetMainATSName(), null) == -1)
+            {
+                Ended = true; // the login was cancelled: the run ends
+                return true;
+            }
+
             if (m_shell.BeginLinkObject != null && m_shell.BeginLinkObject.DoLink())
                 return true;
             int start = module.FindPage(startView);
@@ -327,7 +345,8 @@ namespace WelvoVan
         }
 
         /// <summary>
-        /// Ends the module: the handlers get Final, then the idle procedure answers 0.
+        /// Ends the module: the handlers get Final, the report is done, shown and uploaded, then
+        /// the idle procedure answers 0.
         /// </summary>
         internal void EndModule(bool userEnd)
         {
@@ -336,9 +355,17 @@ namespace WelvoVan
             Ended = true;
             if (m_events != null && Running)
             {
-                int flags = userEnd ? 0x01 : 0;
-                object statistics = null;
+                bool report = m_events.LegacyReportDispatch(3, 0, 0, 0, null, null, null) == -1;
+                int flags = (userEnd ? 0x01 : 0) | (report ? 0x04 : 0); // FF_UserEnd, FF_ReportIsAvailable
+                object statistics = report ? m_shell.ReportStatistics : null;
                 m_events.Final(ref flags, ref statistics);
+                if (report)
+                {
+                    m_events.LegacyReportDispatch(5, 0, 0, 0, Convert.ToString(statistics), null, null);
+                    if ((flags & 0x04) != 0)
+                        m_events.LegacyReportDispatch(8, (flags & 0x08) != 0 ? 1 : 0, 0, 0, null, null, null); // FF_QueryPasswordBeforeReport
+                    m_events.LegacyReportDispatch(9, 0, 0, 0, null, null, null);
+                }
             }
         }
 
@@ -362,6 +389,7 @@ namespace WelvoVan
                 m_phoenix = null;
             }
             m_history.Clear();
+            m_events.LegacyReportDispatch(6, 0, 0, 0, null, null, null);
             m_events.DisposeAssemblies();
         }
 
@@ -622,9 +650,14 @@ namespace WelvoVan
         public bool Navigator;
         public bool Report;
         public bool StdUI;
+        public string Upload = string.Empty;
+        public string UploadId = string.Empty;
+        public string UploadName = string.Empty;
 
         public static ShellModule Read(string file)
         {
+            if (file.StartsWith("*TWTDLL$", StringComparison.OrdinalIgnoreCase))
+                return new ShellModule { File = BRIDENIAShellMinObject.LocalPath(file.Substring("*TWTDLL$".Length)) };
             file = BRIDENIAShellMinObject.LocalPath(file);
             if (!System.IO.File.Exists(file))
                 return null;
@@ -643,6 +676,12 @@ namespace WelvoVan
                     m.Report = BRIDENIAShellMinObject.StringToBool(kv.Value, false);
                 else if (key == "std_ui")
                     m.StdUI = BRIDENIAShellMinObject.StringToBool(kv.Value, false);
+                else if (key == "upload")
+                    m.Upload = kv.Value;
+                else if (key == "upload_id")
+                    m.UploadId = kv.Value;
+                else if (key == "upload_name")
+                    m.UploadName = kv.Value;
                 else if (key == "phoenix" && kv.Value.Length > 0)
                     m.Phoenix = BRIDENIAShellMinObject.GoUpPath(Path.GetDirectoryName(m.File), kv.Value);
                 else if (key.StartsWith("assembly") && kv.Value.Length > 0)
@@ -839,6 +878,8 @@ namespace WelvoVan
         readonly SchemeEngine m_schemes = new SchemeEngine();
         int m_drawLocks;
         int m_uiLocks;
+        int m_reportErrors;
+        int m_reportMessages;
         bool m_debugMode;
         HiResFlags_enum m_hiRes;
 
@@ -1189,7 +1230,21 @@ namespace WelvoVan
                 return;
             m_ep.Events.PreviewReportMsg(enabled, msgType, caption, moreinfo, flags, ref cancel);
             if (!cancel && (enabled || always))
+            {
                 m_ep.Events.LegacyReportDispatch(4, msgType, flags, 0, caption, moreinfo ?? string.Empty, null);
+                if (msgType == 1 || msgType == 2) // TWTRM_ERRHI, TWTRM_ERR
+                    m_reportErrors++;
+                else
+                    m_reportMessages++;
+            }
+        }
+
+        /// <summary>
+        /// The report's statistics as the host hands them to Final: the messages it added.
+        /// </summary>
+        internal string ReportStatistics
+        {
+            get { return string.Format("{0} errors, {1} other messages", m_reportErrors, m_reportMessages); }
         }
 
         public void MsgToReport(string caption, string moreinfo, short msgType, int flags)

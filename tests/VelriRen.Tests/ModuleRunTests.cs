@@ -23,51 +23,50 @@ namespace VelriRen.Tests
             return new BRIDENIAShellInstanceBase.RunParams_t { ATSModule = module };
         }
 
-        [Fact]
-        public void ReportMadeByTheHostTakesTheModulesMessagesAndReadsBackFinished()
+        /// <summary>
+        /// The messages of a report file as the report viewer's page reads them, with the final
+        /// statistics.
+        /// </summary>
+        static List<string> ReadReport(string reportFile)
         {
-            string module = TestShell.WriteModule("[module]\nreport=yes\n");
-            string reportFile = Path.Combine(Path.GetDirectoryName(module), "run.TWTReport");
-            bool available = false, availableAfterKill = true;
-            Exception error = null;
-
-            // The host's report actions: 1 create, 3 is available, 5 done, 6 kill.
-            TestShell.WithShellSource(Path.GetDirectoryName(module), () => error = TestShell.Run(Params(module), () =>
-            {
-                IDotNetEntryPoint_Events host = BRIDENIAShellInstance.Instance;
-                try
-                {
-                    Assert.Equal(1, host.LegacyReportDispatch(1, 0, 0, 0, "Pump test", "MODULE1", null));
-                    available = host.LegacyReportDispatch(3, 0, 0, 0, null, null, null) == -1;
-                    BRIDENIAReport.MsgToReport(BRIDENIAReport.BRIDENIAMsgToReportTypeEnum.TWTRM_ERR, "Valve", "left open");
-                    BRIDENIAReport.MsgToReport(BRIDENIAReport.BRIDENIAMsgToReportTypeEnum.TWTRM_MSG, "Pump started", string.Empty);
-                    host.LegacyReportDispatch(5, 0, 0, 0, "2 of 3", null, null);
-                    using (BRIDENIAReportReader reader = new BRIDENIAReportReader(BRIDENIAReport.ShowReportFlags.None, TWTReportImpl.ActiveReport, null))
-                        Assert.True(reader.SaveToFile(reportFile));
-                }
-                finally
-                {
-                    host.LegacyReportDispatch(6, 0, 0, 0, null, null, null);
-                }
-                availableAfterKill = host.LegacyReportDispatch(3, 0, 0, 0, null, null, null) == -1;
-            }));
-            Assert.Null(error);
-            Assert.True(available);
-            Assert.False(availableAfterKill);
-
-            // Read as the report viewer's page reads it.
-            List<string> messages = new List<string>();
+            List<string> lines = new List<string>();
             using (BRIDENIAReportReader reader = new BRIDENIAReportReader(BRIDENIAReport.ShowReportFlags.None, reportFile, null, false))
             {
                 BRIDENIAReportReader_LoboApp page = new BRIDENIAReportReader_LoboApp(reader);
                 page.InitializeReader();
                 while (page.ReadNextStdMessage())
-                    messages.Add(page.MsgType + " " + page.Caption + ": " + page.MoreInfo);
-                Assert.Equal("Pump test", page.ModuleCaption);
-                Assert.True(page.IsDone);
-                Assert.Equal("2 of 3", page.FinalStat);
+                    lines.Add(page.MsgType + " " + page.Caption + ": " + page.MoreInfo);
+                lines.Add(page.ModuleName + ", done " + page.IsDone + ", " + page.FinalStat);
             }
-            Assert.Equal(new[] { "2 Valve: left open", "4 Pump started: " }, messages);
+            return lines;
+        }
+
+        [Fact]
+        public void RunWithAReportTakesTheModulesMessagesAndEndsOnTheFinalReport()
+        {
+            string module = TestShell.WriteModule("[module]\nreport=yes\n");
+            string reportFile = Path.Combine(Path.GetDirectoryName(module), "run.TWTReport");
+            bool finalReportShown = false;
+
+            // The final report viewer, shown when the module ends: the user saves the report to a
+            // file and closes the viewer.
+            TestShell.OnForm<frmReportViewer>(viewer =>
+            {
+                finalReportShown = true;
+                using (BRIDENIAReportReader reader = new BRIDENIAReportReader(BRIDENIAReport.ShowReportFlags.None, TWTReportImpl.ActiveReport, null))
+                    reader.SaveToFile(reportFile);
+                viewer.Dispose();
+            });
+            Exception error = TestShell.Run(Params(module), () =>
+            {
+                BRIDENIAReport.MsgToReport(BRIDENIAReport.BRIDENIAMsgToReportTypeEnum.TWTRM_ERR, "Valve", "left open");
+                BRIDENIAReport.MsgToReport(BRIDENIAReport.BRIDENIAMsgToReportTypeEnum.TWTRM_MSG, "Pump started", string.Empty);
+            });
+
+            Assert.Null(error);
+            Assert.True(finalReportShown);
+            Assert.Null(TWTReportImpl.ActiveReport);
+            Assert.Equal(new[] { "2 Valve: left open", "4 Pump started: ", "module, done True, 1 errors, 1 other messages" }, ReadReport(reportFile));
         }
 
         /// <summary>

@@ -114,17 +114,14 @@ namespace VelriRen.Tests
             string reportFile = Path.Combine(folder, "work.TWTReport");
 
             // A report with app data, saved as the report viewer saves it.
-            TestShell.WithShellSource(folder, () =>
+            TWTReportImpl report = new TWTReportImpl("Saved work", "MODULE1", DateTime.Now);
+            using (new TWTReportImpl.DsiposeHolder(report))
+            using (BRIDENIAReportReader writer = new BRIDENIAReportReader(BRIDENIAReport.ShowReportFlags.None, report, null))
             {
-                TWTReportImpl report = new TWTReportImpl("Saved work", "MODULE1", DateTime.Now);
-                using (new TWTReportImpl.DsiposeHolder(report))
-                using (BRIDENIAReportReader writer = new BRIDENIAReportReader(BRIDENIAReport.ShowReportFlags.None, report, null))
-                {
-                    report.SetLogin(new BRIDENIAReport.LoginInfo("Group 1", "User 1"));
-                    report.SetAppDataFlag(true);
-                    Assert.True(writer.SaveToFile(reportFile));
-                }
-            });
+                report.SetLogin(new BRIDENIAReport.LoginInfo("Group 1", "User 1"));
+                report.SetAppDataFlag(true);
+                Assert.True(writer.SaveToFile(reportFile));
+            }
 
             string loadedModule = null, loadedUser = null, caption = null;
             BRIDENIAShell.AppData.LoadAppDataD onLoad = e =>

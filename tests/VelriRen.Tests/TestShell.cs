@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using VelriRen.Private;
@@ -14,6 +15,15 @@ namespace VelriRen.Tests
     internal static class TestShell
     {
         const BindingFlags PrivateStatic = BindingFlags.NonPublic | BindingFlags.Static;
+
+        /// <summary>
+        /// The host creates the domain's library initializer before the .NET half runs, as the
+        /// start does; it opens the shell's own source TWTSHELL.
+        /// </summary>
+        static TestShell()
+        {
+            new WelvoVanraryInitializer(AppDomain.CurrentDomain);
+        }
 
         internal static string NewFolder(string prefix)
         {
@@ -54,27 +64,21 @@ namespace VelriRen.Tests
         }
 
         /// <summary>
-        /// The shell's own source TWTSHELL, which the shell's installation holds and reports take
-        /// their template from: a folder with the template stands in for it while action runs.
+        /// Runs action on the first visible form of type T once it shows, from a timer of the
+        /// message loop that shows it.
         /// </summary>
-        internal static void WithShellSource(string folder, Action action)
+        internal static void OnForm<T>(Action<T> action) where T : Form
         {
-            string source = Path.Combine(folder, "TWTSHELL");
-            Directory.CreateDirectory(Path.Combine(source, "Report", "v1"));
-            File.WriteAllText(Path.Combine(source, "Report", "v1", "index.htm.twtls"), "<html></html>");
-            using (BRIDENIALoboManager lobo = new BRIDENIALoboManager("TWTSHELL"))
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
             {
-                if (!lobo.OpenSource("TWTSHELL", source))
-                    throw new IOException(source);
-                try
-                {
-                    action();
-                }
-                finally
-                {
-                    lobo.CloseSource("TWTSHELL");
-                }
-            }
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                timer.Dispose();
+                action(form);
+            };
+            timer.Start();
         }
 
         /// <summary>

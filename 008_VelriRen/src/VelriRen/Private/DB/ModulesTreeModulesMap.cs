@@ -14,7 +14,7 @@ namespace VelriRen.Private.DB
 			// selection info and visible in the tree.
 			return CreateMapForSingleModule(
                 "res:CurrentModule/" + VelriRen.BRIDENIAShell.MainATSName,
-                VelriRen.BRIDENIAShell.MainATSName,
+                VelriRen.BRIDENIAShell.MainATSName.ToUpper(),
                 string.Empty,
                 true);
 		}
