@@ -142,25 +142,58 @@ namespace VelriRen.Tests
             Assert.Null(BRIDENIAShellInstance.Instance);
         }
 
+        /// <summary>
+        /// Clicks a button of the HTML run page's toolbar; its action runs on the page's timer, so
+        /// messages are handled until a document completes (or a while passes).
+        /// </summary>
+        static void ClickAndWait(ToolStripItem button, List<string> documents)
+        {
+            int count = documents.Count;
+            button.PerformClick();
+            for (DateTime end = DateTime.Now.AddSeconds(5); documents.Count == count && DateTime.Now < end; )
+                Application.DoEvents();
+        }
+
+        /// <summary>
+        /// One HTML run page per process: the page stays subscribed to the shell's pages after its
+        /// run, so a second run in the process would find the first one's page.
+        /// </summary>
         [Fact]
-        public void HtmlRunPageTakesItsTagAndOpensTheHomePage()
+        public void HtmlRunPageTakesItsTagOpensTheHomePageAndGoesBackForwardAndRefreshes()
         {
             string module = WriteModuleWithAssembly("page1=Home,BRIDENIA.HRUN.31AF48EA1509\n", "TWTSHELL.ASSEMBLY", typeof(HtmlRunExt));
             CHtmlRunImpl htmlRun = new CHtmlRunImpl();
             htmlRun.Init_HTML_Run();
             Control page = null;
             string url = null;
+            List<string> documents = new List<string>(), states = new List<string>();
 
             Exception error = TestShell.Run(Params(module), () =>
             {
                 page = BRIDENIAShell.MainForm.ActivePageControl;
                 url = ((TWTWebWindow)TestShell.Find<Axinternal_WebWnd>(page).GetTWTSHELXObject()).Url;
+
+                TWTShellWebWindow window = TestShell.Find<TWTShellWebWindow>(page);
+                ToolStripItemCollection toolbar = ((ToolStrip)page.Controls.Find("toolStrip1", true)[0]).Items;
+                window.WBDocumentComplete += (object sender, object pDisp, ref object u) => documents.Add((string)u);
+                Action state = () => states.Add(documents[documents.Count - 1] + " back " + toolbar["tbBack"].Enabled + " forward " + toolbar["tbForward"].Enabled);
+                // A link followed on the home page.
+                window.Navigate("twtch://local/MOD/two.htm", 0, null);
+                state();
+                foreach (string button in new[] { "tbBack", "tbForward", "tbRefresh" })
+                {
+                    ClickAndWait(toolbar[button], documents);
+                    state();
+                }
             });
 
             Assert.Null(error);
             Assert.IsType<HtmlRunExt>(page);
             Assert.NotEmpty(htmlRun.HomeURL);
             Assert.Equal(htmlRun.HomeURL, url);
+            Assert.Equal(new[] { "twtch://local/MOD/two.htm back True forward False", url + " back False forward True",
+                "twtch://local/MOD/two.htm back True forward False", "twtch://local/MOD/two.htm back True forward False" }, states);
+            Assert.Equal(4, documents.Count);
         }
 
         [Fact]
