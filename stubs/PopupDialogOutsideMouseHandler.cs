@@ -1,19 +1,20 @@
 // Stand-in for the shell's popup helper (CTWTPopupDialogOutsideMouseHandler): after Register it
 // watches the message loop and calls OutsideClick for each mouse button press outside the
-// registered window, until that window is destroyed.
+// registered window, until that window is destroyed or the helper is let go of (Dispose: the
+// native helper stops watching when it is released).
 using System;
 using System.Windows.Forms;
 
 namespace WelvoVan
 {
-    public class CTWTPopupDialogOutsideMouseHandler : ITWTPopupDialogOutsideMouseHandler, IMessageFilter
+    public class CTWTPopupDialogOutsideMouseHandler : ITWTPopupDialogOutsideMouseHandler, IMessageFilter, IDisposable
     {
         Control m_window;
         ITWTPopupDialogOutsideMouseHandlerCallback m_callback;
 
         public void Register(int hWnd, ITWTPopupDialogOutsideMouseHandlerCallback callback)
         {
-            Unregister();
+            Dispose();
             m_window = Control.FromHandle((IntPtr)hWnd);
             m_callback = callback;
             if (m_window == null || callback == null)
@@ -24,10 +25,10 @@ namespace WelvoVan
 
         void Window_HandleDestroyed(object sender, EventArgs e)
         {
-            Unregister();
+            Dispose();
         }
 
-        void Unregister()
+        public void Dispose()
         {
             if (m_window == null)
                 return;

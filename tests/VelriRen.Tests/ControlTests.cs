@@ -121,6 +121,30 @@ namespace VelriRen.Tests
         }
 
         [Fact]
+        public void PopupHearsNoClickAfterDisposeAndOneAfterASecondRegister()
+        {
+            // The message loop's step that shows a message to the application's filters (Mono's).
+            MethodInfo filter = typeof(Application).GetMethod("FilterMessage", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
+            using (Form popup = new Form())
+            using (Control outside = new Control())
+            {
+                int clicks = 0;
+                BRIDENIAPopupDialogOutsideMouseHandler handler = new BRIDENIAPopupDialogOutsideMouseHandler();
+                handler.OutsideClick += (sender, e) => clicks++;
+                object[] press = { Message.Create(outside.Handle, 0x0201, IntPtr.Zero, IntPtr.Zero) };
+
+                handler.Register(popup);
+                handler.Register(popup);
+                filter.Invoke(null, press);
+                Assert.Equal(1, clicks);
+
+                handler.Dispose();
+                filter.Invoke(null, press);
+                Assert.Equal(1, clicks);
+            }
+        }
+
+        [Fact]
         public void ScriptErrorReachesTheModuleAlsoInSilentMode()
         {
             using (AxScript.AxScript script = new AxScript.AxScript())

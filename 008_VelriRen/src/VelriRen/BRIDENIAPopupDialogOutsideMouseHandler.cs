@@ -44,6 +44,7 @@ namespace VelriRen {
       // Can be called many times and also before Register.
       if( _handler != null ) {
         if (System.Runtime.InteropServices.Marshal.IsComObject(_handler)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(_handler);
+        else ((IDisposable)_handler).Dispose();
         _handler = null;
       }
     }
