@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using AxBRIDENIAShel3ForDotNet;
 using VelriRen.Private;
+using VelriRen.Private.Phoenix_ns;
 using WelvoVan;
 using Xunit;
 
@@ -141,6 +142,46 @@ namespace VelriRen.Tests
                 handler.Dispose();
                 filter.Invoke(null, press);
                 Assert.Equal(1, clicks);
+            }
+        }
+
+        [Fact]
+        public void PhoenixPopupLetsTheFirstClickReachTheEmptySearchWarning()
+        {
+            const BindingFlags Members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+            MethodInfo filter = typeof(Application).GetMethod("FilterMessage", Members);
+            FieldInfo instance = typeof(PhoenixManager).GetField("m_Instance", Members);
+            TestShell.StartHost();
+            using (Form host = new Form())
+            using (Phoenix phoenix = new Phoenix { Parent = host, Dock = DockStyle.Fill, Visible = true, Enabled = true })
+            using (Timer user = new Timer { Interval = 100 })
+            {
+                instance.SetValue(null, phoenix);
+                try
+                {
+                    host.Show();
+                    phoenix.PhoenixPanelAction(Phoenix.PhoenixPanelActions.Click_Search);
+                    PhoenixPanel panel = (PhoenixPanel)typeof(Phoenix).GetField("m_PhoenixPanel", Members).GetValue(phoenix);
+                    bool swallowed = true;
+                    // While the warning is up the user presses on it.
+                    user.Tick += (sender, e) =>
+                    {
+                        user.Stop();
+                        Form warning = Application.OpenForms[Application.OpenForms.Count - 1];
+                        object[] press = { Message.Create(warning.Handle, 0x0201, IntPtr.Zero, IntPtr.Zero) };
+                        swallowed = (bool)filter.Invoke(null, press);
+                        warning.Close();
+                    };
+                    user.Start();
+                    ((Button)panel.Search.Controls.Find("cmdGo", true)[0]).PerformClick();
+
+                    Assert.False(swallowed);
+                    Assert.Equal(PhoenixPanel.PanelStateEnum.Popup, panel.PanelState);
+                }
+                finally
+                {
+                    instance.SetValue(null, null);
+                }
             }
         }
 

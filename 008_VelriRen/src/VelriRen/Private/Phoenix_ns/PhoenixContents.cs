@@ -168,7 +168,7 @@ namespace VelriRen.Private.Phoenix_ns
             }
 
             // A page is judged by itself, an item by its view.
-            if (!m_Panel.Phoenix.TTSupport.BeforeUINavigate(page, (page == null) ? item : null, this))
+            if (!m_Panel.ShowDialogLocked(() => m_Panel.Phoenix.TTSupport.BeforeUINavigate(page, (page == null) ? item : null, this)))
                 return;
 
             Navigate(destination, caption);
@@ -190,7 +190,7 @@ namespace VelriRen.Private.Phoenix_ns
                     {
                         using (frmNavigatetoNewProcess dlg = new frmNavigatetoNewProcess())
                         {
-                            if (dlg.ShowDialog(this) != DialogResult.Yes)
+                            if (m_Panel.ShowDialogLocked(() => dlg.ShowDialog(this)) != DialogResult.Yes)
                                 return;
                             m_NotAskNewProcess = dlg.NotAsk;
                         }

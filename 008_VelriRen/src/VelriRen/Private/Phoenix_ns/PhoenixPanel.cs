@@ -99,6 +99,23 @@ namespace VelriRen.Private.Phoenix_ns
 			m_LockPopupModeCount--;
 		}
 
+		/// <summary>
+		/// Opens a dialog from the panel with the popup mode locked, so a click in the dialog
+		/// neither closes the popup nor is swallowed.
+		/// </summary>
+		public T ShowDialogLocked<T>(Func<T> dialog)
+		{
+			LockPopupMode();
+			try
+			{
+				return dialog();
+			}
+			finally
+			{
+				UnlockPopupMode();
+			}
+		}
+
 		private bool FilterPopupModeClicks(ref System.Windows.Forms.Message m)
 		{
 			// While any lock is held, outside clicks leave the popup open. Lock and Unlock calls

@@ -188,7 +188,7 @@ namespace VelriRen.Private.Phoenix_ns
             List<string> words = Finder.GetWords(txtSearch.Text);
             if (words.Count == 0)
             {
-                MessageBox.Show(this, Properties.Resources.Phoenix_EmptySearch, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                m_Panel.ShowDialogLocked(() => MessageBox.Show(this, Properties.Resources.Phoenix_EmptySearch, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning));
                 txtSearch.Focus();
                 return;
             }
@@ -232,7 +232,7 @@ namespace VelriRen.Private.Phoenix_ns
             if (result == null)
                 return;
 
-            if (!m_Panel.Phoenix.TTSupport.BeforeUINavigate(result.Page, null, this))
+            if (!m_Panel.ShowDialogLocked(() => m_Panel.Phoenix.TTSupport.BeforeUINavigate(result.Page, null, this)))
                 return;
 
             m_HighlightPage = result.Page;
