@@ -412,6 +412,7 @@ namespace WelvoVan
 
         bool m_invisibleMainFrame;
         bool m_firstKeyDown;
+        readonly HashSet<long> m_keysDown = new HashSet<long>();
         bool m_dblClick;
         long m_lockedNcActivate;
         string m_webATS = string.Empty;
@@ -429,14 +430,19 @@ namespace WelvoVan
             Application.AddMessageFilter(this);
         }
 
-        // keys and mouse buttons as the message loop sees them
+        // keys and mouse buttons as the message loop sees them; a key-down is the first one when
+        // the key has not gone down since it last went up (a repeat comes without a key-up)
         bool IMessageFilter.PreFilterMessage(ref Message m)
         {
             switch (m.Msg)
             {
                 case 0x0100: // WM_KEYDOWN
                 case 0x0104: // WM_SYSKEYDOWN
-                    m_firstKeyDown = (m.LParam.ToInt64() & 0x40000000) == 0;
+                    m_firstKeyDown = m_keysDown.Add(m.WParam.ToInt64());
+                    break;
+                case 0x0101: // WM_KEYUP
+                case 0x0105: // WM_SYSKEYUP
+                    m_keysDown.Remove(m.WParam.ToInt64());
                     break;
                 case 0x0201: // WM_LBUTTONDOWN
                 case 0x0204: // WM_RBUTTONDOWN
