@@ -390,7 +390,8 @@ namespace WelvoVan
         }
 
         /// <summary>
-        /// Keys go to the handlers before the windows get them: PreviewKeyMsgForAll for every
+        /// Keys go to the handlers before the windows get them: the running navigation bar first
+        /// (Ph_PreviewKeyMsg, for the main form's windows), then PreviewKeyMsgForAll for every
         /// window, BeforePreviewKeyMsg and PreviewKeyMsg for the main form's windows. A key code
         /// set to 0 swallows the key. A failing handler is passed over, as the host passes over a
         /// failed call.
@@ -404,13 +405,20 @@ namespace WelvoVan
             short shift = (short)(((modifiers & Keys.Shift) != 0 ? 1 : 0) | ((modifiers & Keys.Control) != 0 ? 2 : 0) | ((modifiers & Keys.Alt) != 0 ? 4 : 0));
             short key = (short)m.WParam.ToInt64();
             bool active = m_shell.MainFrameIsActive;
+            Control target = Control.FromChildHandle(m.HWnd);
+            bool mainFormWindow = target != null && MainForm != null && target.FindForm() == MainForm;
             try
             {
+                if (m_phoenix != null && mainFormWindow)
+                {
+                    m_phoenix.Ph_PreviewKeyMsg(ref key, shift, down, (int)m_shell.GetFocusedPhoenixControl());
+                    if (key == 0)
+                        return true;
+                }
                 m_events.PreviewKeyMsgForAll(ref key, shift, down, active, (int)m.HWnd.ToInt64(), m.Msg, (int)m.WParam.ToInt64(), (int)m.LParam.ToInt64());
                 if (key == 0)
                     return true;
-                Control target = Control.FromChildHandle(m.HWnd);
-                if (target == null || MainForm == null || target.FindForm() != MainForm)
+                if (!mainFormWindow)
                     return false;
                 bool disableStdKbdProcess;
                 m_events.BeforePreviewKeyMsg(ref key, shift, down, active, out disableStdKbdProcess);
@@ -1065,10 +1073,20 @@ namespace WelvoVan
         }
 
         /// <summary>
-        /// The navigation bar is a .NET control here; the shell owns no focused control in it.
+        /// The window of the navigation bar (its page UI window or additional window, as handed to
+        /// the Phoenix support) that holds the focus, else 0.
         /// </summary>
         public long GetFocusedPhoenixControl()
         {
+            PhoenixSupportClass support = PhoenixSupportClass.Current;
+            if (support == null)
+                return 0;
+            foreach (long hWnd in new[] { support.UIModeWindow, support.AdditionalControl })
+            {
+                Control c = Control.FromHandle((IntPtr)hWnd);
+                if (c != null && c.ContainsFocus)
+                    return hWnd;
+            }
             return 0;
         }
 

@@ -8,6 +8,16 @@ namespace WelvoVan
     public class PhoenixSupportClass : Phoenix_Support
     {
         /// <summary>
+        /// The support object of the bar that runs last.
+        /// </summary>
+        internal static PhoenixSupportClass Current { get; private set; }
+
+        public PhoenixSupportClass()
+        {
+            Current = this;
+        }
+
+        /// <summary>
         /// The window that has the page UI; 0 while the shell has it.
         /// </summary>
         public long UIModeWindow { get; private set; }
