@@ -935,9 +935,14 @@ namespace WelvoVan
             m_ep.EndModule(userEnd);
         }
 
+        /// <summary>
+        /// In app mode the mode window closes too, which ends the run.
+        /// </summary>
         public void CloseCurrentATS()
         {
             m_ep.EndModule(false);
+            if (VelriRen.BRIDENIAShell.AppMode && VelriRen.BRIDENIAShell.AppModeModalForm != null)
+                VelriRen.BRIDENIAShell.AppModeModalForm.Close();
         }
 
         public bool ShellStopped()
