@@ -33,8 +33,9 @@
 // Ph_WBDocumentComplete is not called. The idle procedure answers 1 until the module is ended or
 // the main form is closed, then 0. Time runs from the start of the run, scaled by the product of
 // the time scales, and stops while locked. Report messages go to the report through
-// LegacyReportDispatch; text parameters and the demo state are kept in memory; no licence is
-// held, so the module runs as a demo.
+// LegacyReportDispatch; text parameters and the demo state are kept in memory, permanent text
+// parameters also in the settings (section BRIDENIAShell/TextParams); no licence is held, so
+// the module runs as a demo.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -853,6 +854,8 @@ namespace WelvoVan
         internal TWTShellObject(CDotNetEntryPoint ep)
         {
             m_ep = ep;
+            foreach (KeyValuePair<string, string> kv in IniFile.ReadSection(BRIDENIAShellMinObject.SettingsFile, PermanentTextParams))
+                m_textParams[kv.Key] = kv.Value;
         }
 
         internal LinkObject BeginLinkObject { get; private set; }
@@ -909,15 +912,22 @@ namespace WelvoVan
             return true;
         }
 
+        const string PermanentTextParams = "BRIDENIAShell/TextParams";
+
         public string GetTextParam(string paraName)
         {
             string value;
             return m_textParams.TryGetValue(paraName ?? string.Empty, out value) ? value : string.Empty;
         }
 
+        /// <summary>
+        /// A permanent parameter is also saved in the settings, where the next run reads it.
+        /// </summary>
         public void SetTextParam(string paraName, string paraValue, bool permanent)
         {
             m_textParams[paraName ?? string.Empty] = paraValue ?? string.Empty;
+            if (permanent)
+                BRIDENIAShellMinObject.SaveSetting(PermanentTextParams, paraName ?? string.Empty, paraValue ?? string.Empty);
         }
 
         public bool ThisTextParamIsAvailable(string paraName)
