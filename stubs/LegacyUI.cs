@@ -2,9 +2,10 @@
 // through ExecuteLegacyUI with the command numbers of TWTSHELDefs):
 // - About shows the shell's name and version (the VelriRen assembly's major.minor are the
 //   release and revision); the INI path is the per-user settings folder;
-// - the admin password is the setting BRIDENIAShell/Reg AdminPassword, asked in a dialog; with
-//   no saved password nothing is accepted; global admin mode and the end-shell flags are kept in
-//   memory; the end-shell request asks the user unless the free-close flag (1) is set;
+// - the admin password is the setting BRIDENIAShell/Reg AdminPassword, asked in a dialog (the
+//   debug password, DebugPassword, is asked in the same one); with no saved password nothing is
+//   accepted; global admin mode and the end-shell flags are kept in memory; the end-shell
+//   request asks the user unless the free-close flag (1) is set;
 // - ShellExec opens a file with the system's handler; RunModuleConfig, ShowModuleDoc and command
 //   2023 start another shell process; the reports database console is not part of the shell;
 // - the WebATS run commands keep the module handed to FUNC_WEBATS_SETMODE and answer the run
@@ -61,7 +62,7 @@ namespace VelriRen.Private.TWTSHELM
                 case (int)TWTSHELLEGACYUI_Commands.BRIDENIA_ASKPASSWORDEX:
                     if (s_globalAdminMode && (lp1 & 0x02) == 0)
                         return 1;
-                    return AskPassword((lp1 & 0x01) != 0, (lp1 & 0x04) != 0 ? sp1 : null, (IntPtr)lp2) ? 1 : 0;
+                    return AskPassword("AdminPassword", "Administrator", (lp1 & 0x01) != 0, (lp1 & 0x04) != 0 ? sp1 : null, (IntPtr)lp2) ? 1 : 0;
 
                 case (int)TWTSHELLEGACYUI_Commands.BRIDENIA_GLOBALADMINMODE:
                     if (lp1 == (int)TWTSHELLEGACYUI_GlobalAdminModeActions.BRIDENIA_GLOBALADMINMODE_ON)
@@ -156,12 +157,16 @@ namespace VelriRen.Private.TWTSHELM
             return BRIDENIAShellMinObject.RunBRIDENIAShell_EXE(commandLine ?? string.Empty);
         }
 
-        static bool AskPassword(bool disableCancel, string message, IntPtr owner)
+        /// <summary>
+        /// Asks for the password saved as setting (BRIDENIAShell/Reg) until it is given or the
+        /// user cancels; what names the password in the dialog.
+        /// </summary>
+        internal static bool AskPassword(string setting, string what, bool disableCancel, string message, IntPtr owner)
         {
-            string saved = BRIDENIAShellMinObject.GetSetting("BRIDENIAShell/Reg", "AdminPassword", string.Empty);
+            string saved = BRIDENIAShellMinObject.GetSetting("BRIDENIAShell/Reg", setting, string.Empty);
             if (saved.Length == 0)
             {
-                MessageBox.Show(Control.FromHandle(owner), "No administrator password is set.", BRIDENIAShellMinObject.ShellName);
+                MessageBox.Show(Control.FromHandle(owner), "No " + what.ToLowerInvariant() + " password is set.", BRIDENIAShellMinObject.ShellName);
                 return false;
             }
             using (Form form = new Form())
@@ -175,7 +180,7 @@ namespace VelriRen.Private.TWTSHELM
                 form.StartPosition = FormStartPosition.CenterParent;
                 form.MinimizeBox = form.MaximizeBox = false;
                 form.ClientSize = new Size(300, 110);
-                label.Text = string.IsNullOrEmpty(message) ? "Administrator password:" : message;
+                label.Text = string.IsNullOrEmpty(message) ? what + " password:" : message;
                 label.SetBounds(10, 10, 280, 30);
                 box.UseSystemPasswordChar = true;
                 box.SetBounds(10, 45, 280, 20);

@@ -496,12 +496,13 @@ namespace TWTShel3ForDotNet
 
         /// <summary>
         /// Debug mode needs the debug password saved in the settings (BRIDENIAShell/Reg,
-        /// DebugPassword); a wrong or empty one leaves it off.
+        /// DebugPassword); when none is handed over, the user is asked for it in the admin
+        /// password's dialog. A wrong one, or none saved, leaves it off.
         /// </summary>
         public void ForceDebugMode(string pwd)
         {
             string saved = BRIDENIAShellMinObject.GetSetting("BRIDENIAShell/Reg", "DebugPassword", string.Empty);
-            if (saved.Length == 0 || saved != pwd)
+            if (string.IsNullOrEmpty(pwd) ? !VelriRen.Private.TWTSHELM.LegacyUIClass.AskPassword("DebugPassword", "Debug", false, null, IntPtr.Zero) : saved.Length == 0 || saved != pwd)
                 return;
             TWTShellObject shell = ShellObject;
             if (shell != null)
@@ -874,11 +875,26 @@ namespace WelvoVan
             return 0;
         }
 
+        /// <summary>
+        /// Spy mode, with the spy tools, comes with debug mode (a linked shell is started with
+        /// /Debug+ in spy mode).
+        /// </summary>
         internal void SetDebugMode(bool on)
         {
             m_debugMode = on;
             if (m_ep.Events != null)
                 m_ep.Events.DebugMode(on);
+            SetSpyMode(on);
+        }
+
+        void SetSpyMode(bool on)
+        {
+            BRIDENIAShellMinObjClass twtx = BRIDENIAShellMinObject.TWTX;
+            if (twtx.SpyModeOn == on)
+                return;
+            twtx.SpyModeOn = on;
+            if (m_ep.Events != null)
+                m_ep.Events.SpyMode(on);
         }
 
         public string GetMainATSName()
@@ -1270,14 +1286,13 @@ namespace WelvoVan
         {
             if (id == 1 && m_debugMode)
             {
-                BRIDENIAShellMinObjClass twtx = BRIDENIAShellMinObject.TWTX;
-                twtx.SpyModeOn = !twtx.SpyModeOn;
+                SetSpyMode(true);
                 if (m_ep.Events != null)
-                {
-                    m_ep.Events.SpyMode(twtx.SpyModeOn);
-                    if (twtx.SpyModeOn)
-                        m_ep.Events.Spy();
-                }
+                    m_ep.Events.Spy();
+            }
+            else if (id == 2)
+            {
+                VelriRen.LogManager.VelriRenLog.Show(m_ep.MainForm);
             }
             else if (id == 3)
             {

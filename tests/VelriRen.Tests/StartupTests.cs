@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using VelriRen.Private;
 using VelriRen.Private.MainForm;
 using VelriRen.Private.Phoenix_ns;
@@ -153,6 +155,66 @@ namespace VelriRen.Tests
             // The report's caption becomes the shell's caption.
             Assert.Equal("Saved work", caption);
             Assert.Null(BRIDENIAShell.AppData.Reader);
+        }
+
+        /// <summary>
+        /// Answers the shell's password dialog from answers (null cancels) and closes the message
+        /// boxes shown over it.
+        /// </summary>
+        static Timer AnswerPasswords(Queue<string> answers)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>()))
+                {
+                    TextBox box = TestShell.Find<TextBox>(f);
+                    if (!f.Visible || !f.Modal)
+                        continue;
+                    if (box == null || !box.UseSystemPasswordChar)
+                        f.Close();
+                    else if (answers.Peek() == null)
+                        ((Button)f.CancelButton).PerformClick();
+                    else
+                    {
+                        box.Text = answers.Peek();
+                        ((Button)f.AcceptButton).PerformClick();
+                    }
+                    if (box != null)
+                        answers.Dequeue();
+                    return;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void DebugStartAsksForTheDebugPasswordAndOnlyTheSavedOneTurnsDebugAndSpyModeOn()
+        {
+            string module = TestShell.WriteModule("[module]\n");
+            BRIDENIAShellMinObject.SaveSetting("BRIDENIAShell/Reg", "DebugPassword", "spy");
+            List<string> modes = new List<string>();
+            try
+            {
+                foreach (string[] answers in new[] { new[] { "wrong", null }, new[] { "spy" } })
+                {
+                    using (AnswerPasswords(new Queue<string>(answers)))
+                    {
+                        Exception error = TestShell.Run(new BRIDENIAShellInstanceBase.RunParams_t { ATSModule = module, DebugMode = true },
+                            () => modes.Add("debug " + BRIDENIAShell.Spy.DebugMode + ", spy " + BRIDENIAShell.Spy.SpyMode));
+                        Assert.Null(error);
+                    }
+                }
+            }
+            finally
+            {
+                BRIDENIAShellMinObject.SaveSetting("BRIDENIAShell/Reg", "DebugPassword", string.Empty);
+                // Spy mode is the process's; the other tests run without it.
+                BRIDENIAShellMinObject.TWTX.SpyModeOn = false;
+            }
+
+            Assert.Equal(new[] { "debug False, spy False", "debug True, spy True" }, modes);
         }
     }
 }
