@@ -41,10 +41,17 @@ namespace WelvoVan
             Size client = window.ClientSize;
             Size source = new Size(Math.Max(1, client.Width / m_scale), Math.Max(1, client.Height / m_scale));
             Point cursor = Cursor.Position;
+            Rectangle area = new Rectangle(cursor.X - source.Width / 2, cursor.Y - source.Height / 2, source.Width, source.Height);
+            // Near the edge of the screen only its part is copied; the rest stays black.
+            Rectangle onScreen = Rectangle.Intersect(area, SystemInformation.VirtualScreen);
             using (Bitmap shot = new Bitmap(source.Width, source.Height))
             {
                 using (Graphics g = Graphics.FromImage(shot))
-                    g.CopyFromScreen(cursor.X - source.Width / 2, cursor.Y - source.Height / 2, 0, 0, source);
+                {
+                    g.Clear(Color.Black);
+                    if (!onScreen.IsEmpty)
+                        g.CopyFromScreen(onScreen.X, onScreen.Y, onScreen.X - area.X, onScreen.Y - area.Y, onScreen.Size);
+                }
                 using (Graphics g = window.CreateGraphics())
                 {
                     g.InterpolationMode = InterpolationMode.NearestNeighbor;

@@ -850,6 +850,7 @@ namespace WelvoVan
         int m_drawLocks;
         int m_uiLocks;
         bool m_debugMode;
+        Form m_zoomWindow;
         HiResFlags_enum m_hiRes;
 
         internal TWTShellObject(CDotNetEntryPoint ep)
@@ -1279,8 +1280,9 @@ namespace WelvoVan
         }
 
         /// <summary>
-        /// 1 switches spy mode (in debug mode only), 3 reloads the page; the other tools are
-        /// not here.
+        /// 1 turns spy mode on (in debug mode only) and hands the spy to the handlers, 2 shows
+        /// the engine's log window, 3 reloads the page, 5 shows the magnifier in a window of its
+        /// own; PickUp (4) is not here.
         /// </summary>
         public void RunSpyUtility(int id)
         {
@@ -1298,6 +1300,28 @@ namespace WelvoVan
             {
                 m_ep.ReloadPage();
             }
+            else if (id == 5)
+            {
+                ShowZoom();
+            }
+        }
+
+        void ShowZoom()
+        {
+            if (m_zoomWindow == null || m_zoomWindow.IsDisposed)
+            {
+                m_zoomWindow = new Form();
+                m_zoomWindow.Text = "Zoom";
+                m_zoomWindow.FormBorderStyle = FormBorderStyle.SizableToolWindow;
+                m_zoomWindow.ShowInTaskbar = false;
+                m_zoomWindow.ClientSize = new System.Drawing.Size(300, 200);
+                VelriRen.TWTShellZoom zoom = new VelriRen.TWTShellZoom();
+                zoom.Dock = DockStyle.Fill;
+                zoom.On = true;
+                m_zoomWindow.Controls.Add(zoom);
+                m_zoomWindow.Show(m_ep.MainForm);
+            }
+            m_zoomWindow.Activate();
         }
 
         public double GetInternalTime()
