@@ -43,8 +43,9 @@
 // Ph_WBDocumentComplete is not called. The idle procedure answers 1 until the module is ended or
 // the main form is closed, then 0. Time runs from the start of the run, scaled by the product of
 // the time scales, and stops while locked. Report messages go to the report through
-// LegacyReportDispatch; text parameters and the demo state are kept in memory; no licence is
-// held, so the module runs as a demo.
+// LegacyReportDispatch; text parameters and the demo state are kept in memory, permanent text
+// parameters also in the settings (section BRIDENIAShell/TextParams); no licence is held, so
+// the module runs as a demo.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -418,7 +419,8 @@ namespace WelvoVan
         }
 
         /// <summary>
-        /// Keys go to the handlers before the windows get them: PreviewKeyMsgForAll for every
+        /// Keys go to the handlers before the windows get them: the running navigation bar first
+        /// (Ph_PreviewKeyMsg, for the main form's windows), then PreviewKeyMsgForAll for every
         /// window, BeforePreviewKeyMsg and PreviewKeyMsg for the main form's windows. A key code
         /// set to 0 swallows the key. A failing handler is passed over, as the host passes over a
         /// failed call.
@@ -432,13 +434,20 @@ namespace WelvoVan
             short shift = (short)(((modifiers & Keys.Shift) != 0 ? 1 : 0) | ((modifiers & Keys.Control) != 0 ? 2 : 0) | ((modifiers & Keys.Alt) != 0 ? 4 : 0));
             short key = (short)m.WParam.ToInt64();
             bool active = m_shell.MainFrameIsActive;
+            Control target = Control.FromChildHandle(m.HWnd);
+            bool mainFormWindow = target != null && MainForm != null && target.FindForm() == MainForm;
             try
             {
+                if (m_phoenix != null && mainFormWindow)
+                {
+                    m_phoenix.Ph_PreviewKeyMsg(ref key, shift, down, (int)m_shell.GetFocusedPhoenixControl());
+                    if (key == 0)
+                        return true;
+                }
                 m_events.PreviewKeyMsgForAll(ref key, shift, down, active, (int)m.HWnd.ToInt64(), m.Msg, (int)m.WParam.ToInt64(), (int)m.LParam.ToInt64());
                 if (key == 0)
                     return true;
-                Control target = Control.FromChildHandle(m.HWnd);
-                if (target == null || MainForm == null || target.FindForm() != MainForm)
+                if (!mainFormWindow)
                     return false;
                 bool disableStdKbdProcess;
                 m_events.BeforePreviewKeyMsg(ref key, shift, down, active, out disableStdKbdProcess);
@@ -515,12 +524,13 @@ namespace TWTShel3ForDotNet
 
         /// <summary>
         /// Debug mode needs the debug password saved in the settings (BRIDENIAShell/Reg,
-        /// DebugPassword); a wrong or empty one leaves it off.
+        /// DebugPassword); when none is handed over, the user is asked for it in the admin
+        /// password's dialog. A wrong one, or none saved, leaves it off.
         /// </summary>
         public void ForceDebugMode(string pwd)
         {
             string saved = BRIDENIAShellMinObject.GetSetting("BRIDENIAShell/Reg", "DebugPassword", string.Empty);
-            if (saved.Length == 0 || saved != pwd)
+            if (string.IsNullOrEmpty(pwd) ? !VelriRen.Private.TWTSHELM.LegacyUIClass.AskPassword("DebugPassword", "Debug", false, null, IntPtr.Zero) : saved.Length == 0 || saved != pwd)
                 return;
             TWTShellObject shell = ShellObject;
             if (shell != null)
@@ -881,11 +891,14 @@ namespace WelvoVan
         int m_reportErrors;
         int m_reportMessages;
         bool m_debugMode;
+        Form m_zoomWindow;
         HiResFlags_enum m_hiRes;
 
         internal TWTShellObject(CDotNetEntryPoint ep)
         {
             m_ep = ep;
+            foreach (KeyValuePair<string, string> kv in IniFile.ReadSection(BRIDENIAShellMinObject.SettingsFile, PermanentTextParams))
+                m_textParams[kv.Key] = kv.Value;
         }
 
         internal LinkObject BeginLinkObject { get; private set; }
@@ -904,11 +917,26 @@ namespace WelvoVan
             return 0;
         }
 
+        /// <summary>
+        /// Spy mode, with the spy tools, comes with debug mode (a linked shell is started with
+        /// /Debug+ in spy mode).
+        /// </summary>
         internal void SetDebugMode(bool on)
         {
             m_debugMode = on;
             if (m_ep.Events != null)
                 m_ep.Events.DebugMode(on);
+            SetSpyMode(on);
+        }
+
+        void SetSpyMode(bool on)
+        {
+            BRIDENIAShellMinObjClass twtx = BRIDENIAShellMinObject.TWTX;
+            if (twtx.SpyModeOn == on)
+                return;
+            twtx.SpyModeOn = on;
+            if (m_ep.Events != null)
+                m_ep.Events.SpyMode(on);
         }
 
         public string GetMainATSName()
@@ -942,15 +970,22 @@ namespace WelvoVan
             return true;
         }
 
+        const string PermanentTextParams = "BRIDENIAShell/TextParams";
+
         public string GetTextParam(string paraName)
         {
             string value;
             return m_textParams.TryGetValue(paraName ?? string.Empty, out value) ? value : string.Empty;
         }
 
+        /// <summary>
+        /// A permanent parameter is also saved in the settings, where the next run reads it.
+        /// </summary>
         public void SetTextParam(string paraName, string paraValue, bool permanent)
         {
             m_textParams[paraName ?? string.Empty] = paraValue ?? string.Empty;
+            if (permanent)
+                BRIDENIAShellMinObject.SaveSetting(PermanentTextParams, paraName ?? string.Empty, paraValue ?? string.Empty);
         }
 
         public bool ThisTextParamIsAvailable(string paraName)
@@ -968,9 +1003,14 @@ namespace WelvoVan
             m_ep.EndModule(userEnd);
         }
 
+        /// <summary>
+        /// In app mode the mode window closes too, which ends the run.
+        /// </summary>
         public void CloseCurrentATS()
         {
             m_ep.EndModule(false);
+            if (VelriRen.BRIDENIAShell.AppMode && VelriRen.BRIDENIAShell.AppModeModalForm != null)
+                VelriRen.BRIDENIAShell.AppModeModalForm.Close();
         }
 
         public bool ShellStopped()
@@ -1106,10 +1146,20 @@ namespace WelvoVan
         }
 
         /// <summary>
-        /// The navigation bar is a .NET control here; the shell owns no focused control in it.
+        /// The window of the navigation bar (its page UI window or additional window, as handed to
+        /// the Phoenix support) that holds the focus, else 0.
         /// </summary>
         public long GetFocusedPhoenixControl()
         {
+            PhoenixSupportClass support = PhoenixSupportClass.Current;
+            if (support == null)
+                return 0;
+            foreach (long hWnd in new[] { support.UIModeWindow, support.AdditionalControl })
+            {
+                Control c = Control.FromHandle((IntPtr)hWnd);
+                if (c != null && c.ContainsFocus)
+                    return hWnd;
+            }
             return 0;
         }
 
@@ -1285,26 +1335,48 @@ namespace WelvoVan
         }
 
         /// <summary>
-        /// 1 switches spy mode (in debug mode only), 3 reloads the page; the other tools are
-        /// not here.
+        /// 1 turns spy mode on (in debug mode only) and hands the spy to the handlers, 2 shows
+        /// the engine's log window, 3 reloads the page, 5 shows the magnifier in a window of its
+        /// own; PickUp (4) is not here.
         /// </summary>
         public void RunSpyUtility(int id)
         {
             if (id == 1 && m_debugMode)
             {
-                BRIDENIAShellMinObjClass twtx = BRIDENIAShellMinObject.TWTX;
-                twtx.SpyModeOn = !twtx.SpyModeOn;
+                SetSpyMode(true);
                 if (m_ep.Events != null)
-                {
-                    m_ep.Events.SpyMode(twtx.SpyModeOn);
-                    if (twtx.SpyModeOn)
-                        m_ep.Events.Spy();
-                }
+                    m_ep.Events.Spy();
+            }
+            else if (id == 2)
+            {
+                VelriRen.LogManager.VelriRenLog.Show(m_ep.MainForm);
             }
             else if (id == 3)
             {
                 m_ep.ReloadPage();
             }
+            else if (id == 5)
+            {
+                ShowZoom();
+            }
+        }
+
+        void ShowZoom()
+        {
+            if (m_zoomWindow == null || m_zoomWindow.IsDisposed)
+            {
+                m_zoomWindow = new Form();
+                m_zoomWindow.Text = "Zoom";
+                m_zoomWindow.FormBorderStyle = FormBorderStyle.SizableToolWindow;
+                m_zoomWindow.ShowInTaskbar = false;
+                m_zoomWindow.ClientSize = new System.Drawing.Size(300, 200);
+                VelriRen.TWTShellZoom zoom = new VelriRen.TWTShellZoom();
+                zoom.Dock = DockStyle.Fill;
+                zoom.On = true;
+                m_zoomWindow.Controls.Add(zoom);
+                m_zoomWindow.Show(m_ep.MainForm);
+            }
+            m_zoomWindow.Activate();
         }
 
         public double GetInternalTime()
