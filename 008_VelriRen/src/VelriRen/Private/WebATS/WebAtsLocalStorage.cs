@@ -222,11 +222,12 @@ namespace VelriRen.Private.WebATS {
         }
 
         /// <summary>
-        /// The result is lowercased, so the local copy and its ".$twtwebatsfile" companion use one
-        /// spelling whatever case the manifest uses.
+        /// The file name is lowercased, so the local copy and its ".$twtwebatsfile" companion use one
+        /// spelling whatever case the manifest uses; the storage folder keeps its case, which a
+        /// case-sensitive file system needs.
         /// </summary>
         public string GetModuleFilePath(string fileName) {
-            return CombineWithinFolder(m_Folder, fileName).ToLower();
+            return CombineWithinFolder(m_Folder, fileName.ToLower());
         }
 
         public string GetModuleFilePath(WebAtsFileInManifest file) {
