@@ -7,9 +7,10 @@
 //   memory; the end-shell request asks the user unless the free-close flag (1) is set;
 // - ShellExec opens a file with the system's handler; RunModuleConfig, ShowModuleDoc and command
 //   2023 start another shell process; the reports database console is not part of the shell;
-// - the WebATS run commands keep the module handed to FUNC_WEBATS_SETMODE and answer the run
-//   parameters from it; the extension setup hands out session cookies and has no setup steps to
-//   run (Run_Ok).
+// - the WebATS run commands keep the module handed to FUNC_WEBATS_SETMODE as "<module>|<group>"
+//   (the group of the run URL is not used: the module descriptions here have no groups) and
+//   answer the run parameters from it; the extension setup hands out session cookies and has no
+//   setup steps to run (Run_Ok).
 using System;
 using System.Diagnostics;
 using System.Drawing;
@@ -101,7 +102,7 @@ namespace VelriRen.Private.TWTSHELM
                     return 1;
 
                 case (int)TWTSHELLEGACYUI_Commands.FUNC_WEBATS_SETMODE:
-                    s_webATSModule = sp1 ?? string.Empty;
+                    s_webATSModule = (sp1 ?? string.Empty).Split('|')[0];
                     s_webATSConfig = false;
                     sresult = s_webATSModule;
                     return Process.GetCurrentProcess().Id;
