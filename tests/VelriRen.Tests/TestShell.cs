@@ -98,6 +98,14 @@ namespace VelriRen.Tests
         /// </summary>
         internal static Exception Run(BRIDENIAShellInstanceBase.RunParams_t p, Action step)
         {
+            return Run(() => BRIDENIAShellInstanceBase.CreateInstance().Run(p), step);
+        }
+
+        /// <summary>
+        /// As Run above, with the shell started by start.
+        /// </summary>
+        internal static Exception Run(Action start, Action step)
+        {
             Exception error = null;
             bool closing = false;
             BRIDENIAShell.Time.AfterTimerDelegate onTimer = () =>
@@ -122,7 +130,7 @@ namespace VelriRen.Tests
             BRIDENIAShell.QueryCloseShell += onQueryClose;
             try
             {
-                BRIDENIAShellInstanceBase.CreateInstance().Run(p);
+                start();
             }
             finally
             {

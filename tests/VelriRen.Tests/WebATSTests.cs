@@ -1,12 +1,18 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using VelriRen.MSHTML;
+using VelriRen.Private;
 using VelriRen.Private.WebATS;
 using VelriRen.XML;
+using WelvoVan;
 using Xunit;
 
 namespace VelriRen.Tests
@@ -14,57 +20,55 @@ namespace VelriRen.Tests
     public class WebATSTests
     {
         /// <summary>
-        /// Serves the files of a folder on 127.0.0.1; a missing file gives 404.
+        /// The WebATS site stand-in (stubs/WebATSSite), started on a free port of 127.0.0.1 for a new
+        /// site folder and a new reports folder.
         /// </summary>
-        sealed class StaticServer : IDisposable
+        internal sealed class Site : IDisposable
         {
-            readonly HttpListener m_listener = new HttpListener();
-            public readonly string Root = NewFolder();
+            readonly Process m_process;
+            public readonly string Folder = TestShell.NewFolder("webatssite");
+            public readonly string Reports = TestShell.NewFolder("webatsreports");
             public readonly string Url;
+            readonly List<string> m_requests = new List<string>();
 
-            public StaticServer()
+            public Site()
             {
                 TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
                 probe.Start();
                 int port = ((IPEndPoint)probe.LocalEndpoint).Port;
                 probe.Stop();
                 Url = "http://127.0.0.1:" + port + "/";
-                m_listener.Prefixes.Add(Url);
-                m_listener.Start();
-                new Thread(Serve) { IsBackground = true }.Start();
-            }
-
-            void Serve()
-            {
-                while (true)
+                string program = typeof(Site).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>().First(a => a.Key == "WebATSSite").Value;
+                m_process = Process.Start(new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet",
+                    string.Format("\"{0}\" {1} \"{2}\" \"{3}\"", program, port, Folder, Reports)) { UseShellExecute = false, RedirectStandardOutput = true });
+                // Its first line says it listens.
+                Assert.StartsWith("WebATS site on", m_process.StandardOutput.ReadLine());
+                new Thread(() =>
                 {
-                    HttpListenerContext c;
-                    try { c = m_listener.GetContext(); } catch { return; }
-                    string file = Path.Combine(Root, Uri.UnescapeDataString(c.Request.Url.AbsolutePath).TrimStart('/'));
-                    if (File.Exists(file))
-                    {
-                        byte[] data = File.ReadAllBytes(file);
-                        c.Response.ContentLength64 = data.Length;
-                        c.Response.OutputStream.Write(data, 0, data.Length);
-                    }
-                    else
-                    {
-                        c.Response.StatusCode = 404;
-                    }
-                    c.Response.Close();
-                }
+                    string line;
+                    while ((line = m_process.StandardOutput.ReadLine()) != null)
+                        lock (m_requests)
+                            m_requests.Add(line);
+                }) { IsBackground = true }.Start();
             }
 
             public void Put(string path, string text)
             {
-                string file = Path.Combine(Root, path);
+                string file = Path.Combine(Folder, path);
                 Directory.CreateDirectory(Path.GetDirectoryName(file));
                 File.WriteAllText(file, text);
             }
 
+            public int CountRequests(string part)
+            {
+                lock (m_requests)
+                    return m_requests.Count(r => r.Contains(part));
+            }
+
             public void Dispose()
             {
-                m_listener.Close();
+                m_process.Kill();
+                m_process.WaitForExit();
             }
         }
 
@@ -99,7 +103,7 @@ namespace VelriRen.Tests
         [Fact]
         public void ManifestAndShellVersionAreReadFromTheServer()
         {
-            using (StaticServer server = new StaticServer())
+            using (Site server = new Site())
             {
                 server.Put("site/mod.xml",
                     "<webats><resource_id>TestModule</resource_id><resource_caption>Test module</resource_caption><start>main.tsf</start>" +
@@ -131,7 +135,7 @@ namespace VelriRen.Tests
         [Fact]
         public void SeparateModsTakeTheVersionFromTheParentFolderThroughARedirect()
         {
-            using (StaticServer server = new StaticServer())
+            using (Site server = new Site())
             {
                 server.Put("site/mods/mod.xml", "<webats><separate_mods>yes</separate_mods></webats>");
                 server.Put("site/_twtshell/twtshell_version.xml", "<twtshell_version redirect=\"../versions/current.xml\"/>");
@@ -143,27 +147,6 @@ namespace VelriRen.Tests
                 Assert.Equal("Default", manifest.m_resourceId);
                 Assert.Equal(9123, manifest.m_TWTShellRevision);
             }
-        }
-
-        /// <summary>
-        /// Serves mod.xml for the files of source (gzip'd by the on-demand folder processor into
-        /// _modules); the timestamp of the file named stale is replaced.
-        /// </summary>
-        static void PublishModule(StaticServer server, string source, string stale)
-        {
-            string modules = Path.Combine(server.Root, "site", "_modules");
-            Assert.True(new WebATSOnDemandFolderProcessor().ProcessFolder("MOD", source, modules));
-            TWTXMLParser index = new TWTXMLParser();
-            Assert.True(index.OpenXMLFromFile(Path.Combine(modules, "~BRIDENIAShell-WebATS-OnDemand", "webats-ondemand.xml")));
-
-            string files = string.Empty;
-            foreach (TWTXMLElement f in index.GetElements("f"))
-            {
-                string timestamp = f.GetAttribute("n") == stale ? "2001-01-01T00:00:00Z" : f.GetAttribute("t");
-                files += string.Format("<file><name>{0}</name><timestamp>{1}</timestamp><size>{2}</size></file>", f.GetAttribute("n"), timestamp, f.GetAttribute("s"));
-            }
-            server.Put("site/mod.xml", "<webats><resource_id>TestModule</resource_id><start>main.tsf</start><files>" + files + "</files></webats>");
-            server.Put("site/_twtshell/twtshell_version.xml", Version);
         }
 
         /// <summary>
@@ -195,47 +178,132 @@ namespace VelriRen.Tests
         }
 
         [Fact]
-        public void DownloadDialogStoresTheModuleFilesWhichAreThenCurrent()
+        public void FileWithAnotherTimestampOnTheServerIsNewAgain()
         {
-            string source = NewFolder();
-            File.WriteAllText(Path.Combine(source, "main.tsf"), "main module");
-            File.WriteAllText(Path.Combine(source, "data.txt"), "data file, somewhat longer");
             string storage = NewFolder();
-            using (StaticServer server = new StaticServer())
+            using (Site server = new Site())
             {
-                PublishModule(server, source, null);
-                string runUrl = "twtshell-webats-url://cmd.manifest.group/run/" + server.Url + "site/mod/grp";
+                server.Put("site/module.ini", "[module]\n");
+                server.Put("site/main.tsf", "main module");
+                server.Put("site/Data/Data.txt", "data");
+                string runUrl = "twtshell-webats-url://cmd.manifest.group/run/" + server.Url + "site/module/grp";
+                Assert.Equal(3, CheckAndDownload(LoadManifest(runUrl), storage));
+                Assert.Equal("data", File.ReadAllText(Path.Combine(storage, "data", "data.txt")));
 
-                Assert.Equal(2, CheckAndDownload(LoadManifest(runUrl), storage));
-                Assert.Equal("main module", File.ReadAllText(Path.Combine(storage, "main.tsf")));
-                Assert.Equal("data file, somewhat longer", File.ReadAllText(Path.Combine(storage, "data.txt")));
+                File.SetLastWriteTimeUtc(Path.Combine(server.Folder, "site", "Data", "Data.txt"), new DateTime(2001, 1, 1));
+                Assert.Equal(1, CheckAndDownload(LoadManifest(runUrl), storage));
+            }
+        }
 
-                Assert.Equal(0, CheckAndDownload(LoadManifest(runUrl), storage));
+        /// <summary>
+        /// Starts BRIDENIAShell.exe's Main with the run URL, as the shell is started for a WebATS
+        /// module; a security alert that shows is ticked and accepted, as a user does. The running
+        /// module asks for the file clip.txt of its on-demand data set VIDEO. Returns the module
+        /// file the host runs and whether an alert showed.
+        /// </summary>
+        static string StartFromCommandLine(string runUrl, out bool alerted)
+        {
+            // One shell runs per process, which keeps the on-demand data sets it has read.
+            ((System.Collections.IDictionary)typeof(WebATSOnDemand).GetField("_onDemandManifests", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+            bool shown = false;
+            string running = null;
+            WebATSOnDemand.CheckOnDemandFilesResult onDemand = WebATSOnDemand.CheckOnDemandFilesResult.ERR_NotWebATSMode;
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100, Enabled = true })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    Form alert = Application.OpenForms.OfType<frmWebAtsSecurityAlert>().FirstOrDefault();
+                    if (alert == null)
+                        return;
+                    shown = true;
+                    TestShell.Find<CheckBox>(alert).Checked = true;
+                    alert.AcceptButton.PerformClick();
+                };
+                Exception error = TestShell.Run(() => Assembly.Load("BRIDENIAShell").EntryPoint.Invoke(null, new object[] { new[] { runUrl } }),
+                    () =>
+                    {
+                        running = CDotNetEntryPoint.Current.Module.File;
+                        onDemand = WebATSOnDemand.CheckOnDemandFile(BRIDENIAShell.MainForm, "video", "clip.txt");
+                    });
+                Assert.Null(error);
+                Assert.Equal(WebATSOnDemand.CheckOnDemandFilesResult.OK, onDemand);
+            }
+            alerted = shown;
+            return running;
+        }
+
+        [Fact]
+        public void RunUrlOnTheCommandLineDownloadsTheModuleOnceAndRunsItFromLocalStorage()
+        {
+            using (Site server = new Site())
+            {
+                string root = "Mod_" + Guid.NewGuid().ToString("N");
+                server.Put(root + "/module.ini", "[module]\nassembly1=asm\n");
+                server.Put(root + "/asm/twtshell.assembly.ext", "[TWTSHELL.ASSEMBLY]\nSIGNATURE=TWTSHELL.ASSEMBLY\nFile=" + typeof(ModuleRunTests.ModuleAssembly).Assembly.Location +
+                    "\nrun=" + typeof(ModuleRunTests.ModuleAssembly).FullName + "\n");
+                server.Put(root + "/video/webats-ondemand.id", "VIDEO");
+                server.Put(root + "/video/clip.txt", "clip");
+                string runUrl = "twtshell-webats-url://cmd.manifest.group/run/" + server.Url + root + "/module/grp";
+                bool alerted;
+                ModuleRunTests.ModuleAssembly.Calls.Clear();
+
+                string running = StartFromCommandLine(runUrl, out alerted);
+                Assert.True(alerted);
+                Assert.Equal(Path.Combine(BRIDENIAShellMinObject.GetSetting("TWTShell/WebATS", "LocalStorage", null), root, "module.ini"), running);
+                Assert.Equal(new[] { "Init, main form True", "PostInit", "Dispose" }, ModuleRunTests.ModuleAssembly.Calls);
+                Assert.Equal(2, server.CountRequests("/_modules/"));
+                Assert.Equal("clip", File.ReadAllText(Path.Combine(Path.GetDirectoryName(running), "video", "clip.txt")));
+
+                Assert.Equal(running, StartFromCommandLine(runUrl, out alerted));
+                Assert.False(alerted);
+                Assert.Equal(2, server.CountRequests("/_modules/"));
+                Assert.Equal(1, server.CountRequests("/video/clip.txt"));
             }
         }
 
         [Fact]
-        public void FileWithAnotherTimestampOnTheServerIsNewAgain()
+        public void ReportOfARunIsUploadedToTheSiteWhichStoresIt()
         {
-            string source = NewFolder();
-            File.WriteAllText(Path.Combine(source, "main.tsf"), "main module");
-            File.WriteAllText(Path.Combine(source, "data.txt"), "data");
-            string storage = NewFolder();
-            using (StaticServer server = new StaticServer())
+            using (Site server = new Site())
             {
-                string runUrl = "twtshell-webats-url://cmd.manifest.group/run/" + server.Url + "site/mod/grp";
-                PublishModule(server, source, null);
-                Assert.Equal(2, CheckAndDownload(LoadManifest(runUrl), storage));
+                string module = TestShell.WriteModule("[module]\nreport=yes\n");
 
-                PublishModule(server, source, "data.txt");
-                Assert.Equal(1, CheckAndDownload(LoadManifest(runUrl), storage));
+                // The host's report actions: 1 create, 5 done, 9 upload (forced: the report was not
+                // shown), 6 kill; the upload window closes itself when the site has the report.
+                Exception error = TestShell.Run(new BRIDENIAShellInstanceBase.RunParams_t { ATSModule = module }, () =>
+                {
+                    IDotNetEntryPoint_Events host = BRIDENIAShellInstance.Instance;
+                    try
+                    {
+                        host.LegacyReportDispatch(1, 0, 0, 0, "Upload test", "MODULE1", null);
+                        BRIDENIAReport.MsgToReport(BRIDENIAReport.BRIDENIAMsgToReportTypeEnum.TWTRM_MSG, "Pump started", string.Empty);
+                        Assert.Equal(1, host.WebATSReportDispath(1, 0, 0, 0, server.Url + "reports?module=m1", "group1", "run.BRIDENIAReport"));
+                        host.LegacyReportDispatch(5, 0, 0, 0, "1 of 1", null, null);
+                        host.LegacyReportDispatch(9, 1, 0, 0, null, null, null);
+                    }
+                    finally
+                    {
+                        host.LegacyReportDispatch(6, 0, 0, 0, null, null, null);
+                    }
+                });
+                Assert.Null(error);
+
+                using (BRIDENIAReportReader reader = new BRIDENIAReportReader(BRIDENIAReport.ShowReportFlags.None, Path.Combine(server.Reports, "group1", "run.BRIDENIAReport"), null, false))
+                {
+                    BRIDENIAReportReader_LoboApp page = new BRIDENIAReportReader_LoboApp(reader);
+                    page.InitializeReader();
+                    Assert.True(page.ReadNextStdMessage());
+                    Assert.Equal("Pump started", page.Caption);
+                    Assert.Equal("Upload test", page.ModuleCaption);
+                    Assert.Equal("1 of 1", page.FinalStat);
+                }
             }
         }
 
         [Fact]
         public void HttpStatusOfAFailedLoadGoesToTheCallback()
         {
-            using (StaticServer server = new StaticServer())
+            using (Site server = new Site())
             using (SimpleMSXMLParser parser = new SimpleMSXMLParser())
             {
                 parser.ErrorHandlingMode = SimpleMSXMLParserErrHandling.TWTXMLEH_SILENT;
