@@ -266,26 +266,13 @@ namespace VelriRen.Tests
         {
             using (Site server = new Site())
             {
-                string module = TestShell.WriteModule("[module]\nreport=yes\n");
+                string module = TestShell.WriteModule("[module]\nreport=yes\nupload=" + server.Url + "reports?module=m1\nupload_id=group1\nupload_name=run.BRIDENIAReport\n");
 
-                // The host's report actions: 1 create, 5 done, 9 upload (forced: the report was not
-                // shown), 6 kill; the upload window closes itself when the site has the report.
+                // The host uploads the report once it is done and shown; the upload window closes
+                // itself when the site has the report.
+                TestShell.OnForm<frmReportViewer>(viewer => viewer.Dispose());
                 Exception error = TestShell.Run(new BRIDENIAShellInstanceBase.RunParams_t { ATSModule = module }, () =>
-                {
-                    IDotNetEntryPoint_Events host = BRIDENIAShellInstance.Instance;
-                    try
-                    {
-                        host.LegacyReportDispatch(1, 0, 0, 0, "Upload test", "MODULE1", null);
-                        BRIDENIAReport.MsgToReport(BRIDENIAReport.BRIDENIAMsgToReportTypeEnum.TWTRM_MSG, "Pump started", string.Empty);
-                        Assert.Equal(1, host.WebATSReportDispath(1, 0, 0, 0, server.Url + "reports?module=m1", "group1", "run.BRIDENIAReport"));
-                        host.LegacyReportDispatch(5, 0, 0, 0, "1 of 1", null, null);
-                        host.LegacyReportDispatch(9, 1, 0, 0, null, null, null);
-                    }
-                    finally
-                    {
-                        host.LegacyReportDispatch(6, 0, 0, 0, null, null, null);
-                    }
-                });
+                    BRIDENIAReport.MsgToReport(BRIDENIAReport.BRIDENIAMsgToReportTypeEnum.TWTRM_MSG, "Pump started", string.Empty));
                 Assert.Null(error);
 
                 using (BRIDENIAReportReader reader = new BRIDENIAReportReader(BRIDENIAReport.ShowReportFlags.None, Path.Combine(server.Reports, "group1", "run.BRIDENIAReport"), null, false))
@@ -294,8 +281,8 @@ namespace VelriRen.Tests
                     page.InitializeReader();
                     Assert.True(page.ReadNextStdMessage());
                     Assert.Equal("Pump started", page.Caption);
-                    Assert.Equal("Upload test", page.ModuleCaption);
-                    Assert.Equal("1 of 1", page.FinalStat);
+                    Assert.Equal("module", page.ModuleCaption);
+                    Assert.Equal("0 errors, 1 other messages", page.FinalStat);
                 }
             }
         }
