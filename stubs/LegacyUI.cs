@@ -2,10 +2,11 @@
 // through ExecuteLegacyUI with the command numbers of TWTSHELDefs):
 // - About shows the shell's name and version (the VelriRen assembly's major.minor are the
 //   release and revision); the INI path is the per-user settings folder;
-// - the admin password is the setting BRIDENIAShell/Reg AdminPassword, asked in a dialog (the
-//   debug password, DebugPassword, is asked in the same one); with no saved password nothing is
-//   accepted; global admin mode and the end-shell flags are kept in memory; the end-shell
-//   request asks the user unless the free-close flag (1) is set;
+// - the admin password is the setting BRIDENIAShell/Reg AdminPassword, asked in a dialog that
+//   shows the text of the caller's message page (the debug password, DebugPassword, is asked in
+//   the same one); with no saved password nothing is accepted; global admin mode and the
+//   end-shell flags are kept in memory; the end-shell request asks the user unless the
+//   free-close flag (1) is set;
 // - ShellExec opens a file with the system's handler; RunModuleConfig, ShowModuleDoc and command
 //   2023 start another shell process; the reports database console is not part of the shell;
 // - the WebATS run commands keep the module handed to FUNC_WEBATS_SETMODE as "<module>|<group>"
@@ -16,6 +17,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using VelriRen.Private.TWTSHELDefs;
 
@@ -63,7 +65,7 @@ namespace VelriRen.Private.TWTSHELM
                 case (int)TWTSHELLEGACYUI_Commands.BRIDENIA_ASKPASSWORDEX:
                     if (s_globalAdminMode && (lp1 & 0x02) == 0)
                         return 1;
-                    return AskPassword("AdminPassword", "Administrator", (lp1 & 0x01) != 0, (lp1 & 0x04) != 0 ? sp1 : null, (IntPtr)lp2) ? 1 : 0;
+                    return AskPassword("AdminPassword", "Administrator", (lp1 & 0x01) != 0, (lp1 & 0x04) != 0 ? sp1 : MessagePageText(sp1), (IntPtr)lp2) ? 1 : 0;
 
                 case (int)TWTSHELLEGACYUI_Commands.BRIDENIA_GLOBALADMINMODE:
                     if (lp1 == (int)TWTSHELLEGACYUI_GlobalAdminModeActions.BRIDENIA_GLOBALADMINMODE_ON)
@@ -162,6 +164,15 @@ namespace VelriRen.Private.TWTSHELM
         /// Asks for the password saved as setting (BRIDENIAShell/Reg) until it is given or the
         /// user cancels; what names the password in the dialog.
         /// </summary>
+        /// <summary>
+        /// The text of a message page (a twtch URL) without its markup; null when there is none.
+        /// </summary>
+        static string MessagePageText(string url)
+        {
+            byte[] page = string.IsNullOrEmpty(url) ? null : LantaTor.LoboStore.ReadUrl(url);
+            return page == null ? null : Regex.Replace(Regex.Replace(System.Text.Encoding.UTF8.GetString(page), "<[^>]*>", " "), @"\s+", " ").Trim();
+        }
+
         internal static bool AskPassword(string setting, string what, bool disableCancel, string message, IntPtr owner)
         {
             string saved = BRIDENIAShellMinObject.GetSetting("BRIDENIAShell/Reg", setting, string.Empty);

@@ -61,6 +61,8 @@ namespace VelriRen.Tests
             {
                 BRIDENIAReport.MsgToReport(BRIDENIAReport.BRIDENIAMsgToReportTypeEnum.TWTRM_ERR, "Valve", "left open");
                 BRIDENIAReport.MsgToReport(BRIDENIAReport.BRIDENIAMsgToReportTypeEnum.TWTRM_MSG, "Pump started", string.Empty);
+                // All reports lists the module's reports under its name in upper case.
+                Assert.True(VelriRen.Private.DB.ModulesTreeModulesMap.CreateMapForCurrentModule().CheckModuleInMap("MODULE"));
             });
 
             Assert.Null(error);

@@ -29,7 +29,11 @@ namespace VelriRen.Tests
             bool bannerRan = false;
             int finals = 0;
             BRIDENIAShell.FinalDelegate onFinal = (ref BRIDENIAShell.FinalFlags_t flags, ref object statistics) => finals++;
+            // The user's close ends the page (killed) while the form still holds it.
+            string killedPage = null;
+            BRIDENIAShell.EndPageDelegate onEndPage = e => killedPage = e.KillPage ? BRIDENIAShell.MainForm.ActivePageControl.GetType().FullName : killedPage;
             BRIDENIAShell.Final += onFinal;
+            BRIDENIAShell.EndPage += onEndPage;
             try
             {
                 Exception error = TestShell.Run(new BRIDENIAShellInstanceBase.RunParams_t { ATSModule = module }, () =>
@@ -46,6 +50,7 @@ namespace VelriRen.Tests
             finally
             {
                 BRIDENIAShell.Final -= onFinal;
+                BRIDENIAShell.EndPage -= onEndPage;
             }
 
             Assert.Equal("TWTShell_Navigator.NavigatorRoot", startPage);
@@ -54,6 +59,7 @@ namespace VelriRen.Tests
             Assert.Equal(typeof(BadBeginDotNetPage).FullName, secondPage);
             Assert.Equal(startPage, backPage);
             Assert.Equal(1, finals);
+            Assert.Equal(startPage, killedPage);
             Assert.Null(BRIDENIAShellInstance.Instance);
             Assert.True(BRIDENIAShell.MainForm.IsDisposed);
             Assert.Null(PhoenixManager.Instance);

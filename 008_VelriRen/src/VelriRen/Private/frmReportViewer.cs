@@ -614,7 +614,7 @@ namespace VelriRen.Private
 			if (res)
 			{
 				_savedToFile = true;
-				MessageBox.Show(this, Properties.Resources.DB_SaveReportToFileOk, Properties.Resources.BRIDENIAShellAppName);
+				MessageBox.Show(this, String.Format(Properties.Resources.DB_SaveReportToFileOk, saveBRIDENIAReportDialog.FileName), Properties.Resources.BRIDENIAShellAppName);
 			}
 
 			return res;
