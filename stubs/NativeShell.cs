@@ -35,7 +35,8 @@
 // statistics, 5 (done), 8 (the final report, unless the handlers took FF_ReportIsAvailable
 // away) and 9 (the upload named by upload=, told first through WebATSReportDispath SetUpload);
 // 6 (kill) in StopModule. The module *TWTDLL$<folder>\TWTSHELX.DLL\TWTSHELL_EXE is the shell's
-// own, with no pages. With phoenix= it starts the bar with RunPhoenix after InitializeAssemblies, with the
+// own, with no pages.
+// With phoenix= it starts the bar with RunPhoenix after InitializeAssemblies, with the
 // shell's licence state (none is held: the bar's unlicensed banner runs) and a Phoenix_Support,
 // and calls the IPhoenix_Events it gets back: Ph_OnNewPage and Ph_OnPageLoaded after each
 // BeginDotNetPage, Ph_OnKillPageBeforeEndShell before the last page ends and Ph_OnDone after it.
