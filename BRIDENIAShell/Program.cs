@@ -14,22 +14,20 @@ namespace BRIDENIAShell
         static int Main(string[] args)
         {
             // The host creates the domain's library initializer before the .NET half runs.
-            using (new WelvoVan.WelvoVanraryInitializer(AppDomain.CurrentDomain))
+            using var libraries = new WelvoVan.WelvoVanraryInitializer(AppDomain.CurrentDomain);
+            BRIDENIAShellInstanceBase.RunParams_t p = ReadCommandLine(args);
+            if (p.ATSModule.Length == 0 && p.WebATS.Length == 0 && p.twtreport.Length == 0)
             {
-                BRIDENIAShellInstanceBase.RunParams_t p = ReadCommandLine(args);
-                if (p.ATSModule.Length == 0 && p.WebATS.Length == 0 && p.twtreport.Length == 0)
-                {
-                    // Started for a command of another shell process, not for a module: /admin opens
-                    // the users' database behind the admin password (the shell EXE's entry in
-                    // DBForTWTShellExe); /_webatsStopIE: has no browser to stop here.
-                    if (Array.Exists(args, a => string.Equals(a, "/admin", StringComparison.OrdinalIgnoreCase)))
-                        VelriRen.Private.DB.DBForTWTShellExe.DisplayDBExplorer(null, true);
-                    if (args.Length > 0)
-                        return 0;
-                }
-                BRIDENIAShellInstanceBase.CreateInstance().Run(p);
-                return 0;
+                // Started for a command of another shell process, not for a module: /admin opens
+                // the users' database behind the admin password (the shell EXE's entry in
+                // DBForTWTShellExe); /_webatsStopIE: has no browser to stop here.
+                if (Array.Exists(args, a => string.Equals(a, "/admin", StringComparison.OrdinalIgnoreCase)))
+                    VelriRen.Private.DB.DBForTWTShellExe.DisplayDBExplorer(null, true);
+                if (args.Length > 0)
+                    return 0;
             }
+            BRIDENIAShellInstanceBase.CreateInstance().Run(p);
+            return 0;
         }
 
         /// <summary>

@@ -17,7 +17,6 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using VelriRen.Private.TWTSHELDefs;
 
@@ -161,18 +160,18 @@ namespace VelriRen.Private.TWTSHELM
         }
 
         /// <summary>
-        /// Asks for the password saved as setting (BRIDENIAShell/Reg) until it is given or the
-        /// user cancels; what names the password in the dialog.
-        /// </summary>
-        /// <summary>
         /// The text of a message page (a twtch URL) without its markup; null when there is none.
         /// </summary>
         static string MessagePageText(string url)
         {
             byte[] page = string.IsNullOrEmpty(url) ? null : LantaTor.LoboStore.ReadUrl(url);
-            return page == null ? null : Regex.Replace(Regex.Replace(System.Text.Encoding.UTF8.GetString(page), "<[^>]*>", " "), @"\s+", " ").Trim();
+            return page == null ? null : TWTShel3ForDotNet.DotNetEntryPointClass.PageText(System.Text.Encoding.UTF8.GetString(page));
         }
 
+        /// <summary>
+        /// Asks for the password saved as setting (BRIDENIAShell/Reg) until it is given or the
+        /// user cancels; what names the password in the dialog.
+        /// </summary>
         internal static bool AskPassword(string setting, string what, bool disableCancel, string message, IntPtr owner)
         {
             string saved = BRIDENIAShellMinObject.GetSetting("BRIDENIAShell/Reg", setting, string.Empty);

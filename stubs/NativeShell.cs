@@ -598,8 +598,16 @@ namespace TWTShel3ForDotNet
             string text = url ?? string.Empty;
             string file = text.StartsWith("file:", StringComparison.OrdinalIgnoreCase) ? new Uri(text).LocalPath : BRIDENIAShellMinObject.LocalPath(text);
             if (File.Exists(file))
-                text = Regex.Replace(Regex.Replace(File.ReadAllText(file), "<[^>]*>", " "), @"[ \t]+", " ").Trim();
+                text = PageText(File.ReadAllText(file));
             return TWTShellObject.ShowMessage(text, caption, t);
+        }
+
+        /// <summary>
+        /// The text of an HTML page without its markup.
+        /// </summary>
+        internal static string PageText(string html)
+        {
+            return Regex.Replace(Regex.Replace(html, "<[^>]*>", " "), @"[ \t]+", " ").Trim();
         }
 
         public string StartEvnetName
