@@ -58,6 +58,10 @@ namespace TWTShell_Navigator
             // Detaches from the shell timer so it no longer calls into this control after
             // disposal.
             StopBookAnimationImpl(true);
+            if (TWTShell.IsRunMode)
+            {
+                TWTShell.Spy.SpyModeChanged -= new TWTShell.Spy.SpyModeChangedDelegate(Spy_SpyModeChanged);
+            }
             if (m_BeavisWave != null)
             {
                 m_BeavisWave.Dispose();
