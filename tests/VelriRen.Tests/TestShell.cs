@@ -43,8 +43,7 @@ namespace VelriRen.Tests
         }
 
         /// <summary>
-        /// One shell runs per process, which keeps the host's shell object once asked for it; each
-        /// host here starts without it.
+        /// A host set up by hand takes no run that would forget the previous host's shell object.
         /// </summary>
         static void ForgetShellObject()
         {
@@ -129,7 +128,6 @@ namespace VelriRen.Tests
             };
             BRIDENIAShell.QueryCloseShellD onQueryClose = e => e.Handled = true;
 
-            ForgetShellObject();
             BRIDENIAShell.Time.AfterTimer += onTimer;
             BRIDENIAShell.QueryCloseShell += onQueryClose;
             try

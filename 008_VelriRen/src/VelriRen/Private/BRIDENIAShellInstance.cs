@@ -353,6 +353,7 @@ namespace VelriRen.Private
 
 
 				m_BRIDENIAShelXEntryPoint = (IDotNetEntryPoint)new CDotNetEntryPoint();
+				m_CachedBRIDENIAShellObject = null;
 				m_BRIDENIAShelXEntryPoint.SetEvents(this);
 
 
