@@ -70,7 +70,7 @@ namespace VelriRen.Private
 			{
 				this.ExecuteLegacyUI(
 					(int)TWTSHELDefs.TWTSHELLEGACYUI_Commands.BRIDENIA_QUERYENDSHELL,
-					(int)TWTSHELDefs.TWTSHELLEGACYUI_QueryEndShellActions.BRIDENIA_QUERYENDSHELL_SET,
+					(int)(value ? TWTSHELDefs.TWTSHELLEGACYUI_QueryEndShellActions.BRIDENIA_QUERYENDSHELL_SET : TWTSHELDefs.TWTSHELLEGACYUI_QueryEndShellActions.BRIDENIA_QUERYENDSHELL_UNSET),
 					1, String.Empty, String.Empty);
 			}
 		}
