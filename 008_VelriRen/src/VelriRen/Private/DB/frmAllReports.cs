@@ -183,9 +183,8 @@ namespace VelriRen.Private.DB
                         "GetAllLegacyReports.sql", DAO.RecordsetTypeEnum.dbOpenForwardOnly, DAO.RecordsetOptionEnum.dbReadOnly);
                 }
 
-                // With no loader, or with all modules shown, no map is used and module membership
-                // is not checked.
-                var map = (Loader != null && !ShowAllModules) ? Loader.ModulesMap : null;
+                // With no loader no map is used and module membership is not checked.
+                var map = (Loader != null) ? Loader.ModulesMap : null;
                 try
                 {
                     // Ordinals are resolved once and the loop reads by index. Both queries must
