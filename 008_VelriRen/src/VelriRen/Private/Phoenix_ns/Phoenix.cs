@@ -406,8 +406,8 @@ namespace VelriRen.Private.Phoenix_ns
     bool vertScroll;
 
     // Two passes: the first sizes without scroll bars, the second adds the bar thickness a
-    // first-pass overflow calls for. The loop repeats only while the display is too wide, because
-    // a horizontal bar eats height and may then need a vertical bar too.
+    // first-pass overflow calls for. The loop repeats while the display overflows either way,
+    // because a bar in one direction eats space in the other and may then need a bar there too.
     do
     {
         // Example: with no vertical bar yet, a right panel 780 wide is under the 792 display
@@ -493,7 +493,7 @@ namespace VelriRen.Private.Phoenix_ns
                 vertScroll = false;
             }
 
-        } while (horzScroll);
+        } while (horzScroll || vertScroll);
 
             SuspendLayout();
             try
