@@ -788,13 +788,14 @@ namespace VelriRen
 			}
 
 			/// <summary>
-			/// Only absolute URLs that are not local files and not UNC paths are handed to the
-			/// shell. Relative, file and UNC targets are ignored.
+			/// Only absolute http and https URLs are handed to the shell. All other targets are
+			/// ignored.
 			/// </summary>
 			private static bool IsShellLaunchableUrl(string url)
 			{
 				Uri uri;
-				return Uri.TryCreate(url, UriKind.Absolute, out uri) && !uri.IsFile && !uri.IsUnc;
+				return Uri.TryCreate(url, UriKind.Absolute, out uri) && !uri.IsFile && !uri.IsUnc
+					&& (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps);
 			}
 
 			public void OverrideIEOptionsInHKCU(String OptionsPath)
