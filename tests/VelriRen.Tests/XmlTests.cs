@@ -49,6 +49,18 @@ namespace VelriRen.Tests
         }
 
         [Fact]
+        public void ParserOpensAFileInAFolderWhoseNameHoldsAHash()
+        {
+            string file = Path.Combine(TestShell.NewFolder("xmltests_#1"), "doc.xml");
+            File.WriteAllText(file, Document);
+
+            TWTXMLParser parser = new TWTXMLParser();
+            parser.ErrHandlingMode = TWTXMLParser.ErrHandlingModes.Silent;
+            Assert.True(parser.OpenXMLFromFile(file));
+            Assert.Equal(3, parser.GetIntAttribute("version", 0));
+        }
+
+        [Fact]
         public void SimpleParserAnswersSettingPaths()
         {
             string file = Path.Combine(Path.GetTempPath(), "xmltests_" + Guid.NewGuid().ToString("N") + ".xml");

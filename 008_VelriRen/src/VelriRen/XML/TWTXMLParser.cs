@@ -333,15 +333,15 @@ namespace VelriRen.XML
                 {
                     // The file is opened up front only so that a missing or locked file is
                     // reported as a missing source, with the I/O error kept as the inner
-                    // exception. The document itself is loaded from the file URI, and the stream
-                    // is released in finally.
+                    // exception. The document itself is loaded from that stream, which is
+                    // released in finally.
                     stream = new FileStream(file, FileMode.Open, FileAccess.Read);
                 }
                 catch (Exception ex)
                 {
                     throw new XMLSourceNotFoundExceptioion(m_sourceDescription, ex);
                 }
-                m_XmlDoc.Load(fileUri);
+                m_XmlDoc.Load(stream);
                 NativeXmlElement = m_XmlDoc.DocumentElement;
             }
             catch (Exception ex)
