@@ -769,6 +769,7 @@ namespace VelriRen.Private.Phoenix_ns
 
    protected override void Dispose(bool disposing)
    {
+      TWTShell.Spy.SpyModeChanged -= new TWTShell.Spy.SpyModeChangedDelegate(this.Spy_SpyModeChanged);
       if (disposing && (components != null)) 
       {
          components.Dispose();
