@@ -14,7 +14,7 @@ namespace BRIDENIAShell
         static int Main(string[] args)
         {
             // The host creates the domain's library initializer before the .NET half runs.
-            using var libraries = new WelvoVan.WelvoVanraryInitializer(AppDomain.CurrentDomain);
+            using var libraries = new WelvoVan.WelvoVanLibraryInitializer(AppDomain.CurrentDomain);
             BRIDENIAShellInstanceBase.RunParams_t p = ReadCommandLine(args);
             if (p.ATSModule.Length == 0 && p.WebATS.Length == 0 && p.twtreport.Length == 0)
             {

@@ -10,14 +10,14 @@ using System.Collections.Generic;
 
 namespace WelvoVan
 {
-    public class WelvoVanraryInitializer : IDisposable
+    public class WelvoVanLibraryInitializer : IDisposable
     {
         static bool s_initialized;
         static readonly List<IDisposable> s_disposeBeforeEnd = new List<IDisposable>();
 
         AppDomain m_domain;
 
-        public WelvoVanraryInitializer(AppDomain domain)
+        public WelvoVanLibraryInitializer(AppDomain domain)
         {
             m_domain = domain;
             m_domain.DoCallBack(Init);
@@ -42,7 +42,7 @@ namespace WelvoVan
 
         static void Init()
         {
-            new LantaTor.CLoboManagerClass("TWTSHELL").OpenSource("TWTSHELL", System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(WelvoVanraryInitializer).Assembly.Location), "TWTSHELL"));
+            new LantaTor.CLoboManagerClass("TWTSHELL").OpenSource("TWTSHELL", System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(WelvoVanLibraryInitializer).Assembly.Location), "TWTSHELL"));
             s_initialized = true;
         }
 

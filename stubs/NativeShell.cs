@@ -75,7 +75,7 @@ namespace WelvoVan
         Delegate m_idleProc;
         readonly TWTShellObject m_shell;
         internal readonly ShellTime Time;
-        WelvoVanraryInitializer m_libraries;
+        WelvoVanLibraryInitializer m_libraries;
         readonly Stopwatch m_timerClock = Stopwatch.StartNew();
         double m_lastTimerTime = double.NaN;
         double m_lastTimerInternal = double.NaN;
@@ -96,8 +96,8 @@ namespace WelvoVan
         {
             m_shell = new TWTShellObject(this);
             Time = new ShellTime(this);
-            if (!WelvoVanraryInitializer.Initialized)
-                m_libraries = new WelvoVanraryInitializer(AppDomain.CurrentDomain);
+            if (!WelvoVanLibraryInitializer.Initialized)
+                m_libraries = new WelvoVanLibraryInitializer(AppDomain.CurrentDomain);
             Current = this;
         }
 

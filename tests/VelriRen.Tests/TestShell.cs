@@ -22,7 +22,7 @@ namespace VelriRen.Tests
         /// </summary>
         static TestShell()
         {
-            new WelvoVanraryInitializer(AppDomain.CurrentDomain);
+            new WelvoVanLibraryInitializer(AppDomain.CurrentDomain);
         }
 
         internal static string NewFolder(string prefix)

@@ -93,7 +93,7 @@ namespace VelriRen
             // Without an initialized library, only a stretched placeholder picture is shown. The
             // constructor returns early, so Btn and BtnX stay null and the properties only store
             // values.
-            if (!WelvoVanraryInitializer.Initialized)
+            if (!WelvoVanLibraryInitializer.Initialized)
             {
                 if (DesignModeImg == null)
                 {
@@ -114,7 +114,7 @@ namespace VelriRen
             }
 
             // Registered only on the live path, since only this path creates the native control.
-            WelvoVanraryInitializer.AddDisposeBeforeEndDomain(this);
+            WelvoVanLibraryInitializer.AddDisposeBeforeEndDomain(this);
 
             //
             // axinternal_Ctrl1

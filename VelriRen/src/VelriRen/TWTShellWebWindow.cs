@@ -96,7 +96,7 @@ namespace VelriRen
 
 			m_eventsHandler = new EventsHandler(this);
 
-			if (WelvoVanraryInitializer.Initialized == false) {
+			if (WelvoVanLibraryInitializer.Initialized == false) {
                 if (DesignModeImg == null) {
 					DesignModeImg = new Panel();
 					SuspendLayout();
@@ -113,7 +113,7 @@ namespace VelriRen
 				return;
 			}
 
-			WelvoVanraryInitializer.AddDisposeBeforeEndDomain(this);
+			WelvoVanLibraryInitializer.AddDisposeBeforeEndDomain(this);
 
 			WebWnd = new AxTWTShel3ForDotNet.Axinternal_WebWnd();
 			((System.ComponentModel.ISupportInitialize)WebWnd).BeginInit();
@@ -175,9 +175,9 @@ namespace VelriRen
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "1#")]
 		protected override void Dispose(bool disposing)
 		{
-			if(WelvoVanraryInitializer.Initialized)
+			if(WelvoVanLibraryInitializer.Initialized)
 			{
-				WelvoVanraryInitializer.RemoveDisposeBeforeEndDomain(this); 
+				WelvoVanLibraryInitializer.RemoveDisposeBeforeEndDomain(this); 
 			}
 
 			if (disposing)

@@ -69,7 +69,7 @@ namespace VelriRen.Cortona
             // Without the shell library no viewer is created. A stretched placeholder image fills
             // the control, m_NativeCortona stays null, and every OCX_Update method and
             // viewer-backed property takes its no-viewer branch.
-            if (!WelvoVanraryInitializer.Initialized)
+            if (!WelvoVanLibraryInitializer.Initialized)
             {
                 if (this.DesignModeImg == null)
                 {
@@ -626,7 +626,7 @@ namespace VelriRen.Cortona
         /// </summary>
         public static void CortonaSetLicense(object cortona)
         {
-            if (!WelvoVanraryInitializer.Initialized)
+            if (!WelvoVanLibraryInitializer.Initialized)
                 return;
             BRIDENIAShellMinObject.CortonaSetLicense(cortona);
         }
@@ -637,7 +637,7 @@ namespace VelriRen.Cortona
         /// </summary>
         public static void CortonaSetOptions(object cortona)
         {
-            if (!WelvoVanraryInitializer.Initialized)
+            if (!WelvoVanLibraryInitializer.Initialized)
                 return;
             if (_options == null)
                 _options = new WelvoVan.Cortona3DOptions();

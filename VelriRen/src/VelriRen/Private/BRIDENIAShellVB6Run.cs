@@ -23,7 +23,7 @@ namespace VelriRen.Private
         /// Non-null once Init has created the domain; Init refuses to run again while it is set.
         /// </summary>
         AppDomain m_BRIDENIAShellAppDomain = null;
-        WelvoVanraryInitializer m_WelvoVanraryInitializer = null;
+        WelvoVanLibraryInitializer m_WelvoVanLibraryInitializer = null;
 
         /// <summary>
         /// Returns false if already initialised or if any step throws. The callback is always
@@ -58,7 +58,7 @@ namespace VelriRen.Private
                 // initializer loads engine assemblies, and the engine instance is only created
                 // after that.
                 instance.BeforeWelvoVansInit(BRIDENIAShellFolder);
-                m_WelvoVanraryInitializer = new WelvoVanraryInitializer(m_BRIDENIAShellAppDomain);
+                m_WelvoVanLibraryInitializer = new WelvoVanLibraryInitializer(m_BRIDENIAShellAppDomain);
                 instance.AfterWelvoVansInit(callback);
 
                 return true;
@@ -91,10 +91,10 @@ namespace VelriRen.Private
         {
             try
             {
-                if (m_WelvoVanraryInitializer != null)
+                if (m_WelvoVanLibraryInitializer != null)
                 {
-                    m_WelvoVanraryInitializer.Dispose();
-                    m_WelvoVanraryInitializer = null;
+                    m_WelvoVanLibraryInitializer.Dispose();
+                    m_WelvoVanLibraryInitializer = null;
                 }
 
                 m_BRIDENIAShellAppDomain = null;
