@@ -21,18 +21,16 @@ namespace VelriRen.Cortona
         private System.Windows.Forms.Panel DesignModeImg;
         private VrmlWindow.CortonaCtrl m_NativeCortona;
         /// <summary>
-        /// Backing delegates: di for vrmlMouseUp, dj for vrmlMouseMove, dk for vrmlMouseDown, dl
-        /// for vrmlCameraMove, dm for vrmlAnchorEvent, dn for vrmlEventOut, dp for vrmlSceneLoaded,
-        /// dq for vrmlSceneUnloaded.
+        /// The events' backing delegates.
         /// </summary>
-        private VRMLMouseEventHandler di;
-        private VRMLMouseEventHandler dj;
-        private VRMLMouseEventHandler dk;
-        private VRMLCameraMoveEventHandler dl;
-        private VRMLAnchorEventHandler dm;
-        private VRMLEventOutEventHandler dn;
-        private VRMLSceneLoadedEventHandler dp;
-        private VRMLSceneUnloadesEventHandler dq;
+        private VRMLMouseEventHandler m_vrmlMouseUp;
+        private VRMLMouseEventHandler m_vrmlMouseMove;
+        private VRMLMouseEventHandler m_vrmlMouseDown;
+        private VRMLCameraMoveEventHandler m_vrmlCameraMove;
+        private VRMLAnchorEventHandler m_vrmlAnchorEvent;
+        private VRMLEventOutEventHandler m_vrmlEventOut;
+        private VRMLSceneLoadedEventHandler m_vrmlSceneLoaded;
+        private VRMLSceneUnloadesEventHandler m_vrmlSceneUnloaded;
         private static WelvoVan.ICortona3DOptions _options;
         private Color m_GradientBackColor = Color.White;
         private bool m_GradientBackColorEnabled;
@@ -220,40 +218,40 @@ namespace VelriRen.Cortona
                 // value read. If another thread changed it in between, the loop retries with the
                 // new value. Every event below uses the same pattern for add and remove.
                 VRMLMouseEventHandler handler;
-                VRMLMouseEventHandler di = this.di;
+                VRMLMouseEventHandler current = this.m_vrmlMouseUp;
                 do
                 {
-                    handler = di;
+                    handler = current;
                     VRMLMouseEventHandler handler3 = (VRMLMouseEventHandler) Delegate.Combine(handler, value);
-                    di = Interlocked.CompareExchange<VRMLMouseEventHandler>(ref this.di, handler3, handler);
+                    current = Interlocked.CompareExchange<VRMLMouseEventHandler>(ref this.m_vrmlMouseUp, handler3, handler);
                 }
-                while (di != handler);
+                while (current != handler);
             }
             remove
             {
                 VRMLMouseEventHandler handler;
-                VRMLMouseEventHandler di = this.di;
+                VRMLMouseEventHandler current = this.m_vrmlMouseUp;
                 do
                 {
-                    handler = di;
+                    handler = current;
                     VRMLMouseEventHandler handler3 = (VRMLMouseEventHandler) Delegate.Remove(handler, value);
-                    di = Interlocked.CompareExchange<VRMLMouseEventHandler>(ref this.di, handler3, handler);
+                    current = Interlocked.CompareExchange<VRMLMouseEventHandler>(ref this.m_vrmlMouseUp, handler3, handler);
                 }
-                while (di != handler);
+                while (current != handler);
             }
         }
 
         /// <summary>
-        /// Forwarded only when a host handler is attached. Native coordinates, shift state and
-        /// button are cast to int and the wrapper enums. If the handler sets Handled, the viewer is
-        /// told the event was processed.
+        /// Forwarded only when a host handler is attached. Native shift state and button are cast
+        /// to the wrapper enums. If the handler sets Handled, the viewer is told the event was
+        /// processed.
         /// </summary>
         private void m_Cortona_MouseUpEvent(object sender, VelriRen.AxCortonaVRMLClientLibrary._CortonaEvents_MouseUpEvent e)
         {
-            if (this.di != null)
+            if (this.m_vrmlMouseUp != null)
             {
-                VRMLMouseEventArgs args = new VRMLMouseEventArgs((int) e.x, (int) e.y, (VRMLShiftKeys) e.shift, (VRMLMouseButtons) e.button);
-                this.di(this, args);
+                VRMLMouseEventArgs args = new VRMLMouseEventArgs(e.x, e.y, (VRMLShiftKeys) e.shift, (VRMLMouseButtons) e.button);
+                this.m_vrmlMouseUp(this, args);
                 if (args.Handled)
                 {
 #pragma warning disable
@@ -268,26 +266,26 @@ namespace VelriRen.Cortona
             add
             {
                 VRMLMouseEventHandler handler;
-                VRMLMouseEventHandler dj = this.dj;
+                VRMLMouseEventHandler current = this.m_vrmlMouseMove;
                 do
                 {
-                    handler = dj;
+                    handler = current;
                     VRMLMouseEventHandler handler3 = (VRMLMouseEventHandler) Delegate.Combine(handler, value);
-                    dj = Interlocked.CompareExchange<VRMLMouseEventHandler>(ref this.dj, handler3, handler);
+                    current = Interlocked.CompareExchange<VRMLMouseEventHandler>(ref this.m_vrmlMouseMove, handler3, handler);
                 }
-                while (dj != handler);
+                while (current != handler);
             }
             remove
             {
                 VRMLMouseEventHandler handler;
-                VRMLMouseEventHandler dj = this.dj;
+                VRMLMouseEventHandler current = this.m_vrmlMouseMove;
                 do
                 {
-                    handler = dj;
+                    handler = current;
                     VRMLMouseEventHandler handler3 = (VRMLMouseEventHandler) Delegate.Remove(handler, value);
-                    dj = Interlocked.CompareExchange<VRMLMouseEventHandler>(ref this.dj, handler3, handler);
+                    current = Interlocked.CompareExchange<VRMLMouseEventHandler>(ref this.m_vrmlMouseMove, handler3, handler);
                 }
-                while (dj != handler);
+                while (current != handler);
             }
         }
 
@@ -296,10 +294,10 @@ namespace VelriRen.Cortona
         /// </summary>
         private void m_Cortona_MouseMoveEvent(object sender, VelriRen.AxCortonaVRMLClientLibrary._CortonaEvents_MouseMoveEvent e)
         {
-            if (this.dj != null)
+            if (this.m_vrmlMouseMove != null)
             {
-                VRMLMouseEventArgs args = new VRMLMouseEventArgs((int) e.x, (int) e.y, (VRMLShiftKeys) e.shift, (VRMLMouseButtons) e.button);
-                this.dj(this, args);
+                VRMLMouseEventArgs args = new VRMLMouseEventArgs(e.x, e.y, (VRMLShiftKeys) e.shift, (VRMLMouseButtons) e.button);
+                this.m_vrmlMouseMove(this, args);
                 if (args.Handled)
                 {
 #pragma warning disable
@@ -314,26 +312,26 @@ namespace VelriRen.Cortona
             add
             {
                 VRMLMouseEventHandler handler;
-                VRMLMouseEventHandler dk = this.dk;
+                VRMLMouseEventHandler current = this.m_vrmlMouseDown;
                 do
                 {
-                    handler = dk;
+                    handler = current;
                     VRMLMouseEventHandler handler3 = (VRMLMouseEventHandler) Delegate.Combine(handler, value);
-                    dk = Interlocked.CompareExchange<VRMLMouseEventHandler>(ref this.dk, handler3, handler);
+                    current = Interlocked.CompareExchange<VRMLMouseEventHandler>(ref this.m_vrmlMouseDown, handler3, handler);
                 }
-                while (dk != handler);
+                while (current != handler);
             }
             remove
             {
                 VRMLMouseEventHandler handler;
-                VRMLMouseEventHandler dk = this.dk;
+                VRMLMouseEventHandler current = this.m_vrmlMouseDown;
                 do
                 {
-                    handler = dk;
+                    handler = current;
                     VRMLMouseEventHandler handler3 = (VRMLMouseEventHandler) Delegate.Remove(handler, value);
-                    dk = Interlocked.CompareExchange<VRMLMouseEventHandler>(ref this.dk, handler3, handler);
+                    current = Interlocked.CompareExchange<VRMLMouseEventHandler>(ref this.m_vrmlMouseDown, handler3, handler);
                 }
-                while (dk != handler);
+                while (current != handler);
             }
         }
 
@@ -342,10 +340,10 @@ namespace VelriRen.Cortona
         /// </summary>
         private void m_Cortona_MouseDownEvent(object sender, VelriRen.AxCortonaVRMLClientLibrary._CortonaEvents_MouseDownEvent e)
         {
-            if (this.dk != null)
+            if (this.m_vrmlMouseDown != null)
             {
-                VRMLMouseEventArgs args = new VRMLMouseEventArgs((int) e.x, (int) e.y, (VRMLShiftKeys) e.shift, (VRMLMouseButtons) e.button);
-                this.dk(this, args);
+                VRMLMouseEventArgs args = new VRMLMouseEventArgs(e.x, e.y, (VRMLShiftKeys) e.shift, (VRMLMouseButtons) e.button);
+                this.m_vrmlMouseDown(this, args);
                 if (args.Handled)
                 {
 #pragma warning disable
@@ -360,34 +358,34 @@ namespace VelriRen.Cortona
             add
             {
                 VRMLCameraMoveEventHandler handler;
-                VRMLCameraMoveEventHandler dl = this.dl;
+                VRMLCameraMoveEventHandler current = this.m_vrmlCameraMove;
                 do
                 {
-                    handler = dl;
+                    handler = current;
                     VRMLCameraMoveEventHandler handler3 = (VRMLCameraMoveEventHandler) Delegate.Combine(handler, value);
-                    dl = Interlocked.CompareExchange<VRMLCameraMoveEventHandler>(ref this.dl, handler3, handler);
+                    current = Interlocked.CompareExchange<VRMLCameraMoveEventHandler>(ref this.m_vrmlCameraMove, handler3, handler);
                 }
-                while (dl != handler);
+                while (current != handler);
             }
             remove
             {
                 VRMLCameraMoveEventHandler handler;
-                VRMLCameraMoveEventHandler dl = this.dl;
+                VRMLCameraMoveEventHandler current = this.m_vrmlCameraMove;
                 do
                 {
-                    handler = dl;
+                    handler = current;
                     VRMLCameraMoveEventHandler handler3 = (VRMLCameraMoveEventHandler) Delegate.Remove(handler, value);
-                    dl = Interlocked.CompareExchange<VRMLCameraMoveEventHandler>(ref this.dl, handler3, handler);
+                    current = Interlocked.CompareExchange<VRMLCameraMoveEventHandler>(ref this.m_vrmlCameraMove, handler3, handler);
                 }
-                while (dl != handler);
+                while (current != handler);
             }
         }
 
         private void m_Cortona_OnCameraMove(object sender, VelriRen.AxCortonaVRMLClientLibrary._CortonaEvents_OnCameraMoveEvent e)
         {
-            if (this.dl != null)
+            if (this.m_vrmlCameraMove != null)
             {
-                this.dl(this, new VRMLCameraMoveEventArgs((VRMLCameraMoveFlags) e.flags));
+                this.m_vrmlCameraMove(this, new VRMLCameraMoveEventArgs((VRMLCameraMoveFlags) e.flags));
             }
         }
 
@@ -407,8 +405,7 @@ namespace VelriRen.Cortona
         /// </summary>
         protected override bool IsInputKey(Keys keyData)
         {
-            Keys keys = keyData;
-            switch (keys)
+            switch (keyData)
             {
                 case Keys.Left:
                 case Keys.Up:
@@ -426,8 +423,8 @@ namespace VelriRen.Cortona
         {
             switch (VrmlWindow.MsgFilter.m_LastMsg.Msg)
             {
-                case 0x101:
-                case 0x105:
+                case (int)Msgs.WM_KEYUP:
+                case (int)Msgs.WM_SYSKEYUP:
                     // m_LastMsg is passed by ref, so ProcessKeyMessage works on the static field
                     // itself rather than a copy.
                     if (this.ProcessKeyMessage(ref VrmlWindow.MsgFilter.m_LastMsg))
@@ -436,7 +433,7 @@ namespace VelriRen.Cortona
                         this.m_NativeCortona.EventProcessed = true;
 #pragma warning restore
                     }
-                    VrmlWindow.MsgFilter.m_LastMsg.Msg = 0;
+                    VrmlWindow.MsgFilter.m_LastMsg.Msg = (int)Msgs.WM_NULL;
                     break;
             }
         }
@@ -450,9 +447,9 @@ namespace VelriRen.Cortona
         {
             switch (VrmlWindow.MsgFilter.m_LastMsg.Msg)
             {
-                case 0x100:
-                case 0x102:
-                case 0x104:
+                case (int)Msgs.WM_KEYDOWN:
+                case (int)Msgs.WM_CHAR:
+                case (int)Msgs.WM_SYSKEYDOWN:
                     if (this.ProcessKeyMessage(ref VrmlWindow.MsgFilter.m_LastMsg))
                     {
 #pragma warning disable
@@ -461,7 +458,7 @@ namespace VelriRen.Cortona
                     }
                     // Resetting to WM_NULL (0) makes a second viewer key event for the same
                     // message fall through the switch, so one message is never processed twice.
-                    VrmlWindow.MsgFilter.m_LastMsg.Msg = 0;
+                    VrmlWindow.MsgFilter.m_LastMsg.Msg = (int)Msgs.WM_NULL;
                     break;
             }
         }
@@ -471,26 +468,26 @@ namespace VelriRen.Cortona
             add
             {
                 VRMLAnchorEventHandler handler;
-                VRMLAnchorEventHandler dm = this.dm;
+                VRMLAnchorEventHandler current = this.m_vrmlAnchorEvent;
                 do
                 {
-                    handler = dm;
+                    handler = current;
                     VRMLAnchorEventHandler handler3 = (VRMLAnchorEventHandler) Delegate.Combine(handler, value);
-                    dm = Interlocked.CompareExchange<VRMLAnchorEventHandler>(ref this.dm, handler3, handler);
+                    current = Interlocked.CompareExchange<VRMLAnchorEventHandler>(ref this.m_vrmlAnchorEvent, handler3, handler);
                 }
-                while (dm != handler);
+                while (current != handler);
             }
             remove
             {
                 VRMLAnchorEventHandler handler;
-                VRMLAnchorEventHandler dm = this.dm;
+                VRMLAnchorEventHandler current = this.m_vrmlAnchorEvent;
                 do
                 {
-                    handler = dm;
+                    handler = current;
                     VRMLAnchorEventHandler handler3 = (VRMLAnchorEventHandler) Delegate.Remove(handler, value);
-                    dm = Interlocked.CompareExchange<VRMLAnchorEventHandler>(ref this.dm, handler3, handler);
+                    current = Interlocked.CompareExchange<VRMLAnchorEventHandler>(ref this.m_vrmlAnchorEvent, handler3, handler);
                 }
-                while (dm != handler);
+                while (current != handler);
             }
         }
 
@@ -500,10 +497,10 @@ namespace VelriRen.Cortona
         /// </summary>
         private void m_Cortona_OnAnchor(object sender, VelriRen.AxCortonaVRMLClientLibrary._CortonaEvents_OnAnchorEvent e)
         {
-            if (this.dm != null)
+            if (this.m_vrmlAnchorEvent != null)
             {
-                VRMLAnchorEventArgs args = new VRMLAnchorEventArgs((string) e.url, (string) e.parameter, (string) e.description, (string) e.name);
-                this.dm(this, args);
+                VRMLAnchorEventArgs args = new VRMLAnchorEventArgs(e.url, e.parameter, e.description, e.name);
+                this.m_vrmlAnchorEvent(this, args);
                 if (args.Handled)
                 {
 #pragma warning disable
@@ -518,34 +515,34 @@ namespace VelriRen.Cortona
             add
             {
                 VRMLEventOutEventHandler handler;
-                VRMLEventOutEventHandler dn = this.dn;
+                VRMLEventOutEventHandler current = this.m_vrmlEventOut;
                 do
                 {
-                    handler = dn;
+                    handler = current;
                     VRMLEventOutEventHandler handler3 = (VRMLEventOutEventHandler) Delegate.Combine(handler, value);
-                    dn = Interlocked.CompareExchange<VRMLEventOutEventHandler>(ref this.dn, handler3, handler);
+                    current = Interlocked.CompareExchange<VRMLEventOutEventHandler>(ref this.m_vrmlEventOut, handler3, handler);
                 }
-                while (dn != handler);
+                while (current != handler);
             }
             remove
             {
                 VRMLEventOutEventHandler handler;
-                VRMLEventOutEventHandler dn = this.dn;
+                VRMLEventOutEventHandler current = this.m_vrmlEventOut;
                 do
                 {
-                    handler = dn;
+                    handler = current;
                     VRMLEventOutEventHandler handler3 = (VRMLEventOutEventHandler) Delegate.Remove(handler, value);
-                    dn = Interlocked.CompareExchange<VRMLEventOutEventHandler>(ref this.dn, handler3, handler);
+                    current = Interlocked.CompareExchange<VRMLEventOutEventHandler>(ref this.m_vrmlEventOut, handler3, handler);
                 }
-                while (dn != handler);
+                while (current != handler);
             }
         }
 
         private void m_Cortona_OnEventOut(object sender, VelriRen.AxCortonaVRMLClientLibrary._CortonaEvents_OnEventOutEvent e)
         {
-            if (this.dn != null)
+            if (this.m_vrmlEventOut != null)
             {
-                this.dn(this, new VRMLEventOutArgs(e.value, (string) e.nodeName, (string) e.eventOutName, (double) e.timeStamp));
+                this.m_vrmlEventOut(this, new VRMLEventOutArgs(e.value, e.nodeName, e.eventOutName, e.timeStamp));
             }
         }
 
@@ -554,34 +551,34 @@ namespace VelriRen.Cortona
             add
             {
                 VRMLSceneLoadedEventHandler handler;
-                VRMLSceneLoadedEventHandler dp = this.dp;
+                VRMLSceneLoadedEventHandler current = this.m_vrmlSceneLoaded;
                 do
                 {
-                    handler = dp;
+                    handler = current;
                     VRMLSceneLoadedEventHandler handler3 = (VRMLSceneLoadedEventHandler) Delegate.Combine(handler, value);
-                    dp = Interlocked.CompareExchange<VRMLSceneLoadedEventHandler>(ref this.dp, handler3, handler);
+                    current = Interlocked.CompareExchange<VRMLSceneLoadedEventHandler>(ref this.m_vrmlSceneLoaded, handler3, handler);
                 }
-                while (dp != handler);
+                while (current != handler);
             }
             remove
             {
                 VRMLSceneLoadedEventHandler handler;
-                VRMLSceneLoadedEventHandler dp = this.dp;
+                VRMLSceneLoadedEventHandler current = this.m_vrmlSceneLoaded;
                 do
                 {
-                    handler = dp;
+                    handler = current;
                     VRMLSceneLoadedEventHandler handler3 = (VRMLSceneLoadedEventHandler) Delegate.Remove(handler, value);
-                    dp = Interlocked.CompareExchange<VRMLSceneLoadedEventHandler>(ref this.dp, handler3, handler);
+                    current = Interlocked.CompareExchange<VRMLSceneLoadedEventHandler>(ref this.m_vrmlSceneLoaded, handler3, handler);
                 }
-                while (dp != handler);
+                while (current != handler);
             }
         }
 
         private void m_Cortona_OnSceneLoaded(object sender, VelriRen.AxCortonaVRMLClientLibrary._CortonaEvents_OnSceneLoadedEvent e)
         {
-            if (this.dp != null)
+            if (this.m_vrmlSceneLoaded != null)
             {
-                this.dp(this, new VRMLSceneLoadedArgs((bool) e.success));
+                this.m_vrmlSceneLoaded(this, new VRMLSceneLoadedArgs(e.success));
             }
         }
 
@@ -590,34 +587,34 @@ namespace VelriRen.Cortona
             add
             {
                 VRMLSceneUnloadesEventHandler handler;
-                VRMLSceneUnloadesEventHandler dq = this.dq;
+                VRMLSceneUnloadesEventHandler current = this.m_vrmlSceneUnloaded;
                 do
                 {
-                    handler = dq;
+                    handler = current;
                     VRMLSceneUnloadesEventHandler handler3 = (VRMLSceneUnloadesEventHandler) Delegate.Combine(handler, value);
-                    dq = Interlocked.CompareExchange<VRMLSceneUnloadesEventHandler>(ref this.dq, handler3, handler);
+                    current = Interlocked.CompareExchange<VRMLSceneUnloadesEventHandler>(ref this.m_vrmlSceneUnloaded, handler3, handler);
                 }
-                while (dq != handler);
+                while (current != handler);
             }
             remove
             {
                 VRMLSceneUnloadesEventHandler handler;
-                VRMLSceneUnloadesEventHandler dq = this.dq;
+                VRMLSceneUnloadesEventHandler current = this.m_vrmlSceneUnloaded;
                 do
                 {
-                    handler = dq;
+                    handler = current;
                     VRMLSceneUnloadesEventHandler handler3 = (VRMLSceneUnloadesEventHandler) Delegate.Remove(handler, value);
-                    dq = Interlocked.CompareExchange<VRMLSceneUnloadesEventHandler>(ref this.dq, handler3, handler);
+                    current = Interlocked.CompareExchange<VRMLSceneUnloadesEventHandler>(ref this.m_vrmlSceneUnloaded, handler3, handler);
                 }
-                while (dq != handler);
+                while (current != handler);
             }
         }
 
         private void m_Cortona_OnSceneUnloaded(object sender, EventArgs e)
         {
-            if (this.dq != null)
+            if (this.m_vrmlSceneUnloaded != null)
             {
-                this.dq(this, System.EventArgs.Empty);
+                this.m_vrmlSceneUnloaded(this, System.EventArgs.Empty);
             }
         }
 
