@@ -19,30 +19,30 @@ namespace VelriRen
         }
 
         public delegate void AskAboutReportD(AskAboutReportEventArgs e);
-        private static AskAboutReportD hd = null;
+        private static AskAboutReportD m_AskAboutReport = null;
         public static event AskAboutReportD AskAboutReport
         {
             // Lock-free subscribe: it retries until no other thread has replaced the handler list
             // between the read and the swap, so no concurrent add or remove is lost.
             add
             {
-                AskAboutReportD initialHD, newHD;
+                AskAboutReportD initialHandler, newHandler;
                 do
                 {
-                    initialHD = hd;
-                    newHD = (AskAboutReportD)System.Delegate.Combine(initialHD, value);
+                    initialHandler = m_AskAboutReport;
+                    newHandler = (AskAboutReportD)System.Delegate.Combine(initialHandler, value);
                 }
-                while (initialHD != Interlocked.CompareExchange(ref hd, newHD, initialHD));
+                while (initialHandler != Interlocked.CompareExchange(ref m_AskAboutReport, newHandler, initialHandler));
             }
             remove
             {
-                AskAboutReportD initialHD, newHD;
+                AskAboutReportD initialHandler, newHandler;
                 do
                 {
-                    initialHD = hd;
-                    newHD = (AskAboutReportD)System.Delegate.Remove(initialHD, value);
+                    initialHandler = m_AskAboutReport;
+                    newHandler = (AskAboutReportD)System.Delegate.Remove(initialHandler, value);
                 }
-                while (initialHD != Interlocked.CompareExchange(ref hd, newHD, initialHD));
+                while (initialHandler != Interlocked.CompareExchange(ref m_AskAboutReport, newHandler, initialHandler));
             }
         }
         /// <summary>
@@ -51,14 +51,14 @@ namespace VelriRen
         /// </summary>
         internal static void FireAskAboutReport(ref bool disableReport, ref bool disableLogin, ref HeaderFlags headerFlags)
         {
-            if (hd == null) return;
+            if (m_AskAboutReport == null) return;
             AskAboutReportEventArgs e = new AskAboutReportEventArgs();
             e.DisableReport = disableReport;
             e.DisableLogin = disableLogin;
             e.HeaderFlags = headerFlags;
             // Handlers run on the caller's thread, and any exception they throw reaches the
             // caller.
-            hd(e);
+            m_AskAboutReport(e);
 
             if (e.Handled)
             {
@@ -178,7 +178,7 @@ namespace VelriRen
         }
 
         public delegate void PreviewReportMsgDelegate(PreviewReportMsgArgs e);
-        private static PreviewReportMsgDelegate he = null;
+        private static PreviewReportMsgDelegate m_PreviewReportMsg = null;
         public static event PreviewReportMsgDelegate PreviewReportMsg
         {
             // Same compare-and-swap retry as for AskAboutReport, so concurrent subscriptions
@@ -188,20 +188,20 @@ namespace VelriRen
                 PreviewReportMsgDelegate initialHandler, newHandler;
                 do
                 {
-                    initialHandler = he;
+                    initialHandler = m_PreviewReportMsg;
                     newHandler = (PreviewReportMsgDelegate)System.Delegate.Combine(initialHandler, value);
                 }
-                while (initialHandler != Interlocked.CompareExchange(ref he, newHandler, initialHandler));
+                while (initialHandler != Interlocked.CompareExchange(ref m_PreviewReportMsg, newHandler, initialHandler));
             }
             remove
             {
                 PreviewReportMsgDelegate initialHandler, newHandler;
                 do
                 {
-                    initialHandler = he;
+                    initialHandler = m_PreviewReportMsg;
                     newHandler = (PreviewReportMsgDelegate)System.Delegate.Remove(initialHandler, value);
                 }
-                while (initialHandler != Interlocked.CompareExchange(ref he, newHandler, initialHandler));
+                while (initialHandler != Interlocked.CompareExchange(ref m_PreviewReportMsg, newHandler, initialHandler));
             }
         }
         /// <summary>
@@ -210,11 +210,11 @@ namespace VelriRen
         /// </summary>
         internal static bool RaisePreviewReportMsg(bool ReportMsgsIsEnabled, short msgType, string msgCaption, string msgMoreInfo, int flags)
         {
-            if (he == null) return false;
+            if (m_PreviewReportMsg == null) return false;
             PreviewReportMsgArgs e = new PreviewReportMsgArgs(ReportMsgsIsEnabled, msgType, msgCaption, msgMoreInfo, flags);
             try
             {
-                he(e);
+                m_PreviewReportMsg(e);
             }
             catch (Exception _e)
             {

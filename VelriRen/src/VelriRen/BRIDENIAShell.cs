@@ -451,8 +451,7 @@ namespace VelriRen {
         /// Initilize will be not be called by system, if scheme did not exits.
         /// </summary>
         public static SchemeObject GetScheme(string name, Type objType) {
-            SchemeObject res = (SchemeObject)SchemeBase.WrapObject(BRIDENIAShellInstance.BRIDENIAShellObject.GetScheme(name), objType, typeof(SchemeObject), null);
-            return res;
+            return (SchemeObject)SchemeBase.WrapObject(BRIDENIAShellInstance.BRIDENIAShellObject.GetScheme(name), objType, typeof(SchemeObject), null);
         }
 
         public static SchemeObject GetScheme(string name) {
@@ -1994,7 +1993,7 @@ namespace VelriRen {
                     GlobalPreviewKeyUpForAll(e, msg);
             }
 
-            private static class GKS {
+            private static class NativeMethods {
                 [System.Runtime.InteropServices.DllImport("user32.dll", CharSet = CharSet.Auto, ExactSpelling = true)]
                 public static extern short GetKeyState(int vkey);
                 [System.Runtime.InteropServices.DllImport("user32.dll", CharSet = CharSet.Auto, ExactSpelling = true)]
@@ -2017,9 +2016,9 @@ namespace VelriRen {
             /// </summary>
             public static short GetKeyState(Keys key, bool async) {
                 if (async)
-                    return GKS.GetAsyncKeyState((int)key);
+                    return NativeMethods.GetAsyncKeyState((int)key);
                 else
-                    return GKS.GetKeyState((int)key);
+                    return NativeMethods.GetKeyState((int)key);
             }
 
             /// <summary>
@@ -2143,7 +2142,7 @@ namespace VelriRen {
         public static void SetHiResAlways() {
             try {
                 // Failures are ignored, so this call never throws.
-                BRIDENIAShellInstance.BRIDENIAShellObject.SysHiResControl((WelvoVan.HiResFlags_enum)WelvoVan.HiResFlags_enum.HiRes_ALWAYS);
+                BRIDENIAShellInstance.BRIDENIAShellObject.SysHiResControl(WelvoVan.HiResFlags_enum.HiRes_ALWAYS);
             }
             catch {
             }

@@ -481,14 +481,13 @@ namespace VelriRen
 				flags |= (BRIDENIAShellSchemeScrollFlags)c_TWTSS_DISPLAYONLYSCROLLRECT;
 				flags |= (BRIDENIAShellSchemeScrollFlags)c_TWTSS_REPAIREDSCROLLING;
 
-				// CenterH sets CenterY and CenterV sets CenterX, so these names are the reverse of
-				// the flag names. Both bits are removed from flags before they are passed on,
-				// because centering is sent as separate arguments.
-				bool CenterY = ((flags & BRIDENIAShellSchemeScrollFlags.TWTSS_CenterH) != 0);
-				if (CenterY)
+				// Both bits are removed from flags before they are passed on, because centering is
+				// sent as separate arguments.
+				bool centerH = ((flags & BRIDENIAShellSchemeScrollFlags.TWTSS_CenterH) != 0);
+				if (centerH)
 					flags &= ~BRIDENIAShellSchemeScrollFlags.TWTSS_CenterH;
-				bool CenterX = ((flags & BRIDENIAShellSchemeScrollFlags.TWTSS_CenterV) != 0);
-				if (CenterX)
+				bool centerV = ((flags & BRIDENIAShellSchemeScrollFlags.TWTSS_CenterV) != 0);
+				if (centerV)
 					flags &= ~BRIDENIAShellSchemeScrollFlags.TWTSS_CenterV;
 				// The scheme-mode bit only chooses which native call is made. It is cleared before
 				// flags are passed to that call.
@@ -496,11 +495,11 @@ namespace VelriRen
 				{
 					flags &= ~BRIDENIAShellSchemeScrollFlags.TWTSS_ScrollSchemeMode;
 
-					SchX.SetSchemeScrollMode(string.Empty, Width, Height, CenterX, CenterY, (int)flags);
+					SchX.SetSchemeScrollMode(string.Empty, Width, Height, centerV, centerH, (int)flags);
 				}
 				else
 				{
-					SchX.SetWindowScrollMode(Width, Height, CenterX, CenterY, (int)flags);
+					SchX.SetWindowScrollMode(Width, Height, centerV, centerH, (int)flags);
 				}
 			}
 			finally
@@ -632,16 +631,16 @@ namespace VelriRen
 			{
 				// The native modifier mask is Shift=1, Control=2, Alt=4. For example, Shift with
 				// Alt gives 5.
-				short tKeyCode = 0;
+				short modifierMask = 0;
 				if(Shift)
-					tKeyCode |= 1;
+					modifierMask |= 1;
 				if(Control)
-					tKeyCode |= 2;
+					modifierMask |= 2;
 				if(Alt)
-					tKeyCode |= 4;
+					modifierMask |= 4;
 				// The cast passes only the key-code part of Keys, because modifier bits are sent
-				// separately in tKeyCode and are not set in e.KeyCode.
-				return SchX.DoScrollKbd((short)KeyCode, tKeyCode);
+				// separately in modifierMask and are not set in e.KeyCode.
+				return SchX.DoScrollKbd((short)KeyCode, modifierMask);
 			}
 			return false;
 		}

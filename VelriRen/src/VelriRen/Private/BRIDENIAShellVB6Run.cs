@@ -57,9 +57,9 @@ namespace VelriRen.Private
                 // Order matters: the resolver and folder must be set up before the library
                 // initializer loads engine assemblies, and the engine instance is only created
                 // after that.
-                instance.BeforeWelvoVansInit(BRIDENIAShellFolder);
+                instance.BeforeWelvoVanLibraryInit(BRIDENIAShellFolder);
                 m_WelvoVanLibraryInitializer = new WelvoVanLibraryInitializer(m_BRIDENIAShellAppDomain);
-                instance.AfterWelvoVansInit(callback);
+                instance.AfterWelvoVanLibraryInit(callback);
 
                 return true;
             }
@@ -172,7 +172,7 @@ namespace VelriRen.Private
             /// Runs inside the engine domain, so these UI settings and the resolver apply to that
             /// domain only.
             /// </summary>
-            internal void BeforeWelvoVansInit(string BRIDENIAShellFolder)
+            internal void BeforeWelvoVanLibraryInit(string BRIDENIAShellFolder)
             {
                 //
                 // Enable visual styles
@@ -209,7 +209,7 @@ namespace VelriRen.Private
             /// Must run after the libraries are initialised. The callback receives this host so the
             /// client can go on to call Run, Idle and Done.
             /// </summary>
-            internal void AfterWelvoVansInit(IVB6RunHostCallback callback)
+            internal void AfterWelvoVanLibraryInit(IVB6RunHostCallback callback)
             {
                 //
                 // Shell base initialization
