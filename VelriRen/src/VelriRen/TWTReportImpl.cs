@@ -67,7 +67,7 @@ namespace VelriRen {
 			bool isHtml = (headerFlags).HasFlag(BRIDENIAReport.HeaderFlags.NestedReportHyperlinkTextIsHtml);
 			if (isHtml)
 				headerFlags &= ~(BRIDENIAReport.HeaderFlags.NestedReportHyperlinkTextIsHtml);
-			WriteMsgToReport(BRIDENIAReport.BRIDENIAMsgToReportTypeEnum_private.TWTRM_NestedReport, hyperlinkText, nest, isHtml ? BRIDENIAReport.BRIDENIAMsgToReportFlags.html : 0);
+			WriteMsgToReport(BRIDENIAReport.BRIDENIAMsgToReportTypeEnum_private.TWTRM_NestedReport, hyperlinkText, nest, isHtml ? BRIDENIAReport.BRIDENIAMsgToReportFlags.html : BRIDENIAReport.BRIDENIAMsgToReportFlags.none);
 
 			SaveFlags(headerFlags, nest);
 
@@ -390,8 +390,7 @@ namespace VelriRen {
 		/// </summary>
 		internal static int LegacyReportDispatch(int actionId, int l1, int l2, int l3, string s1, string s2, string s3) {
 			try {
-				LegacyReportDispatch_ActionId e = (LegacyReportDispatch_ActionId)actionId;
-				switch (e) {
+				switch ((LegacyReportDispatch_ActionId)actionId) {
 					case LegacyReportDispatch_ActionId.CreateReport:
 						return LegacyReportDispatch_CreateReport(s1, s2);
 
@@ -560,8 +559,8 @@ namespace VelriRen {
 				LogManager.VelriRenLog.Message("REPORT_CreateTempFile", _tempPackFileName);
 
 				_pack = new Private.BRIDENIALoboPack();
-				bool e = _pack.CreatePack(_tempPackFileName, Private.BRIDENIALoboPack.PackProps_t.none, String.Empty);
-				if (!e)
+				bool ok = _pack.CreatePack(_tempPackFileName, Private.BRIDENIALoboPack.PackProps_t.none, String.Empty);
+				if (!ok)
 					throw new IOException(String.Format("TWTReport - CreatePack({0})", _tempPackFileName));
 				LogManager.VelriRenLog.Message("REPORT_CreateSourceOnTempFile", _sourceName, _tempPackFileName);
 
@@ -571,8 +570,8 @@ namespace VelriRen {
 				// it. Writes after this point see the report as live.
 				_loboManager.DefaultSourceName = _sourceName;
 
-				e = _pack.OpenSourceOnPack(_sourceName, _loboManager);
-				if (!e)
+				ok = _pack.OpenSourceOnPack(_sourceName, _loboManager);
+				if (!ok)
 					throw new IOException(String.Format("TWTReport - OpenSourceOnPack({0}); packFileName = {1};", _sourceName, _tempPackFileName));
 
 				Date = date;
@@ -966,7 +965,7 @@ namespace VelriRen {
 			}
 
 			try {
-				Private.BRIDENIALoboPack.FileProps_t lpflags = 0;
+				Private.BRIDENIALoboPack.FileProps_t lpflags = Private.BRIDENIALoboPack.FileProps_t.none;
 				if ((flags & BRIDENIAReport.WriteToReport_flags.compress) == BRIDENIAReport.WriteToReport_flags.compress)
 					lpflags |= Private.BRIDENIALoboPack.FileProps_t.compress;
 				if ((flags & BRIDENIAReport.WriteToReport_flags.ordinal) == BRIDENIAReport.WriteToReport_flags.ordinal)
@@ -1164,7 +1163,7 @@ namespace VelriRen {
 		/// </summary>
 		internal void UploadToWebATSReport(bool force) {
 
-			//To fix build 4960: Double upload to WebATS on some cases... (There's maybe a difference with 'show' and 'none' report mode.
+			//Avoids a double upload to WebATS in some cases... (There's maybe a difference with 'show' and 'none' report mode.
 			if (!VelriRen.Private.WebATS.WebReport.UploadBRIDENIAReports)
 				return;
 			if (!_reportShown && !force)
