@@ -39,19 +39,19 @@ namespace VelriRen
         /// </summary>
         public BRIDENIALoboManager( string name )
         {
-            ILoboManagerFactory ImanagerFactory = null;
+            ILoboManagerFactory managerFactory = null;
             try
             {
-                ImanagerFactory = new CLoboManagerFactory();
-                m_Manager = ImanagerFactory.GetManager( name );
+                managerFactory = new CLoboManagerFactory();
+                m_Manager = managerFactory.GetManager( name );
                 m_DefaultSourceName = String.Empty;
             }
             finally
             {
                 // A failed CreateInstance leaves the factory null, so the release is skipped and
                 // the original exception propagates.
-                if( ImanagerFactory != null && Marshal.IsComObject( ImanagerFactory ) )
-                    Marshal.ReleaseComObject( ImanagerFactory );
+                if( managerFactory != null && Marshal.IsComObject( managerFactory ) )
+                    Marshal.ReleaseComObject( managerFactory );
             }
         }
 
@@ -213,8 +213,7 @@ namespace VelriRen
             {
                 // The returned Stream wraps the COM stream, so the caller disposes it to end the
                 // stream's use.
-                ComStream comS = new ComStream( ref comStream );
-                return comS;
+                return new ComStream( ref comStream );
             }
         }
         public Stream GetStream( String sourceName, String file, BRIDENIALoboCookie cookie )
@@ -224,8 +223,7 @@ namespace VelriRen
                 return null;
             else
             {
-                ComStream comS = new ComStream( ref comStream );
-                return comS;
+                return new ComStream( ref comStream );
             }
 
         }
@@ -243,8 +241,7 @@ namespace VelriRen
                 return null;
             else
             {
-                ComStream comS = new ComStream( ref comStream );
-                return comS;
+                return new ComStream( ref comStream );
             }
 
         }
@@ -406,8 +403,7 @@ namespace VelriRen
                 return null;
             else
             {
-                ComStream comS = new ComStream( ref comStream );
-                return comS;
+                return new ComStream( ref comStream );
             }
 
         }

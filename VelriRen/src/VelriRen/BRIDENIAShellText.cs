@@ -116,8 +116,6 @@ namespace VelriRen
             {
                 return;
             }
-            int w = ClientRectangle.Width;
-            int h = ClientRectangle.Height;
             // The engine lays out text for the full client size and background colour. It is
             // called again on every resize, colour change or Text assignment. A null Text is
             // passed on as an empty string.

@@ -877,7 +877,7 @@ namespace VelriRen
             // CreateControlInstance returns, not obj itself, so state set on obj is not carried
             // over.
             var obj = new T();
-            instance = (T)(obj.CreateControlInstance<T>(this, name, residence, list));
+            instance = obj.CreateControlInstance<T>(this, name, residence, list);
         }
 
         public T CreateControl<T>(string name, TWTControlResidenceEnum residence, params object[] list) where T : SchemeBase, new()
@@ -890,8 +890,7 @@ namespace VelriRen
                 list = null;
             }
             var obj = new T();
-            var instance = obj.CreateControlInstance<T>(this, name, residence, list);
-            return instance;
+            return obj.CreateControlInstance<T>(this, name, residence, list);
         }
 
         public void CreateControl<T>(out T instance, string name,object[] list) where T : SchemeBase, new()

@@ -33,7 +33,7 @@ namespace VelriRen
         /// </summary>
         public int Width
         {
-            get { return (int)NativeObject.width; }
+            get { return NativeObject.width; }
             set { NativeObject.width = (short)value; }
         }
 
@@ -42,7 +42,7 @@ namespace VelriRen
         /// </summary>
         public int Height
         {
-            get { return (int)NativeObject.height; }
+            get { return NativeObject.height; }
             set { NativeObject.height = (short)value; }
         }
 

@@ -27,7 +27,7 @@ namespace VelriRen
         {
             // The base creation path has no scheme arguments, so the interior scheme is wrapped
             // with a null list.
-            return (T)this.CreateSchemePanelExInstance<T>(scheme, name, residence, list, null);
+            return this.CreateSchemePanelExInstance<T>(scheme, name, residence, list, null);
         }
 
         public interiorSchemeT InteriorScheme

@@ -42,7 +42,7 @@ namespace VelriRen
         /// </summary>
         public void SetPointXY(int nPoint, int x, int y)
         {
-            NativeObject.SetPointXY((short)nPoint, (int)x, (int)y);
+            NativeObject.SetPointXY((short)nPoint, x, y);
         }
 
         /// <summary>

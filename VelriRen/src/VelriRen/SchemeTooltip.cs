@@ -34,7 +34,7 @@ namespace VelriRen
         public int ToolTipOffsetTop { get { return NativeObject.OffsetTop; } set { NativeObject.OffsetTop = (short)value; } }
         public int ToolTipOffsetBottom { get { return NativeObject.OffsetBottom; } set { NativeObject.OffsetBottom = (short)value; } }
         public int ToolTipOffsetRight { get { return NativeObject.OffsetRight; } set { NativeObject.OffsetRight = (short)value; } }
-        public double ToolTipShowDelay { get { return NativeObject.ShowDelay; } set { NativeObject.ShowDelay = (double)value; } }
+        public double ToolTipShowDelay { get { return NativeObject.ShowDelay; } set { NativeObject.ShowDelay = value; } }
         public bool ToolTipTrack { get { return NativeObject.Track; } set { NativeObject.Track = value; } }
         public TWTToolTipActionsEnum ToolTipOnClickAction { get { return (TWTToolTipActionsEnum)NativeObject.OnClickAction; } set { NativeObject.OnClickAction = (short)value; } }
         public TWTToolTipActionsEnum ToolTipOnKeyDownAction { get { return (TWTToolTipActionsEnum)NativeObject.OnKeyDownAction; } set { NativeObject.OnKeyDownAction = (short)value; } }
@@ -96,7 +96,7 @@ namespace VelriRen
         /// </summary>
         public bool Visible { get { return NativeObject.Visible; } }
         bool ISchemeControl.Visible { get { return this.Visible; } set { } }
-        public bool Enabled { get { return NativeObject.Enabled; } set { NativeObject.Enabled = (bool)value; } }
+        public bool Enabled { get { return NativeObject.Enabled; } set { NativeObject.Enabled = value; } }
 
         /// <summary>
         /// The fixed answers from here on (layer 0, no sounds, arrow cursor, no nested tooltip)

@@ -90,7 +90,7 @@ namespace VelriRen.Private
         public Boolean CreatePack( string packFile, PackProps_t props, String SrcFilesRootFolder )
         {
             CheckObjectDisposed();
-            return (Boolean)m_Pack.CreatePackEx( packFile, (LoboPACK_PackProps_t)props, SrcFilesRootFolder );
+            return m_Pack.CreatePackEx( packFile, (LoboPACK_PackProps_t)props, SrcFilesRootFolder );
         }
 
         public void SetCompressFileExtInfo( String ext, Boolean compress )
@@ -101,13 +101,13 @@ namespace VelriRen.Private
         public Boolean GetCompressFileExtInfo( String ext )
         {
             CheckObjectDisposed();
-            return (Boolean)m_Pack.GetCompressFileExtInfo( ext );
+            return m_Pack.GetCompressFileExtInfo( ext );
         }
 
         public Boolean ClosePack()
         {
             CheckObjectDisposed();
-            return (Boolean)m_Pack.ClosePack();
+            return m_Pack.ClosePack();
         }
 
         public void Abort()
@@ -118,12 +118,12 @@ namespace VelriRen.Private
         public Boolean WriteText( String text )
         {
             CheckObjectDisposed();
-            return (Boolean)m_Pack.WriteText( text );
+            return m_Pack.WriteText( text );
         }
         public Boolean ProcessFile( String fname, String path, FileProps_t props )
         {
             CheckObjectDisposed();
-            return (Boolean)m_Pack.ProcessFileEx2( fname, path, (LoboPACK_FileProps_t)props );
+            return m_Pack.ProcessFileEx2( fname, path, (LoboPACK_FileProps_t)props );
         }
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace VelriRen.Private
         public Boolean ProcessFile( String path, Boolean compress = true )
         {
             CheckObjectDisposed();
-            return (Boolean)m_Pack.ProcessFile( path, compress );
+            return m_Pack.ProcessFile( path, compress );
         }
 
         /// <summary>
@@ -167,13 +167,13 @@ namespace VelriRen.Private
         public Boolean ProcessStream( Stream stream, String path, FileProps_t props )
         {
             CheckObjectDisposed();
-            return (Boolean)m_Pack.ProcessStream( new ComIStream( stream ), path, (LoboPACK_FileProps_t)props );
+            return m_Pack.ProcessStream( new ComIStream( stream ), path, (LoboPACK_FileProps_t)props );
         }
 
         public Boolean ProcessCOMStream(Object comStream, String path, FileProps_t props )
         {
             CheckObjectDisposed();
-            return (Boolean)m_Pack.ProcessStream( comStream, path, (LoboPACK_FileProps_t)props);
+            return m_Pack.ProcessStream( comStream, path, (LoboPACK_FileProps_t)props);
         }
 
 
@@ -206,13 +206,13 @@ namespace VelriRen.Private
         public int GetLastCreatedOrdinalObjectIdx()
         {
             CheckObjectDisposed();
-            return (int)m_Pack.GetLastCreatedOrdinalObjectIdx();
+            return m_Pack.GetLastCreatedOrdinalObjectIdx();
         }
         
         public Boolean CreateOrdinalFolder( String path, FolderProps_t props )
         {
             CheckObjectDisposed();
-            return (Boolean)m_Pack.CreateOrdinalFolder( path, (LoboPACK_FolderProps_t)props );
+            return m_Pack.CreateOrdinalFolder( path, (LoboPACK_FolderProps_t)props );
         }
 
         /// <summary>
@@ -245,7 +245,7 @@ namespace VelriRen.Private
             get
             {
                 CheckObjectDisposed();
-                return (Boolean)m_Pack.Changed;
+                return m_Pack.Changed;
             }
             set
             {
