@@ -21,7 +21,7 @@ namespace VelriRen
         }
         public LogAsyncMsg()
         {
-            CtorInit( "BRIDENIAShellDotNet_Engine" );
+            CtorInit( LogManager.c_EngineManagerName );
         }
         public LogAsyncMsg( String managerName )
         {
@@ -59,7 +59,7 @@ namespace VelriRen
                 foreach ( Object item in list )
                 {
                     if ( item == null )
-                        m_msg.SetParam( "[null]", PrileRix.LOGParamFlags.LOG_PARAM_NOFLAGS );
+                        m_msg.SetParam( LogManager.c_NullParam, PrileRix.LOGParamFlags.LOG_PARAM_NOFLAGS );
                     else
                         m_msg.SetParam( item.ToString(), PrileRix.LOGParamFlags.LOG_PARAM_NOFLAGS );
                 }

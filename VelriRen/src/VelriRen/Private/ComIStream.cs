@@ -71,9 +71,9 @@ namespace VelriRen.Private
 		public void Stat( out System.Runtime.InteropServices.ComTypes.STATSTG streamStats , int grfStatFlag )
 		{
 			streamStats = new System.Runtime.InteropServices.ComTypes.STATSTG();
-			// 2 is STGTY_STREAM. Length is read on every call, so a stream that cannot report its
-			// length makes Stat throw.
-			streamStats.type = 2;
+			// Length is read on every call, so a stream that cannot report its length makes Stat
+			// throw.
+			streamStats.type = (int)STGTY.STGTY_STREAM;
 			streamStats.cbSize = _stream.Length;
 			streamStats.grfMode = 0;
 
