@@ -560,27 +560,27 @@ namespace VelriRen.Private
                 //
                 // create local temporary file(s) from the report
                 //
-                string fileToCopyToRecent = null;
+                string fileToUpload = null;
                 if (this._twtreportObject != null)
                 {
                     this._twtreportObject.SaveLogin();
-                    fileToCopyToRecent = Path.Combine(Path.GetTempPath(), "twtrepUp_" + Guid.NewGuid().ToString() + ".tmp");
+                    fileToUpload = Path.Combine(Path.GetTempPath(), "twtrepUp_" + Guid.NewGuid().ToString() + ".tmp");
                     // Only a file created here is deleted in finally; the reader's own temp file
                     // is left for Dispose.
-                    tempFile = fileToCopyToRecent;
-                    if (!this._twtreportObject.Pack.SavePackToFile(fileToCopyToRecent, false, null))
+                    tempFile = fileToUpload;
+                    if (!this._twtreportObject.Pack.SavePackToFile(fileToUpload, false, null))
                     {
-                        throw new IOException(fileToCopyToRecent);
+                        throw new IOException(fileToUpload);
                     }
                 }
                 else
                 {
-                    fileToCopyToRecent = _twtreportTempFileName;
+                    fileToUpload = _twtreportTempFileName;
                 }
                 //
                 // do upload BRIDENIAReport to web-based ATS
                 //
-                VelriRen.Private.WebATS.WebReport.UploadBRIDENIAReport(owner, fileToCopyToRecent,this.Login);
+                VelriRen.Private.WebATS.WebReport.UploadBRIDENIAReport(owner, fileToUpload,this.Login);
             }
             catch (Exception ex)
             {

@@ -103,14 +103,14 @@ namespace VelriRen.Private {
           System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName
           );
 
-      BRIDENIAAssembly ass1 = new BRIDENIAAssembly(basefolder);
+      BRIDENIAAssembly assembly = new BRIDENIAAssembly(basefolder);
 
       try {
 
         // load assembly from this common folder, because
         // we usually expect the DLLs exist in every folder here
         // so - no redirection here.
-        ass1.m_assembly =
+        assembly.m_assembly =
           System.Reflection.Assembly.LoadFrom(
             System.IO.Path.Combine(basefolder, "BRIDENIAShell_Navigator.dll"));
 
@@ -121,7 +121,7 @@ namespace VelriRen.Private {
         throw;
       }
 
-      string name = ass1.m_assembly.GetName().Name;
+      string name = assembly.m_assembly.GetName().Name;
 
       // The navigator is expected to load first; a duplicate here is fatal and throws, unlike
       // LoadAssemblyItem which returns false.
@@ -132,9 +132,9 @@ namespace VelriRen.Private {
 
       // List order is load order; InitializeAssemblies walks it backwards and Dispose walks it
       // forwards.
-      m_AssembliesList.AddLast(ass1);
+      m_AssembliesList.AddLast(assembly);
 
-      m_Assemblies.Add( name, ass1 );
+      m_Assemblies.Add( name, assembly );
 
       // create instance
       // this doesn't call Init function, to ensure that we don't have any assemblies missing
@@ -143,15 +143,15 @@ namespace VelriRen.Private {
 
         // The type lookup throws if EntryPoint is missing, so a navigator without it stops
         // loading.
-        ass1.m_RunInstance =
-          System.Activator.CreateInstance(ass1.m_assembly.GetType("BRIDENIAShell_Navigator.Private.EntryPoint", true));
+        assembly.m_RunInstance =
+          System.Activator.CreateInstance(assembly.m_assembly.GetType("BRIDENIAShell_Navigator.Private.EntryPoint", true));
 
       } catch(Exception exc) {
         LogManager.LogException(exc);
         throw;
       }
 
-      LogManager.VelriRenLog.Message( "ASMLOAD_Ok!", ass1.m_assembly.FullName.ToString() );
+      LogManager.VelriRenLog.Message( "ASMLOAD_Ok!", assembly.m_assembly.FullName.ToString() );
     }
 
     Dictionary<string,string> m_LoadAssembliesCheckFolders;
@@ -346,19 +346,19 @@ namespace VelriRen.Private {
 
     private bool LoadAssembly_AxReg( string file )
     {
-      BRIDENIAAssemblyAxReg ass2 = new BRIDENIAAssemblyAxReg();
+      BRIDENIAAssemblyAxReg axReg = new BRIDENIAAssemblyAxReg();
 
       LogManager.VelriRenLog.Message("ASMLOAD_AxReg", file);
       LogManager.VelriRenLog.Advanced.IncLevel();
       try {
-        ass2.m_AxReg = BRIDENIAShellInstance.BRIDENIAShel3EntryPoint.AxReg(file);
-        if( ass2.m_AxReg == null ) return false;
+        axReg.m_AxReg = BRIDENIAShellInstance.BRIDENIAShel3EntryPoint.AxReg(file);
+        if( axReg.m_AxReg == null ) return false;
       }
       finally {
         LogManager.VelriRenLog.Advanced.DecLevel();
       }
 
-      m_AssembliesAxRegList.AddLast(ass2);
+      m_AssembliesAxRegList.AddLast(axReg);
       return true;
     }
 
@@ -372,13 +372,13 @@ namespace VelriRen.Private {
           Utility.GoUpPathFlags.EmptyPathProduceRootPathResult
           );
 
-      BRIDENIAAssembly ass1 = new BRIDENIAAssembly(assemblyFolder);
+      BRIDENIAAssembly assembly = new BRIDENIAAssembly(assemblyFolder);
 
       switch( assembleMethod ) {
         case LoadAssemblyItemType.LoadFrom:
           LogManager.VelriRenLog.Message("ASMLOAD_Method:LoadFrom");
           try {
-            ass1.m_assembly =
+            assembly.m_assembly =
               System.Reflection.Assembly.LoadFrom(
                 file);
 
@@ -456,7 +456,7 @@ namespace VelriRen.Private {
                     return false;
             }
 
-            ass1.m_assembly = (Assembly)result;
+            assembly.m_assembly = (Assembly)result;
 
           }
           catch(Exception exc) {
@@ -467,16 +467,16 @@ namespace VelriRen.Private {
       }
 
       // Assumes every path above has set m_assembly; the AxReg kind never reaches this method.
-      string cAssName = ass1.m_assembly.GetName().Name;
+      string cAssName = assembly.m_assembly.GetName().Name;
 
       if( m_Assemblies.ContainsKey(cAssName) ) {
         LogManager.VelriRenLog.CriticalError( "ASMLOAD_DuplicateName", cAssName );
         return false;
       }
 
-      m_AssembliesList.AddLast(ass1);
+      m_AssembliesList.AddLast(assembly);
 
-      m_Assemblies.Add(cAssName, ass1);
+      m_Assemblies.Add(cAssName, assembly);
 
       // create instance
       // this doesn't call Init function, to ensure that we don't have any assemblies missing
@@ -486,14 +486,14 @@ namespace VelriRen.Private {
         // Dispose.
         string cRun = Utility.GetIniSetting( assembly_ini_file, cSec, "run");
         if( cRun.Length > 0 ) {
-          ass1.m_RunInstance = System.Activator.CreateInstance(ass1.m_assembly.GetType(cRun, true));
+          assembly.m_RunInstance = System.Activator.CreateInstance(assembly.m_assembly.GetType(cRun, true));
         }
       } catch(Exception exc) {
         LogManager.LogException(exc);
         return false;
       }
 
-      LogManager.VelriRenLog.Message( "ASMLOAD_Ok!", ass1.m_assembly.FullName.ToString() );
+      LogManager.VelriRenLog.Message( "ASMLOAD_Ok!", assembly.m_assembly.FullName.ToString() );
       return true;
     }
 

@@ -335,27 +335,27 @@ namespace VelriRen.Private
 		{
 			// В ДОМ-е символ \r\n это вставка пробела,
 			// поэтому заменяем пустую строку на одиночный пробел
-			string o = string.Empty;
+			string result = string.Empty;
 
-			using (System.IO.StringReader r = new System.IO.StringReader(input))
+			using (System.IO.StringReader reader = new System.IO.StringReader(input))
 			{
 				while (true)
 				{
 					// A blank line becomes a single space and lines are joined with \r\n, and
 					// ReadLine drops the final line break. For example, "a\r\n\r\nb\r\n" becomes
 					// "a\r\n \r\nb". An empty input gives an empty string.
-					string l = r.ReadLine();
-					if (l == null) break;
+					string line = reader.ReadLine();
+					if (line == null) break;
 
-					if (l.Length == 0) l = " ";
+					if (line.Length == 0) line = " ";
 
-					if (o.Length > 0) o += "\r\n";
+					if (result.Length > 0) result += "\r\n";
 
-					o += l;
+					result += line;
 				}
 			}
 
-			return o;
+			return result;
 		}
 
 		private void SetStamp()

@@ -190,7 +190,7 @@ namespace VelriRen.Private.DB
                     // Ordinals are resolved once and the loop reads by index. Both queries must
                     // return every column named here, or the lookup throws and the dialog returns
                     // Cancel.
-                    var fillReportTypeIndex = recs.Fields["ReportType"].OrdinalPosition;
+                    var reportTypeIndex = recs.Fields["ReportType"].OrdinalPosition;
                     var datetimeIndex = recs.Fields["Date"].OrdinalPosition;
                     var captionIndex = recs.Fields["Caption"].OrdinalPosition;
                     var userNameIndex = recs.Fields["UserName"].OrdinalPosition;
@@ -206,7 +206,7 @@ namespace VelriRen.Private.DB
                     {
                         // These direct casts throw on a DBNull value. The outer catch then clears
                         // the list and returns Cancel.
-                        var fillReportType = (int)recs.Fields[fillReportTypeIndex].Value;
+                        var reportType = (int)recs.Fields[reportTypeIndex].Value;
                         var datetime = (DateTime)recs.Fields[datetimeIndex].Value;
                         var caption = (string)recs.Fields[captionIndex].Value;
                         var userName = (string)recs.Fields[userNameIndex].Value;
@@ -238,7 +238,7 @@ namespace VelriRen.Private.DB
                             isCurrentModule = map.CheckModuleInMap(module);
                         }
                         // A nonzero ReportType marks a legacy report.
-                        _reports.Add(new ReportListViewItem((fillReportType != 0), datetime, caption,
+                        _reports.Add(new ReportListViewItem((reportType != 0), datetime, caption,
                             userName, groupName, userId, groupId, reportId, appDataFlag, isCurrentModule));
                         recs.MoveNext();
                     }

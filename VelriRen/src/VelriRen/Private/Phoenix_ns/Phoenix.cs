@@ -400,7 +400,7 @@ namespace VelriRen.Private.Phoenix_ns
     int verticalOffset = 0;
     int horizontalOffset = 0;
 
-    bool showVBar = true;
+    bool firstPass = true;
     bool fullScreenScroll;
     bool horzScroll;
     bool vertScroll;
@@ -476,13 +476,13 @@ namespace VelriRen.Private.Phoenix_ns
 
 
             fullScreenScroll = false;
-            if (showVBar == false)
+            if (firstPass == false)
             { //second iteration: scroll bars are taken into account
                 horzScroll = c_displayWidth + vsbWidth > rightClientRect.Width;
                 vertScroll = m_PhoenixBar.Height + c_displayHeight + hsbHeight > rightClientRect.Height;
                 break;
             }
-            showVBar = false;
+            firstPass = false;
             horzScroll = c_displayWidth > rightClientRect.Width;
             vertScroll = m_PhoenixBar.Height + c_displayHeight > rightClientRect.Height;
             // On a page that only overflows vertically, and is not a TT page, the display is not

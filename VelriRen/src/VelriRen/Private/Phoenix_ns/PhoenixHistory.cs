@@ -308,12 +308,12 @@ namespace VelriRen.Private.Phoenix_ns
 				}
 
 				//else, make a new item after m_Current and set m_Current to it
-				HistoryItem newCurrent=m_Current;
+				HistoryItem previous=m_Current;
 				m_Current=new HistoryItem(page);
-				if(newCurrent != null)
+				if(previous != null)
 				{
-					newCurrent.Next=m_Current;
-					m_Current.Prev=newCurrent;
+					previous.Next=m_Current;
+					m_Current.Prev=previous;
 				}
 				else
 					m_Head=m_Current;

@@ -103,36 +103,35 @@ namespace VelriRen.Private.Phoenix_ns
             }
 
             // запрос пользователю или запомненный ответ
-            DialogResult XPResult = DialogResult.Cancel;
+            DialogResult answer = DialogResult.Cancel;
             // The dialog is shown only while no answer is remembered. A cancelled dialog returns
             // false and is never remembered.
             if (m_RemeberLeaveTTDialogAnswer == DialogResult.None)
             {
                 using (frmLeaveTTDialog dlg = new frmLeaveTTDialog())
                 {
-                    DialogResult dlgResult = dlg.ShowDialog(owner);
-                    switch (dlgResult)
+                    switch (dlg.ShowDialog(owner))
                     {
                         case DialogResult.Yes:
-                            XPResult = DialogResult.Yes;
+                            answer = DialogResult.Yes;
                             break;
                         case DialogResult.No:
-                            XPResult = DialogResult.No;
+                            answer = DialogResult.No;
                             break;
                         default:
                             return false; // отменен
                     }
                     if (dlg.RememberAnswer)
                     {
-                        m_RemeberLeaveTTDialogAnswer = XPResult;
+                        m_RemeberLeaveTTDialogAnswer = answer;
                     }
                 }
             }
             else
-                XPResult = m_RemeberLeaveTTDialogAnswer;
+                answer = m_RemeberLeaveTTDialogAnswer;
 
             // выполнение варианта ответа
-            switch (XPResult)
+            switch (answer)
             {
                 case DialogResult.Yes:
                     // Yes keeps the current page so NavigateToSavedPage can return to it. No

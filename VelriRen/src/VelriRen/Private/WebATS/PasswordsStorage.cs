@@ -106,7 +106,7 @@ namespace VelriRen.Private.WebATS
             password = string.Empty;
             Boolean isPassFound = false;
 
-            string userEncrypted,passEncrypted;
+            string userText,passText;
             string regKey = GetUriHash(uri, pt);
             object byteData = null;
             try
@@ -131,11 +131,11 @@ namespace VelriRen.Private.WebATS
                     xd.XmlResolver = null;
                     xd.Load(new StringReader(xml));
 
-                    userEncrypted = xd["v1"].Attributes["u"].Value;
-                    passEncrypted= xd["v1"].Attributes["p"].Value;
+                    userText = xd["v1"].Attributes["u"].Value;
+                    passText= xd["v1"].Attributes["p"].Value;
 
-                    user = userEncrypted; 
-                    password = passEncrypted;
+                    user = userText; 
+                    password = passText;
 
                     isPassFound = true;
                 }
@@ -185,8 +185,7 @@ namespace VelriRen.Private.WebATS
                 xw.WriteEndDocument();
             }
 
-            string txt = sb.ToString();
-            byte[] data = ProtectedData.Protect(Encoding.Unicode.GetBytes(txt), GetEntropyHash(uri, pt), DataProtectionScope.CurrentUser);
+            byte[] data = ProtectedData.Protect(Encoding.Unicode.GetBytes(sb.ToString()), GetEntropyHash(uri, pt), DataProtectionScope.CurrentUser);
             Microsoft.Win32.Registry.SetValue(c_Storage, regKey, data);
 
             // A copy goes under the parent folder so that sibling URIs find it. At the site root

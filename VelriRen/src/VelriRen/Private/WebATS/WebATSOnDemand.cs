@@ -43,35 +43,35 @@ namespace VelriRen.Private.WebATS
             LocalStorageFolder = BRIDENIAShellInstance.TWTX.GetWebATSModeInfo(8, 0);
 
             // Считание наборов данных
-            int ICat = 0;
+            int index = 0;
             while(true)
             {
-                string frgInfoDataFrag = BRIDENIAShellInstance.TWTX.GetWebATSModeInfo(9,ICat);
+                string manifestFile = BRIDENIAShellInstance.TWTX.GetWebATSModeInfo(9,index);
                 // Indexes are read in order from 0, and the first zero-length fragment ends the
                 // list.
-                if (frgInfoDataFrag.Length == 0)
+                if (manifestFile.Length == 0)
                 {
                     break;
                 }
-                string webatsFolder = BRIDENIAShellInstance.TWTX.GetWebATSModeInfo(10, ICat);
+                string webatsFolder = BRIDENIAShellInstance.TWTX.GetWebATSModeInfo(10, index);
                 
-                WebATSProgram.Log.Message("WebAtsOnDemand_WebAtsManifest_ParseBegin", frgInfoDataFrag, webatsFolder);
+                WebATSProgram.Log.Message("WebAtsOnDemand_WebAtsManifest_ParseBegin", manifestFile, webatsFolder);
 
                 using (LogLevel logLevel = new LogLevel())
                 {
                     WebATSOnDemandManifest manifest = null;
                     try
                     {
-                        manifest = new WebATSOnDemandManifest(frgInfoDataFrag, webatsFolder);
+                        manifest = new WebATSOnDemandManifest(manifestFile, webatsFolder);
                     }
                     catch (Exception ex)
                     {
                         //Ошибка при чтении манифеста сеанса:
                         LogManager.LogException(ex, LogManager.LogExceptionFlags.Silent);
-                        WebATSProgram.Log.CriticalError("WebAtsOnDemand_WebAtsManifest_ParseError", frgInfoDataFrag, webatsFolder);
+                        WebATSProgram.Log.CriticalError("WebAtsOnDemand_WebAtsManifest_ParseError", manifestFile, webatsFolder);
                         return false;
                     }
-                    WebATSProgram.Log.Message("WebAtsOnDemand_WebAtsManifest_ParseEnd", frgInfoDataFrag, manifest.Id);
+                    WebATSProgram.Log.Message("WebAtsOnDemand_WebAtsManifest_ParseEnd", manifestFile, manifest.Id);
 
                     // Each id must map to exactly one folder, so a repeated id is fatal.
                     if (_onDemandManifests.ContainsKey(manifest.Id))
@@ -85,7 +85,7 @@ namespace VelriRen.Private.WebATS
                         
                     
                 }
-                ICat++;
+                index++;
             }
             return true;
         }

@@ -46,12 +46,12 @@ namespace VelriRen.Private.WebATS
         /// </summary>
         void ProcessFolder(string folder)
         {
-            IEnumerable<string> f;
+            IEnumerable<string> entries;
 
-            f = Directory.EnumerateDirectories(_srcFolder + folder);
-            foreach (string cf in f)
+            entries = Directory.EnumerateDirectories(_srcFolder + folder);
+            foreach (string path in entries)
             {
-                String fName = Path.GetFileName(cf);
+                String fName = Path.GetFileName(path);
                 Directory.CreateDirectory(_outFolder + "/" + folder + "/" + fName);
 
                 _writer.WriteStartElement("d");
@@ -61,26 +61,26 @@ namespace VelriRen.Private.WebATS
                 _writer.WriteEndElement();
             }
 
-            f = Directory.EnumerateFiles(_srcFolder + folder);
+            entries = Directory.EnumerateFiles(_srcFolder + folder);
 
             string sTimeStamp = String.Empty;
-            foreach (string cf in f)
+            foreach (string path in entries)
             {
                 // A missing timestamp aborts the whole run; the public overload catches the
                 // exception and returns false.
-                if (!_WebAtsSupport.GetFileTimestamp(cf, ref sTimeStamp))
+                if (!_WebAtsSupport.GetFileTimestamp(path, ref sTimeStamp))
                 {
-                    throw new IOException("_WebAtsSupportGetFileTimestamp(" + cf + ")");
+                    throw new IOException("_WebAtsSupportGetFileTimestamp(" + path + ")");
                 }
                 
-                String fName = Path.GetFileName(cf);
+                String fName = Path.GetFileName(path);
 
 
                 _writer.WriteStartElement("f");
                 _writer.WriteAttributeString("n", fName);
                 _writer.WriteAttributeString("t", sTimeStamp);
 
-                FileInfo fi = new FileInfo(cf);
+                FileInfo fi = new FileInfo(path);
                 // "s" holds the uncompressed size in bytes.
                 _writer.WriteAttributeString("s", fi.Length.ToString());
 

@@ -250,7 +250,7 @@ namespace VelriRen.Private.WebATS
 
 		using (MemoryStream ms = new MemoryStream(1024))
 		{
-			Int32 nHostOrder;
+			Int32 networkOrder;
 
 			// Версия (восьмибитное)
 			ms.Write(new Byte[] {1}, 0, 1);
@@ -278,8 +278,8 @@ namespace VelriRen.Private.WebATS
 
 			// On a little-endian host the first two bytes of the widened value are the big-endian
 			// short, so 128 is written as 00 80.
-			nHostOrder = IPAddress.HostToNetworkOrder((Int16)cryptBytes.Length);
-			Byte[] b = BitConverter.GetBytes(nHostOrder);
+			networkOrder = IPAddress.HostToNetworkOrder((Int16)cryptBytes.Length);
+			Byte[] b = BitConverter.GetBytes(networkOrder);
 			ms.Write(b, 0, 2);
 			ms.Write(cryptBytes, 0, cryptBytes.Length);
 
@@ -290,21 +290,21 @@ namespace VelriRen.Private.WebATS
 			{
 				// Идентификатор отчета
 				cryptBytes = Encoding.UTF8.GetBytes(this._reportId);
-				nHostOrder = IPAddress.HostToNetworkOrder((Int16)cryptBytes.Length);
-				b = BitConverter.GetBytes(nHostOrder);
+				networkOrder = IPAddress.HostToNetworkOrder((Int16)cryptBytes.Length);
+				b = BitConverter.GetBytes(networkOrder);
 				csEncrypt.Write(b, 0, 2);
 				csEncrypt.Write(cryptBytes, 0, cryptBytes.Length);
 
 				// Выходное имя файла отчета
 				cryptBytes = Encoding.UTF8.GetBytes((firstPiece ? "*" : string.Empty) + this._outFileName);
-				nHostOrder = IPAddress.HostToNetworkOrder((Int16)cryptBytes.Length);
-				b = BitConverter.GetBytes(nHostOrder);
+				networkOrder = IPAddress.HostToNetworkOrder((Int16)cryptBytes.Length);
+				b = BitConverter.GetBytes(networkOrder);
 				csEncrypt.Write(b, 0, 2);
 				csEncrypt.Write(cryptBytes, 0, cryptBytes.Length);
 
 				// Данные отчета. Длина 32-битная
-				nHostOrder = IPAddress.HostToNetworkOrder(pieceSize);
-				b = BitConverter.GetBytes(nHostOrder);
+				networkOrder = IPAddress.HostToNetworkOrder(pieceSize);
+				b = BitConverter.GetBytes(networkOrder);
 				csEncrypt.Write(b, 0, 4);
 				csEncrypt.Write(bytesToSend, 0, bytesToSend.Length);
 			} // end try

@@ -120,25 +120,25 @@ namespace VelriRen.Private.WebATS
 
         private bool CheckBRIDENIAShellVersonBefore5911_1(int release, int revision)
         {
-            bool Updatenesesary = false;
+            bool shellIsUpToDate = false;
 
             if (m_manifest.m_TWTShellRelease > release)
             {
-                Updatenesesary = false;
+                shellIsUpToDate = false;
             }
             else if (m_manifest.m_TWTShellRelease < release)
             {
-                Updatenesesary = true;
+                shellIsUpToDate = true;
             }
             else
             {
                 if (m_manifest.m_TWTShellRevision >=0 && m_manifest.m_TWTShellRevision > revision)
-                    Updatenesesary = false;
+                    shellIsUpToDate = false;
                 else
-                    Updatenesesary = true;
+                    shellIsUpToDate = true;
             }
 
-            if (Updatenesesary == true)
+            if (shellIsUpToDate == true)
                 return true;
 
             WebATSProgram.Log.Message("WebATS_BRIDENIAShell_UpdateRequired", release, revision, m_manifest.m_TWTShellRelease, m_manifest.m_TWTShellRevision, m_manifest.m_TWTShellUpdateUrl);
@@ -175,25 +175,25 @@ namespace VelriRen.Private.WebATS
                 return CheckBRIDENIAShellVersonBefore5911_1(release, revision);
             }
 
-            bool Updatenesesary = false;
+            bool shellIsUpToDate = false;
 
             if (url.TWTShellRelease > release)
             {
-                Updatenesesary = false;
+                shellIsUpToDate = false;
             }
             else if (url.TWTShellRelease < release)
             {
-                Updatenesesary = true;
+                shellIsUpToDate = true;
             }
             else
             {
                 if (url.TWTShellRevision >= 0 && url.TWTShellRevision > revision)
-                    Updatenesesary = false;
+                    shellIsUpToDate = false;
                 else
-                    Updatenesesary = true;
+                    shellIsUpToDate = true;
             }
 
-            if (Updatenesesary == true)
+            if (shellIsUpToDate == true)
                 return true;
 
             WebATSProgram.Log.Message("WebATS_BRIDENIAShell_UpdateRequired_InRunUrl", url.TWTShellRelease, url.TWTShellRevision, release, revision,
@@ -331,10 +331,10 @@ namespace VelriRen.Private.WebATS
 #endif
                     }
                 }
-                catch (Exception Z)
+                catch (Exception ex)
                 {
-                    VelriRen.LogManager.LogException(Z, LogManager.LogExceptionFlags.Silent);
-                    WebATSProgram.Log.CriticalError("WebAtsOnDemand_WebAtsManifest_ERR", url, filename, Z.Message);
+                    VelriRen.LogManager.LogException(ex, LogManager.LogExceptionFlags.Silent);
+                    WebATSProgram.Log.CriticalError("WebAtsOnDemand_WebAtsManifest_ERR", url, filename, ex.Message);
                     return;
                 }
 
@@ -383,7 +383,7 @@ namespace VelriRen.Private.WebATS
                     if (okCheck)
                     {
                         if (isStartAll)
-                            WebATSProgram.Log.Advanced.AddMsg("WebAts_all_download_ok", VelriRen.Properties.Resources.WebAts_All_dowload_End, BRIDENIALogMsgTypes.LOG_MESSAGE, 0, sessionFolder);
+                            WebATSProgram.Log.Advanced.AddMsg("WebAts_all_download_ok", VelriRen.Properties.Resources.WebAts_All_dowload_End, BRIDENIALogMsgTypes.LOG_MESSAGE, BRIDENIALogMsgFlags.LOG_MSG_NOFLAGS, sessionFolder);
                         else
                         {
                             using (WebATSSession session = new WebATSSession())
