@@ -352,12 +352,12 @@ namespace VelriRen.Private
 				SetBRIDENIAShellInfo.SetConfigMode(m_ConfigMode);
 
 
-				m_BRIDENIAShelXEntryPoint = (IDotNetEntryPoint)new CDotNetEntryPoint();
+				m_BRIDENIAShelXEntryPoint = new CDotNetEntryPoint();
 				m_CachedBRIDENIAShellObject = null;
 				m_BRIDENIAShelXEntryPoint.SetEvents(this);
 
 
-				m_BRIDENIAShel3EntryPoint = (TWTShel3ForDotNet.DotNetEntryPoint)new TWTShel3ForDotNet.DotNetEntryPoint();
+				m_BRIDENIAShel3EntryPoint = new TWTShel3ForDotNet.DotNetEntryPoint();
  
 				if (runParams.DebugMode)
 				{
@@ -461,7 +461,7 @@ namespace VelriRen.Private
 				// A zero pointer means no idle procedure was registered; Run_Idle calls m_idleProc
 				// without a null check, so initialization must stop here.
 				IntPtr ptr_IdleProc = (IntPtr)m_BRIDENIAShelXEntryPoint.SetEPIdle(m_BRIDENIAShel3EntryPoint);
-				if (ptr_IdleProc == (IntPtr)0)
+				if (ptr_IdleProc == IntPtr.Zero)
 				{
 					return false;
 				}
@@ -855,7 +855,7 @@ namespace VelriRen.Private
             {
                 if (text_stream != null)
                 {
-                    System.Runtime.InteropServices.ComTypes.IStream ipStream = (System.Runtime.InteropServices.ComTypes.IStream)text_stream;
+                    System.Runtime.InteropServices.ComTypes.IStream ipStream = text_stream;
                     comStream = new ComStream(ref ipStream);
                 }
 

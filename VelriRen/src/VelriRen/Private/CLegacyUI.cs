@@ -60,7 +60,7 @@ namespace VelriRen.Private
 		{
 			get
 			{
-				return (int)this.ExecuteLegacyUI(
+				return this.ExecuteLegacyUI(
 					(int)TWTSHELDefs.TWTSHELLEGACYUI_Commands.BRIDENIA_QUERYENDSHELL,
 					(int)TWTSHELDefs.TWTSHELLEGACYUI_QueryEndShellActions.BRIDENIA_QUERYENDSHELL_UNSET,
 					1, String.Empty, String.Empty) == 0 ? false : true;
@@ -97,7 +97,7 @@ namespace VelriRen.Private
 		{
 			get
 			{
-				return (int)this.ExecuteLegacyUI(
+				return this.ExecuteLegacyUI(
 					(int)TWTSHELDefs.TWTSHELLEGACYUI_Commands.BRIDENIA_GLOBALADMINMODE,
 						(int)TWTSHELDefs.TWTSHELLEGACYUI_GlobalAdminModeActions.BRIDENIA_GLOBALADMINMODE_QUERY,
 						0, string.Empty, string.Empty) == 0 ? false : true;
@@ -143,7 +143,7 @@ namespace VelriRen.Private
 		{
 			get
 			{
-				return (int)this.ExecuteLegacyUI(
+				return this.ExecuteLegacyUI(
 					(int)TWTSHELDefs.TWTSHELLEGACYUI_Commands.BRIDENIA_RELEASE,
 						0, 0,
 						string.Empty, string.Empty);
@@ -154,7 +154,7 @@ namespace VelriRen.Private
 		{
 			get
 			{
-				return (int)this.ExecuteLegacyUI(
+				return this.ExecuteLegacyUI(
 					(int)TWTSHELDefs.TWTSHELLEGACYUI_Commands.BRIDENIA_REVISION,
 						0, 0,
 						string.Empty, string.Empty);
@@ -166,12 +166,12 @@ namespace VelriRen.Private
 			string dummy = string.Empty;
 
 			// Both calls share one result buffer; only their int returns are used.
-			Release = (int)this.ExecuteLegacyUI(
+			Release = this.ExecuteLegacyUI(
 				(int)TWTSHELDefs.TWTSHELLEGACYUI_Commands.BRIDENIA_RELEASE,
 					0, 0,
 					string.Empty, string.Empty, ref dummy);
 
-			Revision = (int)this.ExecuteLegacyUI(
+			Revision = this.ExecuteLegacyUI(
 				(int)TWTSHELDefs.TWTSHELLEGACYUI_Commands.BRIDENIA_REVISION,
 					0, 0,
 					string.Empty, string.Empty, ref dummy);

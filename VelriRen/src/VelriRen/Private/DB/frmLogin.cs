@@ -473,8 +473,7 @@ namespace VelriRen.Private.DB
          {
             using (frmLoginWebReportForceLoginAnon dlg = new frmLoginWebReportForceLoginAnon())
             {
-               DialogResult dlgR =  dlg.ShowDialog(this);
-               if (dlgR == DialogResult.Cancel)
+               if (dlg.ShowDialog(this) == DialogResult.Cancel)
                   return;
                anonInfo = dlg.Info;
             }

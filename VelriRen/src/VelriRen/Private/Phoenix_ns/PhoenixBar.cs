@@ -397,8 +397,7 @@ namespace VelriRen.Private.Phoenix_ns
             // Cursor.Position is in screen coordinates and Bounds in strip coordinates. The tip
             // goes 5 px right of the button's left edge and 5 px below its bottom: a button with
             // Left 40 and Bottom 38 gets it at (45, 43).
-            Rectangle b = btn.Bounds;
-            if (!b.Contains(mP))
+            if (!btn.Bounds.Contains(mP))
             {
                 return;
             }

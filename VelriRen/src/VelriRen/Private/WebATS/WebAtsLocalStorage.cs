@@ -124,10 +124,7 @@ namespace VelriRen.Private.WebATS {
             bool success = DoLock();
             if (!success) {
                 using (frmWebAtsLocalStorageLock form = new frmWebAtsLocalStorageLock()) {
-                    success = form.TryLock(parent, delegate() {
-                        bool locked = DoLock();
-                        return locked;
-                    });
+                    success = form.TryLock(parent, DoLock);
                 }
             }
 

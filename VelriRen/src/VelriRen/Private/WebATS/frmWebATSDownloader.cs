@@ -392,7 +392,7 @@ namespace VelriRen.Private.WebATS
             public void Log()
             {
                 WebATSProgram.Log.Advanced.AddMsg("WebAts_DownloadErrorInfo", VelriRen.BRIDENIALogMsgTypes.LOG_MESSAGE, VelriRen.BRIDENIALogMsgFlags.LOG_MSG_NOFLAGS, new object[] { m_Uri.ToString(), LogManager.AdvancedLogManager.ExceptionMessageWithInnerMsgs(m_Exception), LogManager.AdvancedLogManager.FormatExceptionHashCode(m_Exception) });
-                using (LogLevel jmp = new LogLevel())
+                using (new LogLevel())
                 {
                     LogManager.LogException(m_Exception, LogManager.LogExceptionFlags.NOT_WRITEMSG_AGAIN);
                 }
