@@ -62,9 +62,9 @@ namespace VelriRen.Private.TWTSHELM
                     return MessageBox.Show("End " + BRIDENIAShellMinObject.ShellName + "?", BRIDENIAShellMinObject.ShellName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes ? 0 : 1;
 
                 case (int)TWTSHELLEGACYUI_Commands.BRIDENIA_ASKPASSWORDEX:
-                    if (s_globalAdminMode && (lp1 & 0x02) == 0)
+                    if (s_globalAdminMode && (lp1 & (int)VelriRen.BRIDENIAMsgBox.AdminPassword.AskPasswordFlags.AskPassword_IgnoreGlobalAdminMode) == 0)
                         return 1;
-                    return AskPassword("AdminPassword", "Administrator", (lp1 & 0x01) != 0, (lp1 & 0x04) != 0 ? sp1 : MessagePageText(sp1), (IntPtr)lp2) ? 1 : 0;
+                    return AskPassword("AdminPassword", "Administrator", (lp1 & (int)VelriRen.BRIDENIAMsgBox.AdminPassword.AskPasswordFlags.AskPassword_DisCancel) != 0, (lp1 & (int)VelriRen.BRIDENIAMsgBox.AdminPassword.AskPasswordFlags.AskPassword_DirectMsg) != 0 ? sp1 : MessagePageText(sp1), (IntPtr)lp2) ? 1 : 0;
 
                 case (int)TWTSHELLEGACYUI_Commands.BRIDENIA_GLOBALADMINMODE:
                     if (lp1 == (int)TWTSHELLEGACYUI_GlobalAdminModeActions.BRIDENIA_GLOBALADMINMODE_ON)

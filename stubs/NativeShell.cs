@@ -162,12 +162,12 @@ namespace WelvoVan
                 return false;
             int flags = 0;
             m_events.QueryCloseShell(ref flags);
-            if ((flags & 0x01) != 0) // Handled
+            if ((flags & (int)VelriRen.BRIDENIAShell.QueryCloseShellEventArgs.QueryCloseShellFlags.Handled) != 0)
             {
-                if ((flags & 0x04) != 0) // Cancel
+                if ((flags & (int)VelriRen.BRIDENIAShell.QueryCloseShellEventArgs.QueryCloseShellFlags.Cancel) != 0)
                     return true;
             }
-            else if ((flags & 0x02) == 0 && MessageBox.Show(MainForm, "End " + ModuleCaption + "?", BRIDENIAShellMinObject.ShellName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            else if ((flags & (int)VelriRen.BRIDENIAShell.QueryCloseShellEventArgs.QueryCloseShellFlags.DisableStdDialogs) == 0 && MessageBox.Show(MainForm, "End " + ModuleCaption + "?", BRIDENIAShellMinObject.ShellName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
             {
                 return true;
             }
@@ -264,7 +264,7 @@ namespace WelvoVan
                 m_events.RunPhoenix(m_shell.GetATSRegState(), module.Phoenix, new PhoenixSupportClass(), ref m_phoenix);
 
             if (module.Upload.Length > 0)
-                m_events.WebATSReportDispath(1, 0, 0, 0, module.Upload, module.UploadId, module.UploadName);
+                m_events.WebATSReportDispath((int)VelriRen.Private.WebATS.WebReport.WebATSReportDispath_ActionId.SetUpload, 0, 0, 0, module.Upload, module.UploadId, module.UploadName);
             if (module.Report && m_events.LegacyReportDispatch(2, 0, 0, (int)VelriRen.BRIDENIAReport.HeaderFlags.ReportStdFlags, ModuleCaption, m_shell.GetMainATSName(), null) == -1)
             {
                 Ended = true; // the login was cancelled: the run ends
@@ -358,14 +358,14 @@ namespace WelvoVan
             if (m_events != null && Running)
             {
                 bool report = m_events.LegacyReportDispatch(3, 0, 0, 0, null, null, null) == -1;
-                int flags = (userEnd ? 0x01 : 0) | (report ? 0x04 : 0); // FF_UserEnd, FF_ReportIsAvailable
+                int flags = (userEnd ? (int)VelriRen.BRIDENIAShell.FinalFlags_t.FF_UserEnd : 0) | (report ? (int)VelriRen.BRIDENIAShell.FinalFlags_t.FF_ReportIsAvailable : 0);
                 object statistics = report ? m_shell.ReportStatistics : null;
                 m_events.Final(ref flags, ref statistics);
                 if (report)
                 {
                     m_events.LegacyReportDispatch(5, 0, 0, 0, Convert.ToString(statistics), null, null);
-                    if ((flags & 0x04) != 0)
-                        m_events.LegacyReportDispatch(8, (flags & 0x08) != 0 ? 1 : 0, 0, 0, null, null, null); // FF_QueryPasswordBeforeReport
+                    if ((flags & (int)VelriRen.BRIDENIAShell.FinalFlags_t.FF_ReportIsAvailable) != 0)
+                        m_events.LegacyReportDispatch(8, (flags & (int)VelriRen.BRIDENIAShell.FinalFlags_t.FF_QueryPasswordBeforeReport) != 0 ? 1 : 0, 0, 0, null, null, null);
                     m_events.LegacyReportDispatch(9, 0, 0, 0, null, null, null);
                 }
             }
@@ -406,13 +406,13 @@ namespace WelvoVan
             double internalTime = Time.GetInternalTime();
             uint flags = 0;
             if (time != m_lastTimerTime)
-                flags |= 0x02;
+                flags |= (uint)VelriRen.BRIDENIAShell.Time.TimerFlags.TimeChanged;
             if (internalTime != m_lastTimerInternal)
-                flags |= 0x04;
+                flags |= (uint)VelriRen.BRIDENIAShell.Time.TimerFlags.InternalTimeChanged;
             if (m_shell.MainFrameIsActive)
-                flags |= 0x08;
+                flags |= (uint)VelriRen.BRIDENIAShell.Time.TimerFlags.MainFrameActive;
             if (force)
-                flags |= 0x10;
+                flags |= (uint)VelriRen.BRIDENIAShell.Time.TimerFlags.Force;
             m_lastTimerTime = time;
             m_lastTimerInternal = internalTime;
             m_events.Timer(time, internalTime, flags);
@@ -1291,7 +1291,7 @@ namespace WelvoVan
             if (!cancel && (enabled || always))
             {
                 m_ep.Events.LegacyReportDispatch(4, msgType, flags, 0, caption, moreinfo ?? string.Empty, null);
-                if (msgType == 1 || msgType == 2) // TWTRM_ERRHI, TWTRM_ERR
+                if (msgType == (short)VelriRen.BRIDENIAReport.BRIDENIAMsgToReportTypeEnum.TWTRM_ERRHI || msgType == (short)VelriRen.BRIDENIAReport.BRIDENIAMsgToReportTypeEnum.TWTRM_ERR)
                     m_reportErrors++;
                 else
                     m_reportMessages++;
@@ -1325,7 +1325,7 @@ namespace WelvoVan
         {
             string text = Module == null ? null : Module.TSFMessage(tsfname, "text");
             string caption = Module == null ? null : Module.TSFMessage(tsfname, "caption");
-            AddReportMsg(caption ?? tsfname, text ?? string.Empty, 4, 0, true);
+            AddReportMsg(caption ?? tsfname, text ?? string.Empty, (short)VelriRen.BRIDENIAReport.BRIDENIAMsgToReportTypeEnum.TWTRM_MSG, 0, true);
         }
 
         public bool ThisReportMsgIsAvailable(string tsfname)
