@@ -106,7 +106,6 @@ namespace VelriRen.Private.WebATS
             password = string.Empty;
             Boolean isPassFound = false;
 
-            string userText,passText;
             string regKey = GetUriHash(uri, pt);
             object byteData = null;
             try
@@ -131,11 +130,8 @@ namespace VelriRen.Private.WebATS
                     xd.XmlResolver = null;
                     xd.Load(new StringReader(xml));
 
-                    userText = xd["v1"].Attributes["u"].Value;
-                    passText= xd["v1"].Attributes["p"].Value;
-
-                    user = userText; 
-                    password = passText;
+                    user = xd["v1"].Attributes["u"].Value;
+                    password = xd["v1"].Attributes["p"].Value;
 
                     isPassFound = true;
                 }
