@@ -99,6 +99,27 @@ namespace VelriRen.Tests
         }
 
         [Fact]
+        public void WindowInSchemeFollowsItsBorderedControlWhenTheControlResizesItself()
+        {
+            string module = TestShell.WriteModule("[module]\n");
+            Size size = Size.Empty;
+
+            Exception error = TestShell.Run(new BRIDENIAShellInstanceBase.RunParams_t { ATSModule = module }, () =>
+            {
+                using (BRIDENIAShellSchemeWithWindows scheme = new BRIDENIAShellSchemeWithWindows())
+                {
+                    Panel control = new Panel { BorderStyle = BorderStyle.Fixed3D, Size = new Size(100, 80) };
+                    scheme.CreateWindowInScheme().AttachControl(control);
+                    control.Size = new Size(150, 120);
+                    size = control.Size;
+                }
+            });
+
+            Assert.Null(error);
+            Assert.Equal(new Size(150, 120), size);
+        }
+
+        [Fact]
         public void PopupHearsOfAClickOutsideItOnly()
         {
             using (Form popup = new Form())

@@ -382,7 +382,7 @@ public class BRIDENIAShellSchemeWithWindows : BRIDENIAShellScheme, ITWTShellSche
         /// </summary>
         private void m_AttachedControl_Resize(object sender, EventArgs e)
         {
-            ClientSize = m_AttachedControl.ClientSize;
+            ClientSize = m_AttachedControl.Size;
         }
         
         private bool m_ResizeHandled = false;
