@@ -211,6 +211,7 @@ namespace VelriRen.Tests
             };
             bool lockedWhile = false, lockedAfter = true;
             double timeAfter = 0;
+            long frozenKept = 0, frozenReset = -1;
             BRIDENIAShell.Time.TimeLockChanged += onLock;
             BRIDENIAShell.Time.Timer += onTimer;
             Exception error;
@@ -227,6 +228,12 @@ namespace VelriRen.Tests
                     Thread.Sleep(50);
                     timeAfter = BRIDENIAShell.Time.GetTime();
                     lockedAfter = BRIDENIAShell.Time.TimeLocked;
+                    // Only the overload asked to reset the frozen count of a scale resets it.
+                    BRIDENIAShell.Time.FreezeTimeScale("Pump");
+                    BRIDENIAShell.Time.SetTimeScale("Pump", 2);
+                    frozenKept = BRIDENIAShell.Time.GetTimeScaleFrozenCount("Pump");
+                    BRIDENIAShell.Time.SetTimeScale("Pump", 2, true);
+                    frozenReset = BRIDENIAShell.Time.GetTimeScaleFrozenCount("Pump");
                 });
             }
             finally
@@ -241,6 +248,8 @@ namespace VelriRen.Tests
             Assert.True(lockedWhile);
             Assert.False(lockedAfter);
             Assert.True(timeAfter > 100);
+            Assert.Equal(1, frozenKept);
+            Assert.Equal(0, frozenReset);
         }
 
         /// <summary>
